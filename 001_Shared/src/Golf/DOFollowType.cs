@@ -1,0 +1,12 @@
+/*
+ * How a path continues at its end: stop, wrap or reverse.
+ */
+namespace Shared.Golf
+{
+    public enum DOFollowType
+    {
+        Once = 0,
+        Loop,
+        PingPong
+    }
+}

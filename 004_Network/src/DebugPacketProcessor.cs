@@ -1,0 +1,75 @@
+using Common;
+using net.velmevel.proto;
+using Shared;
+using System;
+using UnityEngine;
+
+public class DebugPacketProcessor : IManager
+{
+    public DebugPacketProcessor()
+    {
+    }
+
+    public override void Initialize()
+    {
+    }
+
+    public override void StartManager()
+    {
+        GameEngine.SessionMgr.m_onReceivePacket += new NetworkClient.PacketHandler(OnPacketReceive);
+    }
+
+    public override void Shutdown()
+    {
+        GameEngine.SessionMgr.m_onReceivePacket -= new NetworkClient.PacketHandler(OnPacketReceive);
+    }
+
+    public void HandleDebugServerRsp(MessageId id, MessageBody body, ErrorCode errorCode)
+    {
+        if (errorCode != ErrorCode.ERR_OK)
+        {
+            return;
+        }
+    }
+
+    private void OnPacketReceive(NetPacket packet)
+    {
+        if (packet.Class != PacketClass.ServerToClient)
+        {
+            return;
+        }
+
+        switch (packet.Header.Type)
+        {
+            case PacketType.S2CDebugNotify:
+                {
+                    NetPacketDebugNotifyClient notifyPacket = packet as NetPacketDebugNotifyClient;
+                    if (notifyPacket != null)
+                    {
+                        string message = notifyPacket.Message;
+                        if (!string.IsNullOrEmpty(message))
+                        {
+                            MainUI.MessageBox.AddText(message, "OK", true, null, string.Empty);
+                            Debug.LogWarning("Server Message: " + message);
+                        }
+                    }
+                    break;
+                }
+
+            case PacketType.DebugSetClub:
+                {
+                    NetPacketDebugSetClub setClubPacket = (NetPacketDebugSetClub)packet;
+                    if (setClubPacket != null)
+                    {
+                        GameEngine.GolferMgr.DebugSetClub(setClubPacket.PlayerId, setClubPacket.ClubId, setClubPacket.ClubRarity);
+                    }
+
+                    break;
+                }
+
+            default:
+                Debug.LogError("DebugPacketProcessor - no reciever for packet type: " + packet.Header.Type);
+                break;
+        }
+    }
+}

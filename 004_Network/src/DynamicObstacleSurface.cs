@@ -1,0 +1,27 @@
+using Microsoft.Xna.Framework;
+using UnityEngine;
+using Shared.Golf;
+using Vector3 = UnityEngine.Vector3;
+
+public class DynamicObstacleSurface : MonoBehaviour {
+	public DynamicObstacle movingObstacle;
+	Vector3 positionOffset;
+	Vector3 angleOffset;
+	// Use this for initialization
+	void Awake () {
+		if (movingObstacle != null) {
+		    this.positionOffset = transform.position - movingObstacle.transform.position;
+		    this.angleOffset = transform.transform.eulerAngles - movingObstacle.transform.eulerAngles;
+		}
+    }
+	
+	// Update is called once per frame
+	void Update () {
+        if (movingObstacle == null) {
+            return;
+        }
+		var fixedCenterPos = DynamicObstacleFollower.GetPositionAfterRotate(movingObstacle.transform.eulerAngles.z, DataConverter.Convert(movingObstacle.transform.position + positionOffset), DataConverter.Convert(movingObstacle.transform.position));
+		transform.position = new Vector3(fixedCenterPos.X, fixedCenterPos.Y, 0);
+		transform.eulerAngles = movingObstacle.transform.eulerAngles + angleOffset;
+	}
+}

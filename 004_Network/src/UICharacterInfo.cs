@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class UICharacterInfo
+{
+    public string characterId;
+    public string modelStr;
+}

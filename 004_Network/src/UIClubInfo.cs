@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class UIClubInfo
+{
+    public string clubId;
+    public string clubName;
+    public float power;
+    public float spin;
+    public float time;
+    public float durability;
+}

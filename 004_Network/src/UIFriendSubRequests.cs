@@ -1,0 +1,30 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class UIFriendSubRequests : UIFriendSubBase
+{
+    public Text lblNotice;
+    
+    protected override void InitView()
+    {
+        base.InitView();
+    }
+
+    public override void UpdateView()
+    {
+        base.UpdateView();
+
+        int _count = GameEngine.FriendMgr.GetApplyFriendCount();
+
+        scrollViewContent.RefreshAll(_count);
+
+        lblNotice.gameObject.SetActive((_count < 1));
+
+        G2U.RemoveBadge(G2U.BadgeType.BT_FRIEND_REQUEST);
+    }
+
+    public override void ReuqestUpdateView()
+    {
+        GameEngine.FriendMgr.SendApplyFriendListReq();
+    }
+}

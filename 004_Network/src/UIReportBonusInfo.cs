@@ -1,0 +1,6 @@
+public class UIReportBonusInfo
+{
+    public string bonusStr;
+
+    public int bounsCoin;
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using net.velmevel.proto;
+
+public class UIShopCharacterView : UIShopSubViewBase {
+
+	protected override void SetContentWhenEnalbe ()
+	{
+		base.SetContentWhenEnalbe ();
+	}
+}

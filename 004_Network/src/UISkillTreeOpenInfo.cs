@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class UISkillTreeOpenInfo {
+	public UISkillTreeType treeType;
+}
