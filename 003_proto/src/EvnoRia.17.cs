@@ -84,7 +84,7 @@ public sealed partial class EvnoRia : global::ProtoBuf.Meta.TypeModel
 		if(instance.softCurrencySpecified)
 		{
 			int val = instance.softCurrency;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
 		}
 		if(instance.following != null)
@@ -183,7 +183,7 @@ public sealed partial class EvnoRia : global::ProtoBuf.Meta.TypeModel
 		if(instance.resultSpecified)
 		{
 			net.velmevel.proto.FollowStatus val = instance.result;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (val)
 			{
 				case net.velmevel.proto.FollowStatus.FollowSuccess : global::ProtoBuf.ProtoWriter.WriteInt32((int)net.velmevel.proto.FollowStatus.FollowSuccess, dest); break;

@@ -50,7 +50,7 @@ public sealed partial class EvnoRia : TypeModel
             // The header is written before the enum value is checked. The switch pins each enum
             // member to a fixed wire number: Success 0, InvalidCourse 1, InvalidSelectCourse 2,
             // Unknown 3. The encoding therefore does not depend on the C# underlying values.
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             switch (error)
             {
                 case CourseSelectError.Success:
@@ -122,7 +122,7 @@ public sealed partial class EvnoRia : TypeModel
         if (instance.serverPortSpecified)
         {
             int serverPort = instance.serverPort;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(serverPort, dest);
         }
         if (instance.player1IdSpecified)
@@ -157,7 +157,7 @@ public sealed partial class EvnoRia : TypeModel
         if (instance.noMatchSpecified)
         {
             bool noMatch = instance.noMatch;
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(noMatch, dest);
         }
         // Field 12 uses key (12 << 3) | 2 = 98, which still fits in one byte. Every field number
@@ -174,7 +174,7 @@ public sealed partial class EvnoRia : TypeModel
         if (instance.isPvpSpecified)
         {
             bool isPvp = instance.isPvp;
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(isPvp, dest);
         }
         // Field 14 is the highest number here. Its key (14 << 3) | 0 = 112 stays below 128, so the
@@ -182,7 +182,7 @@ public sealed partial class EvnoRia : TypeModel
         if (instance.isLiveSpecified)
         {
             bool isLive = instance.isLive;
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(isLive, dest);
         }
         // Writes back any unrecognised fields that Read stored on this instance, after all known
@@ -537,7 +537,7 @@ public sealed partial class EvnoRia : TypeModel
         if (instance.channelStatusSpecified)
         {
             ChannelStatus channelStatus = instance.channelStatus;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             // Fixed wire numbers for the status: Idle 0, GameSession 1, Unknown 2, Offline 3. Any
             // other value throws.
             switch (channelStatus)
@@ -986,7 +986,7 @@ public sealed partial class EvnoRia : TypeModel
         if (instance.statusSpecified)
         {
             MessageChangeStatus status = instance.status;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             // Fixed wire numbers: Success 0, FailTooManyRequests 1, FailTooLong 2,
             // FailContainsBadWords 3, FailInternalReason 4. Any other value throws.
             switch (status)

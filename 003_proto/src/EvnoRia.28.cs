@@ -15,7 +15,7 @@ sealed public partial class EvnoRia : ProtoBuf.Meta.TypeModel {
         }
         if(obj.autoRefreshTimeSpecified) {
             long tmp3 = obj.autoRefreshTime;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt64(tmp3, writer);
         }
         List<net.velmevel.proto.StoreGoodsInfo> tmp6 = obj.goods;
@@ -78,7 +78,7 @@ sealed public partial class EvnoRia : ProtoBuf.Meta.TypeModel {
                         do {
                             List<net.velmevel.proto.StoreGoodsInfo> tmp60 = tmp55;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            net.velmevel.proto.StoreGoodsInfo tmp63 = Read(null, reader);
+                            net.velmevel.proto.StoreGoodsInfo tmp63 = Read((net.velmevel.proto.StoreGoodsInfo)null, reader);
                             ProtoReader.EndSubItem(token, reader);
                             tmp60.Add(tmp63);
                             tmp59 = (byte)(reader.TryReadFieldHeader(num1) ? 1 : 0);
@@ -102,7 +102,7 @@ sealed public partial class EvnoRia : ProtoBuf.Meta.TypeModel {
         return obj;
     }
     private static void Write(net.velmevel.proto.TVChannelConnectStatus val, ProtoWriter writer) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         if(val == net.velmevel.proto.TVChannelConnectStatus.TCS_Unknow) {
             ProtoWriter.WriteInt32(0, writer);
         } else if(val == net.velmevel.proto.TVChannelConnectStatus.TCS_Init) {
@@ -132,7 +132,7 @@ sealed public partial class EvnoRia : ProtoBuf.Meta.TypeModel {
         return result;
     }
     private static void Write(net.velmevel.proto.TVChannelFilterType val, ProtoWriter writer) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         if(val == net.velmevel.proto.TVChannelFilterType.TFT_Disable) {
             ProtoWriter.WriteInt32(0, writer);
         } else if(val == net.velmevel.proto.TVChannelFilterType.TFT_Phone) {
@@ -182,7 +182,7 @@ sealed public partial class EvnoRia : ProtoBuf.Meta.TypeModel {
         return result;
     }
     private static void Write(net.velmevel.proto.UserDataBlob val, ProtoWriter writer) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         if(val == net.velmevel.proto.UserDataBlob.UserDataBlob0) {
             ProtoWriter.WriteInt32(0, writer);
         } else if(val == net.velmevel.proto.UserDataBlob.Verified) {
@@ -204,7 +204,7 @@ sealed public partial class EvnoRia : ProtoBuf.Meta.TypeModel {
         return result;
     }
     private static void Write(net.velmevel.proto.UserPrivilege val, ProtoWriter writer) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         if(val == net.velmevel.proto.UserPrivilege.PrivilegeNone) {
             ProtoWriter.WriteInt32(0, writer);
         } else if(val == net.velmevel.proto.UserPrivilege.PrivilegeAll) {

@@ -2,7 +2,7 @@ using net.velmevel.proto;
 
 public sealed partial class EvnoRia : global::ProtoBuf.Meta.TypeModel
 {
-	protected internal override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
+	protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
 	{
 		switch(key) {
 			case 0: Write((global::net.velmevel.proto.AddFriendStatus) value, dest); break;

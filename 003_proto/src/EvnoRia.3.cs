@@ -132,7 +132,7 @@ public sealed partial class EvnoRia : global::ProtoBuf.Meta.TypeModel
         if(value.typeSpecified) {
 // The header has to come first because WriteInt32 emits only the varint body; tag and value must
 // stay adjacent.
-ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ExtraBonusType bonusType = value.type;
 switch(bonusType)
 {
@@ -149,7 +149,7 @@ switch(bonusType)
 }
 }
 if(value.exCoinAddSpecified) {
-ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 // Negative amounts are still written as int32 varints, which protocol-buffer encoding sign-extends
 // to ten bytes.
 int exCoinAdd = value.exCoinAdd;
@@ -220,7 +220,7 @@ value.exCoinAddSpecified = true;
     /// </summary>
     private static void Write(net.velmevel.proto.ExtraBonusType value, global::ProtoBuf.ProtoWriter dest)
     {
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 switch(value)
 {
     case (global::net.velmevel.proto.ExtraBonusType) 0: ProtoWriter.WriteInt32(0, dest); break;
@@ -280,7 +280,7 @@ ProtoWriter.WriteString(name, dest);
 }
 }
         if(value.stateSpecified) {
-ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 PlayerState state = value.state;
 // PlayerState accepts only 0 to 2 here; any other value throws after the field 3 header has
 // already been written.
@@ -300,34 +300,34 @@ ProtoWriter.WriteString(avatar, dest);
 }
 }
         if(value.autobetAmountSpecified) {
-ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 int autobetAmount = value.autobetAmount;
 ProtoWriter.WriteInt32(autobetAmount, dest);
 }
         if(value.socialPointSpecified) {
-ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 int socialPoint = value.socialPoint;
 ProtoWriter.WriteInt32(socialPoint, dest);
 }
         if(value.socialLevelSpecified) {
-ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 int socialLevel = value.socialLevel;
 ProtoWriter.WriteInt32(socialLevel, dest);
 }
         if(value.followerQuantitySpecified) {
-ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 int followerQuantity = value.followerQuantity;
 ProtoWriter.WriteInt32(followerQuantity, dest);
 }
         if(value.heartsSpecified) {
-ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 int hearts = value.hearts;
 ProtoWriter.WriteInt32(hearts, dest);
 }
         // The flag goes out as a varint of 0 or 1 under tag 0x50, which is field 10 shifted left
         // three bits with wire type 0.
         if(value.liveSpecified) {
-ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
 bool live = value.live;
 ProtoWriter.WriteBoolean(live, dest);
 }
@@ -433,7 +433,7 @@ value.liveSpecified = true;
     /// </summary>
     private static void Write(net.velmevel.proto.FollowStatus value, global::ProtoBuf.ProtoWriter dest)
     {
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 switch(value)
 {
     case (global::net.velmevel.proto.FollowStatus) 0: ProtoWriter.WriteInt32(0, dest); break;
@@ -486,7 +486,7 @@ ProtoWriter.WriteString(name, dest);
 }
 }
         if(value.stateSpecified) {
-ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 PlayerState state = value.state;
 switch(state)
 {

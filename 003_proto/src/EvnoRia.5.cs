@@ -9,7 +9,7 @@
 /// IronSourceRewarded holds GameThingInfo items and a MemCurrency. Values outside a known enum set
 /// throw instead of being stored.
 /// </summary>
-public sealed class EvnoRia : ProtoBuf.Meta.TypeModel {
+public sealed partial class EvnoRia : ProtoBuf.Meta.TypeModel {
 	/// <summary>
 	/// Builds or updates a GameThingInfo from the current message: field 1 is the enum, field 2 the
 	/// count and field 3 the key, and anything else goes to extension data. A null instance means a

@@ -692,8 +692,8 @@ using ProtoBuf.Meta;
             return (MemChannelServerProvisionerInfo)obj;
         }
         /// <summary>
-        /// Writes club info fields 1 to 5. Rarity goes through an explicit table in which LEGENDARY
-        /// jumps from 5 to 10, so the wire numbers are not contiguous.
+        /// Writes club info fields 1 to 5. Rarity goes through an explicit table in which SPECIAL is
+        /// 10, after LEGENDARY at 5, so the wire numbers are not contiguous.
         /// </summary>
         private static void Write(MemClubInfo obj, ProtoBuf.ProtoWriter dest)
         {
@@ -719,17 +719,17 @@ using ProtoBuf.Meta;
             {
                 Rarity val = (Rarity)obj.rarity;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                // GOLD goes out as 3 and LEGENDARY as 10, while 6 through 9 have no member. Any
+                // RARE goes out as 3 and SPECIAL as 10, while 6 through 9 have no member. Any
                 // Rarity value outside the seven listed throws after the field-3 header.
                 switch (val)
                 {
-                    case Rarity.COMMON: ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
-                    case Rarity.BRONZE: ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
-                    case Rarity.SILVER: ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
-                    case Rarity.GOLD: ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
-                    case Rarity.SUPER: ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
-                    case Rarity.CHAMPION: ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
-                    case Rarity.LEGENDARY: ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
+                    case Rarity.NRARITY: ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
+                    case Rarity.COMMON: ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
+                    case Rarity.UNCOMMON: ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
+                    case Rarity.RARE: ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
+                    case Rarity.EPIC: ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
+                    case Rarity.LEGENDARY: ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
+                    case Rarity.SPECIAL: ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
                     default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }

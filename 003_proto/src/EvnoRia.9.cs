@@ -1,3 +1,4 @@
+using ProtoBuf.Meta;
 public sealed partial class EvnoRia : global::ProtoBuf.Meta.TypeModel {
     private static net.velmevel.proto.MemOnCallServicePlayerInfo Read(net.velmevel.proto.MemOnCallServicePlayerInfo instance, global::ProtoBuf.ProtoReader source)
     {

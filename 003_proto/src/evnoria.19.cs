@@ -79,7 +79,7 @@ public sealed partial class EvnoRia : TypeModel {
 					int fieldNumber = source.FieldNumber;
 					do { System.Collections.Generic.List<global::net.velmevel.proto.ChestInfo> x7 = list;
 					global::ProtoBuf.SubItemToken x10_token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::net.velmevel.proto.ChestInfo x11 = global::EvnoRia.Read(null, source);
+					global::net.velmevel.proto.ChestInfo x11 = global::EvnoRia.Read((global::net.velmevel.proto.ChestInfo)null, source);
 					global::ProtoBuf.ProtoReader.EndSubItem(x10_token, source);
 					 x7.Add(x11); } while (source.TryReadFieldHeader(fieldNumber));
 					continue;
@@ -186,7 +186,7 @@ public sealed partial class EvnoRia : TypeModel {
 		}
 		if(instance.winSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(instance.win, dest);
 		}
 		if(instance.rewards != null)
@@ -201,7 +201,7 @@ public sealed partial class EvnoRia : TypeModel {
 		}
 		if(instance.pendingSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(instance.pending, dest);
 		}
 		if(instance.courseIdSpecified)
@@ -215,17 +215,17 @@ public sealed partial class EvnoRia : TypeModel {
 		}
 		if(instance.ownerScoreSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.ownerScore, dest);
 		}
 		if(instance.opponentScoreSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.opponentScore, dest);
 		}
 		if(instance.playerXpSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.playerXp, dest);
 		}
 		if(instance.chest != null)
@@ -237,7 +237,7 @@ public sealed partial class EvnoRia : TypeModel {
 		}
 		if(instance.baseRewardCoinSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.baseRewardCoin, dest);
 		}
 		if(instance.extraBonus != null)
@@ -252,12 +252,12 @@ public sealed partial class EvnoRia : TypeModel {
 		}
 		if(instance.socialPointSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.socialPoint, dest);
 		}
 		if(instance.rankSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.rank, dest);
 		}
 		if(instance.masteryRewards != null)
@@ -304,7 +304,7 @@ public sealed partial class EvnoRia : TypeModel {
 					int fieldNumber = source.FieldNumber;
 					do { System.Collections.Generic.List<global::net.velmevel.proto.GameThingInfo> x1 = list;
 					global::ProtoBuf.SubItemToken x4_token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::net.velmevel.proto.GameThingInfo x5 = global::EvnoRia.Read(null, source);
+					global::net.velmevel.proto.GameThingInfo x5 = global::EvnoRia.Read((global::net.velmevel.proto.GameThingInfo)null, source);
 					global::ProtoBuf.ProtoReader.EndSubItem(x4_token, source);
 					 x1.Add(x5); } while (source.TryReadFieldHeader(fieldNumber));
 					continue;
@@ -408,7 +408,7 @@ public sealed partial class EvnoRia : TypeModel {
 					int fieldNumber = source.FieldNumber;
 					do { System.Collections.Generic.List<global::net.velmevel.proto.ExtraBonus> x16 = list;
 					global::ProtoBuf.SubItemToken x19_token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::net.velmevel.proto.ExtraBonus x20 = global::EvnoRia.Read(null, source);
+					global::net.velmevel.proto.ExtraBonus x20 = global::EvnoRia.Read((global::net.velmevel.proto.ExtraBonus)null, source);
 					global::ProtoBuf.ProtoReader.EndSubItem(x19_token, source);
 					 x16.Add(x20); } while (source.TryReadFieldHeader(fieldNumber));
 					continue;
@@ -449,7 +449,7 @@ public sealed partial class EvnoRia : TypeModel {
 					int fieldNumber = source.FieldNumber;
 					do { System.Collections.Generic.List<global::net.velmevel.proto.MasteryReward> x21 = list;
 					global::ProtoBuf.SubItemToken x24_token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::net.velmevel.proto.MasteryReward x25 = global::EvnoRia.Read(null, source);
+					global::net.velmevel.proto.MasteryReward x25 = global::EvnoRia.Read((global::net.velmevel.proto.MasteryReward)null, source);
 					global::ProtoBuf.ProtoReader.EndSubItem(x24_token, source);
 					 x21.Add(x25); } while (source.TryReadFieldHeader(fieldNumber));
 					continue;
@@ -592,32 +592,32 @@ public sealed partial class EvnoRia : TypeModel {
 		}
 		if(instance.serverTimeSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(instance.serverTime, dest);
 		}
 		if(instance.timeZoneOffsetSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.timeZoneOffset, dest);
 		}
 		if(instance.timeZoneClientTOServerSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.timeZoneClientTOServer, dest);
 		}
 		if(instance.gmPassTimeSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(instance.gmPassTime, dest);
 		}
 		if(instance.followingQuantitySpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.followingQuantity, dest);
 		}
 		if(instance.followMeQuantitySpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.followMeQuantity, dest);
 		}
 		if(instance.reactionChatInventory != null)
@@ -640,12 +640,12 @@ public sealed partial class EvnoRia : TypeModel {
 		}
 		if(instance.worldRankSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.worldRank, dest);
 		}
 		if(instance.tutorialProgressSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(instance.tutorialProgress, dest);
 		}
 		if(instance.generalInventory != null)
@@ -676,7 +676,7 @@ public sealed partial class EvnoRia : TypeModel {
 		}
 		if(instance.miniGameNextChangeTimeSpecified)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(instance.miniGameNextChangeTime, dest);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

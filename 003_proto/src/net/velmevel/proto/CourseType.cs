@@ -20,7 +20,31 @@ namespace net.velmevel.proto
         [global::ProtoBuf.ProtoEnum(Name = @"COURSE_CLUB_INTERACT", Value = 4)]
         COURSE_CLUB_INTERACT = 4,
         [global::ProtoBuf.ProtoEnum(Name = @"COURSE_ADMIN", Value = 5)]
-        COURSE_ADMIN = 5
+        COURSE_ADMIN = 5,
+        /// <summary>
+        /// From here on: names the client code uses whose numbers no table gives. EvnoRia's switch
+        /// has no case for them, so its Write throws on them.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"COURSE_TYPE_MINIGAME_PARTY_CUP", Value = 6)]
+        COURSE_TYPE_MINIGAME_PARTY_CUP = 6,
+        [global::ProtoBuf.ProtoEnum(Name = @"CourseStandard", Value = 7)]
+        CourseStandard = 7,
+        [global::ProtoBuf.ProtoEnum(Name = @"CourseVersus", Value = 8)]
+        CourseVersus = 8,
+        [global::ProtoBuf.ProtoEnum(Name = @"MiddleECityZen", Value = 9)]
+        MiddleECityZen = 9,
+        [global::ProtoBuf.ProtoEnum(Name = @"PARTY_CUP", Value = 10)]
+        PARTY_CUP = 10,
+        [global::ProtoBuf.ProtoEnum(Name = @"Tournament", Value = 11)]
+        Tournament = 11,
+        Beginner = COURSE_NONE,
+        General = COURSE_NORMAL,
+        Tour = COURSE_BATTLE,
+        LV2 = COURSE_RECRUIT,
+        Ranking = COURSE_CLUB_INTERACT,
+        Global = COURSE_ADMIN,
+        Undefined = COURSE_NONE,
+        CourseType_Unknown = COURSE_NONE
     }
 
 }

@@ -2,8 +2,8 @@
  * Lists the error codes a message can carry, each with its protobuf wire number. The numbers rise
  * in separate blocks with gaps between them: 0–10, 52–55, 100–105, 200–205, 311–314, 400–405,
  * 500–502, 521–526, 601–603, 661–668, 701–707, 801–804, 810, 901–902 and 2150–2160. EvnoRia's
- * Write has one switch case per member, so any number in a gap is rejected there with an enum
- * exception. That Write casts and sends the C# constant, not the attribute's Value, so the two
+ * Write has one switch case per member up to 2160, so any number in a gap is rejected there with
+ * an enum exception. That Write casts and sends the C# constant, not the attribute's Value, so the two
  * must stay equal whenever a member changes.
  */
 namespace net.velmevel.proto
@@ -222,12 +222,131 @@ namespace net.velmevel.proto
         MERGE_REWARD_NO_FOUND = 2158,
         [global::ProtoBuf.ProtoEnum(Name = @"MERGE_CROSS_INVALID", Value = 2159)]
         MERGE_CROSS_INVALID = 2159,
-        /// <summary>
-        /// 2160 is the highest value. It has no trailing comma, so a member added after it needs
-        /// one inserted here, plus a matching case in EvnoRia's ErrorCode switch.
-        /// </summary>
         [global::ProtoBuf.ProtoEnum(Name = @"MERGE_POINT_OTHER_ENOUGH", Value = 2160)]
-        MERGE_POINT_OTHER_ENOUGH = 2160
+        MERGE_POINT_OTHER_ENOUGH = 2160,
+        /// <summary>
+        /// From 2161 on: names the client code uses whose numbers no table gives. EvnoRia's
+        /// ErrorCode switch has no case for them, so its Write throws on them.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"CurrencyNotEnough", Value = 2161)]
+        CurrencyNotEnough = 2161,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_CONFLICT", Value = 2162)]
+        ERROR_BALLS_CONFLICT = 2162,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_RAW", Value = 2163)]
+        ERROR_BALLS_RAW = 2163,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_RESULT", Value = 2164)]
+        ERROR_BALLS_RESULT = 2164,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_STORE", Value = 2165)]
+        ERROR_BALLS_STORE = 2165,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_SKILL_MISMATCH", Value = 2166)]
+        ERROR_SKILL_MISMATCH = 2166,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERR_ACTIVATION_FINISHED", Value = 2167)]
+        ERR_ACTIVATION_FINISHED = 2167,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERR_ACTIVATION_ORDER", Value = 2168)]
+        ERR_ACTIVATION_ORDER = 2168,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERR_RETRY_REQUIRED", Value = 2169)]
+        ERR_RETRY_REQUIRED = 2169,
+        [global::ProtoBuf.ProtoEnum(Name = @"NOT_ENOUGH_CURRENCY", Value = 2170)]
+        NOT_ENOUGH_CURRENCY = 2170,
+        [global::ProtoBuf.ProtoEnum(Name = @"PlayerGolfBagFull", Value = 2171)]
+        PlayerGolfBagFull = 2171,
+        [global::ProtoBuf.ProtoEnum(Name = @"PlayerGolfBagSpellEquipped", Value = 2172)]
+        PlayerGolfBagSpellEquipped = 2172,
+        [global::ProtoBuf.ProtoEnum(Name = @"PlayerGolfBagSpellNotEquipped", Value = 2173)]
+        PlayerGolfBagSpellNotEquipped = 2173,
+        [global::ProtoBuf.ProtoEnum(Name = @"PlayerInventoryItemNotEnough", Value = 2174)]
+        PlayerInventoryItemNotEnough = 2174,
+        [global::ProtoBuf.ProtoEnum(Name = @"SkillInfoUnlockLevelNotReach", Value = 2175)]
+        SkillInfoUnlockLevelNotReach = 2175,
+        [global::ProtoBuf.ProtoEnum(Name = @"Skill_FrontMissing", Value = 2176)]
+        Skill_FrontMissing = 2176,
+        OK = NONE,
+        NG = UNKNOWN,
+        NG_SERVER = DATABASE,
+        NG_PARAM = INVALID_DATA,
+        NG_LOGIN = INVALID_CSRF,
+        NICKNAME_INVALID = INVALID_GAME_VERSION,
+        NICKNAME_DUPLICATED = INVALID_IP,
+        NICKNAME_ONLY_ONE = INVALID_MESSAGE,
+        INVALID_PARAM = ENDPOINT_NOT_FOUND,
+        NO_USER_ID = INVALID_AUTH,
+        USER_ID_DISCORD = INVALID_SECURE_TOKEN,
+        ALREADY_GUESTBOOKED = CARD_NOT_OWNED,
+        DUPLICATED_GUESTBOOK = CURRENCY_INSUFFICIENT,
+        ALREADY_ANSWERED_GUESTBOOK = VIP_REQUIRED,
+        TODAY_GUESTBOOK_ARRIVED = ALREADY_EXISTED,
+        LOW_FRIENDLY_WITH_HUNT = CONFLICT_ACCOUNT,
+        FULL_FRIENDS_WITH_HUNT = CONFLICT_REGION,
+        TOO_MANY_FRIENDLY_IN_LAKE = CONFLICT_SERVER,
+        FULL_RECEIVED_ITEMS_WITH_HUNT = INVALID_NAME,
+        FULL_FRIENDS_WITH_HUNT_IN_LAKE = REGION_PRESENT,
+        HUNT_FESTIVAL_COOL_TIME = OUTDATED_DATA,
+        ALREADY_COMMUNITY_FULL = DEPRECATED,
+        COMMUNITY_NO_EXIST = QUERY_QUEUED,
+        COMMUNITY_CREATED = CHALLENGE_ID_ZERO,
+        NO_ONCE_MEMBER = CHALLENGE_ID_FROM_SERVER,
+        DISCORD_COMMUNITY = CHALLENGE_SEED_ZERO,
+        COMMUNITY_TEMP = CHALLENGE_SEED_FROM_SERVER,
+        SURFLIKE_ALREADY_START = NEW_ACCOUNT_FORBIDDEN,
+        SURFLIKE_M_START_LIMIT = IP_BANNED,
+        SURFLIKE_M_REJECT = ACCOUNT_BANNED,
+        SURFLIKE_NOT_START = LOGOUT,
+        NOT_ENOUGH_BALANCE = NEW_FORMATION_FORBIDDEN,
+        LOTTERY_NO_EXIST = CREW_NOT_FOUND,
+        LOTTERY_NUMBER_OVER = NO_CREW_PERMISSION,
+        NOT_ENOUGH_COINS = NO_PROFILE_PERMISSION,
+        ALREADY_RECEIVED = CREW_HAS_LEADER,
+        NOT_ENOUGH_BALANCE_RECEIVED = CREW_QUIT_FORBIDDEN,
+        ALREADY_BLOCKED = CARD_FIXED,
+        FULL_BLOCKED = CARD_MEMORIAL,
+        ALREADY_REPORTED = CARD_IN_QUEST,
+        NOT_ENOUGH_LETTER = CARD_GAINED_VARIED,
+        ALREADY_LETTER_SEND_COMPLETE = CURRENCY_GAINED_VARIED,
+        ALREADY_LAKE_RECEIVED = NO_QUEST_PERMISSION,
+        LETTER_NO_EXIST = CARD_LIMITED,
+        ALREADY_ENABLE = CARD_METAL,
+        ALREADY_RECEIVED_LETTER = UPGRADE_LIMIT_GRADE,
+        NO_LIKED = INVALID_MATINEE,
+        ALREADY_LIKED = INVALID_QUEST_STEP,
+        NO_WRITTEN = QUEST_NOT_AVAILABLE,
+        NOT_ENOUGH_FRIENDLY_CREATE_GIFT = GIFT_RECEIVE_TOO_MANY,
+        GIFT_NO_EXIST = CARD_BAG_FULL,
+        INVALID_BIRTHDAY = INVALID_PROFILE_AMOUNT,
+        INVALID_EVENT_START = INVALID_VIP_LEVEL,
+        NOT_SEND_GUESTBOOK = INVALID_GUILD_ID,
+        GUESTBOOK_NOT_MATCH_EVENT_TIME = INVALID_GUILD_LEVEL,
+        ALREADY_CREATE_GIFT = ARENA_RANK_TOO_LOW,
+        HELPING_CREATE_GIFT = GUILD_BOSS_ID_INCORRECT,
+        INVALID_STATUS_GREETING = INVALID_QUEST_STAGE,
+        NOT_HAS_HELPER = INVALID_QUEST_CHAPTER,
+        INVALID_HELPER = INVALID_QUEST_DROP_ID,
+        IS_SAME_STATUS = INVALID_QUEST_CURRENT_CHAPTER,
+        IS_BAN_STATUS = INVALID_CONTINUE_BATTLE_TIMES,
+        NO_COMMUNITY_MASTER = DROP_CARD_NOT_FOUND,
+        NO_MESSAGE = QUEST_SCORE_NOT_ENOUGH,
+        EVENT_ENDED = INVALID_TOWER_ID,
+        EVENT_FULL = INVALID_TOWER_COUNT,
+        ALREADY_ENTERED_EVENT = INVALID_TOWER_REWARD,
+        NO_EVENT_MASTER = INVALID_TOWER_CHALLENGE,
+        ALREADY_MAX_PORTRAIT = TOWER_CHALLENGE_LIMIT,
+        ALREADY_CREATED_EVENT = NOT_METAL_EXCHANGE,
+        IN_OUTSIDE_ACTIVITY = NOT_METAL_FUSE,
+        HAS_HUNT = INVALID_MERGE_FIND_INDEX,
+        SOLD_OUT_SERVANT = INVALID_MERGE_OPERATE_INDEX,
+        OVER_SERVANT_COUNT = INVALID_MERGE_LABEL_REWARD_STATUS,
+        HUNTING = INVALID_MERGE_SELF_COMPLETE_STATUS,
+        NOT_HUNTING = INVALID_MERGE_CROSS_COMPLETE_STATUS,
+        COMPLETED_HUNT = MERGE_POINT_NOT_ENOUGH,
+        NOT_COMPLETED_HUNT = MERGE_ROUND_PASSED,
+        QUEST_NOT_FOUND = MERGE_POINT_LIMIT,
+        CANT_HUNT = MERGE_REWARD_NO_FOUND,
+        QUEST_IS_NOT_SPECIAL = MERGE_CROSS_INVALID,
+        QUEST_COOLTIME = MERGE_POINT_OTHER_ENOUGH,
+        SUCCESS = NONE,
+        Success = NONE,
+        ERR_OK = NONE,
+        ERR_NONE = NONE,
+        ERROR_OK = NONE
     }
 
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-namespace net.velmevel.proto
-{
     public sealed partial class EvnoRia : global::ProtoBuf.Meta.TypeModel
     {
         private static net.velmevel.proto.MsgMailListRsp Read(net.velmevel.proto.MsgMailListRsp instance, global::ProtoBuf.ProtoReader source)
@@ -832,4 +830,3 @@ namespace net.velmevel.proto
             return instance;
         }
     }
-}

@@ -9,8 +9,6 @@
  * Enum fields accept only their listed numbers and throw on any other.
  */
 #pragma warning disable CS0105, CS0612, CS0618, CS1062, CS1570, CS1573, CS1574, CS1580, CS1581, CS1584, CS1591, CS1592, CS1658, CS8019, CS8981, IDE0005, IDE0079, IDE0161, IDE1006, RCS1036, RCS1037, RCS1057, RCS1085, RCS1192
-namespace net.velmevel.proto
-{
     public sealed partial class EvnoRia : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -966,5 +964,4 @@ namespace net.velmevel.proto
         }
 
     }
-}
 #pragma warning restore CS0105, CS0612, CS0618, CS1062, CS1570, CS1573, CS1574, CS1580, CS1581, CS1584, CS1591, CS1592, CS1658, CS8019, CS8981, IDE0005, IDE0079, IDE0161, IDE1006, RCS1036, RCS1037, RCS1057, RCS1085, RCS1192

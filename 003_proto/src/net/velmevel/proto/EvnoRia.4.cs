@@ -1,6 +1,5 @@
-namespace net.velmevel.proto {
 public sealed partial class EvnoRia : ProtoBuf.Meta.TypeModel {
-protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
 {
 switch(key) {
 case 0: return _0((object)value, source);
@@ -385,6 +384,5 @@ internal static object _203(object value, ProtoBuf.ProtoReader source)
 {
 if(value!=null) return Read((net.velmevel.proto.PushLanguage)value, source);
 return Read(default(net.velmevel.proto.PushLanguage), source);
-}
 }
 }

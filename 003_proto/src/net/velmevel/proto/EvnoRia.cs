@@ -3,8 +3,6 @@
 #pragma warning disable CS3021
 #pragma warning disable IDE1006
 
-namespace net.velmevel.proto
-{
     public sealed partial class EvnoRia : ProtoBuf.Meta.TypeModel
     {
         private static net.velmevel.proto.MessageBody Read(net.velmevel.proto.MessageBody instance, ProtoBuf.ProtoReader source)
@@ -2445,7 +2443,6 @@ namespace net.velmevel.proto
             return instance;
         }
     }
-}
 
 #pragma warning restore CS1591
 #pragma warning restore CS0612

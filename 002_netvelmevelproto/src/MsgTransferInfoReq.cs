@@ -1,0 +1,59 @@
+using ProtoBuf;
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace net.velmevel.proto
+{
+	[global::ProtoBuf.ProtoContract(Name = @"MsgTransferInfoReq")]
+	[global::System.Serializable]
+	public class MsgTransferInfoReq : global::ProtoBuf.IExtensible
+	{
+		private string _code;
+		private string _provider;
+
+		private global::ProtoBuf.IExtension extensionObject;
+
+		public MsgTransferInfoReq()
+		{
+		}
+
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"code", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string code {
+			get { return _code ?? ""; }
+			set { _code = value; }
+		}
+
+		[global::System.Xml.Serialization.XmlIgnore]
+		[global::System.ComponentModel.Browsable(false)]
+		public bool codeSpecified {
+			get { return _code != null; }
+			set { if (value == (_code == null)) _code = value ? code : null; }
+		}
+		private bool ShouldSerializecode()
+		{ return codeSpecified; }
+		private void Resetcode()
+		{ codeSpecified = false; }
+
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"provider", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string provider {
+			get { return _provider ?? ""; }
+			set { _provider = value; }
+		}
+
+		[global::System.Xml.Serialization.XmlIgnore]
+		[global::System.ComponentModel.Browsable(false)]
+		public bool providerSpecified {
+			get { return _provider != null; }
+			set { if (value == (_provider == null)) _provider = value ? provider : null; }
+		}
+		private bool ShouldSerializeprovider()
+		{ return providerSpecified; }
+		private void Resetprovider()
+		{ providerSpecified = false; }
+
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			=> global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+	}
+
+}
