@@ -1,0 +1,10 @@
+using System;
+
+namespace Shared.Golf
+{
+    [Serializable]
+    public class SceneDataCircleCollider : SceneDataCollider
+    {
+        public float m_radius;
+    }
+}
