@@ -123,5 +123,7 @@ namespace Shared
         PARTY_CUP_SCORE_UPDATE, // P -> V
 
         PARTY_CUP_HOLE_UPDATE,  // V -> P
+
+        FOLLOW_BALL,            // V -> P/W
     }
 }

@@ -73,6 +73,54 @@ namespace Shared.Golf
 	    /// <summary>
 	    /// Carry count (size)
 	    /// </summary>
-	    Count
+	    Count,
+
+        /// <summary>
+        /// Fairway terrain, a damped surface
+        /// </summary>
+        Fairway,
+
+        /// <summary>
+        /// Power surface, a damped surface
+        /// </summary>
+        PowerSurface,
+
+        /// <summary>
+        /// Large fan - zone that pushes the ball with its force
+        /// </summary>
+        LargeFan,
+
+        /// <summary>
+        /// Small fan - zone that pushes the ball with its force
+        /// </summary>
+        SmallFan,
+
+        /// <summary>
+        /// Out of bounds zone - ends the shot
+        /// </summary>
+        OutOfBounds,
+
+        /// <summary>
+        /// Heated air zone - ends the shot
+        /// </summary>
+        HeatedAir,
+
+        /// <summary>
+        /// Bomb - ends the shot on contact
+        /// </summary>
+        Bomb,
+
+        /// <summary>
+        /// Out of bounds warning zone - no effect on the ball
+        /// </summary>
+        OOBWarning,
+
+        /// <summary>
+        /// Conveyor faces - carry a touching ball at the belt speed (the obstacle's force)
+        /// </summary>
+        OstConveyorTop,
+        OstConveyorBottom,
+        OstConveyorLeft,
+        OstConveyorRight
     }
 }

@@ -1,0 +1,13 @@
+/*
+ * The server refused the player's channel registration.
+ */
+namespace Shared
+{
+    public class NetErrorSessionValidation : NetError
+    {
+        public NetErrorSessionValidation()
+            : base(NetErrorType.SessionValidation)
+        {
+        }
+    }
+}
