@@ -15,7 +15,16 @@ namespace net.velmevel.proto
         Idle = CHANNEL_STATUS_SUCCESS,
         GameSession = CHANNEL_STATUS_PASSWD_ERROR,
         Unknown = CHANNEL_STATUS_FULL,
-        Offline = CHANNEL_STATUS_EXIT
+        Offline = CHANNEL_STATUS_EXIT,
+        MEMCH_EMPTY = CHANNEL_STATUS_SUCCESS,
+        WATCHING = CHANNEL_STATUS_PASSWD_ERROR,
+        POLL = CHANNEL_STATUS_FULL,
+        /// <summary>
+        /// A name the client code uses whose number no table gives. EvnoRia's switch has no case
+        /// for it, so its Write throws on it.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"INITIALIZING", Value = 4)]
+        INITIALIZING = 4
     }
 
 }

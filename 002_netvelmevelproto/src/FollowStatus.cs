@@ -15,7 +15,16 @@ namespace net.velmevel.proto
         [global::ProtoBuf.ProtoEnum(Name = @"AlreadyUnfollowed", Value = 4)]
         AlreadyUnfollowed = 4,
         SUCCESS = FollowSuccess,
-        OK = FollowSuccess
+        OK = FollowSuccess,
+        REPEAT = AlreadyFollowed,
+        COUNT_LIMIT = MaxFollowReached,
+        UNKOWN = FollowFailed,
+        /// <summary>
+        /// A name the client code uses whose number no table gives. EvnoRia's switch has no case
+        /// for it, so its Write throws on it.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"SELF", Value = 5)]
+        SELF = 5
     }
 
 }

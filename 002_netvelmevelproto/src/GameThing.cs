@@ -33,7 +33,49 @@ namespace net.velmevel.proto
         MONTHLY_CARD = EnchantSilver,
         CULTIVATYION = EnchantGold,
         PRODUCT = MonsterKill,
-        ITEM = BossKill
+        ITEM = BossKill,
+        Unknown = EMPTY,
+        NOTHING = EMPTY,
+        gameThingInvalid = EMPTY,
+        Trophy = Gem,
+        CurrencyCash = Gem,
+        Currency_Cash = Gem,
+        GoGolf_Gems = Gem,
+        SkillPoint = RuneCopper,
+        Currency_RealMoney = RuneSilver,
+        GameThingPremiumCash = RuneSilver,
+        GoGolf_Cash = RuneSilver,
+        BetCoin = RuneGold,
+        CurrencyBetCoin = RuneGold,
+        Currency_Gold = RuneGold,
+        GoGolf_Coins = RuneGold,
+        CurrencySoft = RuneGold,
+        Character = EnchantCopper,
+        Avatar = EnchantCopper,
+        UISettings_Characters = EnchantCopper,
+        GoGolf_Character = EnchantCopper,
+        GameThingHero = EnchantCopper,
+        Club = EnchantSilver,
+        GolfClub = EnchantSilver,
+        UISettings_Clubs = EnchantSilver,
+        GoGolf_Club = EnchantSilver,
+        GameThingClub = EnchantSilver,
+        Boost = EnchantGold,
+        BallBoost = EnchantGold,
+        UISettings_Boosts = EnchantGold,
+        Spell = MonsterKill,
+        PlayerSpell = MonsterKill,
+        UISettings_Spells = MonsterKill,
+        ReactionChat = BossKill,
+        /// <summary>
+        /// From here on: names the client code uses whose numbers no table gives. EvnoRia's switch
+        /// has no case for them, so its Write throws on them.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"CurrencyCoin", Value = 10)]
+        CurrencyCoin = 10,
+        [global::ProtoBuf.ProtoEnum(Name = @"CurrencyLootLimit", Value = 11)]
+        CurrencyLootLimit = 11,
+        GAME_POINT_COIN = CurrencyCoin
     }
 
 }

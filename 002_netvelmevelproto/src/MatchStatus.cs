@@ -12,7 +12,8 @@ namespace net.velmevel.proto
         MATCHCOMPLETELOSS = 2,
         Pending = MATCHONGOING,
         Matched = MATCHCOMPLETEWIN,
-        Failed = MATCHCOMPLETELOSS
+        Failed = MATCHCOMPLETELOSS,
+        MEMWAIT = MATCHONGOING
     }
 
 }

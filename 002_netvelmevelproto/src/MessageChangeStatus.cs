@@ -19,8 +19,10 @@ namespace net.velmevel.proto
         FailTooLong = DELETE,
         FailContainsBadWords = CANCEL,
         FailInternalReason = BLOCK_TIL_CONNOTE,
-        SUCCESS = NONE,
+        SUCCESS = EDIT,
+        MESSAGE_SET = EDIT,
         MCS_NONE = NONE,
+        NORMAL = NONE,
         TOO_LONG = DELETE,
         UNAPPROPRIATE = CANCEL
     }

@@ -252,6 +252,28 @@ namespace net.velmevel.proto
         eConnectServerRequest = 11001,
         [global::ProtoBuf.ProtoEnum(Name = @"eConnectServerResponse", Value = 11002)]
         eConnectServerResponse = 11002,
+        /// <summary>
+        /// From 11003 on: ids the client code only reads or names, whose message has no field in
+        /// MessageBody. EvnoRia's MessageId switch has no case for them, so its Write and Read throw on them.
+        /// The client names it sends, or that pair with a request, sit on EvnoRia's numbers below.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"LATENCY_RSP", Value = 11003)]
+        LATENCY_RSP = 11003,
+        [global::ProtoBuf.ProtoEnum(Name = @"LATENCY_NTY", Value = 11004)]
+        LATENCY_NTY = 11004,
+        [global::ProtoBuf.ProtoEnum(Name = @"PLAYER_REMOVE_DEV_ACCOUNT_RSP", Value = 11005)]
+        PLAYER_REMOVE_DEV_ACCOUNT_RSP = 11005,
+        [global::ProtoBuf.ProtoEnum(Name = @"STATISTIC_COLLECT_NTY", Value = 11006)]
+        STATISTIC_COLLECT_NTY = 11006,
+        [global::ProtoBuf.ProtoEnum(Name = @"PLAYER_TVCHANNELS_STATUS_RSP", Value = 11007)]
+        PLAYER_TVCHANNELS_STATUS_RSP = 11007,
+        [global::ProtoBuf.ProtoEnum(Name = @"REQ_SKILL_PREVIEW", Value = 11008)]
+        REQ_SKILL_PREVIEW = 11008,
+        GameDataUpdateNtyReq = GAME_DATA_NTY,
+        MailListReq = eKickMatch,
+        REMOVE_FRIEND_RSP = eVipLevelUp_VipGiftbagOpenNotify,
+        MAIL_SEND_RSP = eNewbiePlayCoinResponse,
+        PREMIUM_SHOP_PRE_BUY_RSP = eChallengerWorldOfEliteProcessing,
         HeaderTest = eTestNull,
         Login = eTestBase,
         DeviceLogin = eTestBoundary,
@@ -473,7 +495,9 @@ namespace net.velmevel.proto
         SKILL_UPDATE_RSP = eLuckDraw_PriceChange,
         BI_SERVER_TO_CLIENT = eTestUploadLog,
         ON_CALL_LIST_WAITING_RSP = eConnectServerResponse,
-        MINI_GAME_LIST_RSP = eBaseRankingRankingListResponse
+        MINI_GAME_LIST_RSP = eBaseRankingRankingListResponse,
+        SessionCreateServerReq = eTestMpLogin,
+        BIND_ACCOUNT_RSP = eFeedback_SubmitFeedbackRequest
     }
 
 }

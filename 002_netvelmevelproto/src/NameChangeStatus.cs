@@ -4,22 +4,23 @@ namespace net.velmevel.proto
     public enum NameChangeStatus
     {
 
-        [global::ProtoBuf.ProtoEnum(Name = @"NameChangeStatus_0", Value = 0)]
-        NameChangeStatus_0 = 0,
-        [global::ProtoBuf.ProtoEnum(Name = @"NameChangeStatus_1", Value = 1)]
-        NameChangeStatus_1 = 1,
-        [global::ProtoBuf.ProtoEnum(Name = @"NameChangeStatus_2", Value = 2)]
-        NameChangeStatus_2 = 2,
-        [global::ProtoBuf.ProtoEnum(Name = @"NameChangeStatus_3", Value = 3)]
-        NameChangeStatus_3 = 3,
-        [global::ProtoBuf.ProtoEnum(Name = @"NameChangeStatus_4", Value = 4)]
-        NameChangeStatus_4 = 4,
-        [global::ProtoBuf.ProtoEnum(Name = @"NameChangeStatus_5", Value = 5)]
-        NameChangeStatus_5 = 5,
-        [global::ProtoBuf.ProtoEnum(Name = @"NameChangeStatus_6", Value = 6)]
-        NameChangeStatus_6 = 6,
-        [global::ProtoBuf.ProtoEnum(Name = @"NameChangeStatus_7", Value = 7)]
-        NameChangeStatus_7 = 7
+        [global::ProtoBuf.ProtoEnum(Name = @"NCS_NONE", Value = 0)]
+        NCS_NONE = 0,
+        [global::ProtoBuf.ProtoEnum(Name = @"SUCCESS", Value = 1)]
+        SUCCESS = 1,
+        [global::ProtoBuf.ProtoEnum(Name = @"TOO_SHORT", Value = 2)]
+        TOO_SHORT = 2,
+        [global::ProtoBuf.ProtoEnum(Name = @"TOO_LONG", Value = 3)]
+        TOO_LONG = 3,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROFANITY", Value = 4)]
+        PROFANITY = 4,
+        [global::ProtoBuf.ProtoEnum(Name = @"NOT_UNIQUE", Value = 5)]
+        NOT_UNIQUE = 5,
+        [global::ProtoBuf.ProtoEnum(Name = @"INVALID_CHAR", Value = 6)]
+        INVALID_CHAR = 6,
+        [global::ProtoBuf.ProtoEnum(Name = @"NOT_ENOUGH_CURRENCY", Value = 7)]
+        NOT_ENOUGH_CURRENCY = 7,
+        UNKNOWN = NCS_NONE
     }
 
 }

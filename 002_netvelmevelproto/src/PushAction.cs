@@ -4,22 +4,22 @@ namespace net.velmevel.proto
     public enum PushAction
     {
 
-        [global::ProtoBuf.ProtoEnum(Name = @"PushAction_0", Value = 0)]
-        PushAction_0 = 0,
-        [global::ProtoBuf.ProtoEnum(Name = @"PushAction_1", Value = 1)]
-        PushAction_1 = 1,
-        [global::ProtoBuf.ProtoEnum(Name = @"PushAction_2", Value = 2)]
-        PushAction_2 = 2,
-        [global::ProtoBuf.ProtoEnum(Name = @"PushAction_3", Value = 3)]
-        PushAction_3 = 3,
-        [global::ProtoBuf.ProtoEnum(Name = @"PushAction_4", Value = 4)]
-        PushAction_4 = 4,
-        [global::ProtoBuf.ProtoEnum(Name = @"PushAction_5", Value = 5)]
-        PushAction_5 = 5,
-        [global::ProtoBuf.ProtoEnum(Name = @"PushAction_6", Value = 6)]
-        PushAction_6 = 6,
-        [global::ProtoBuf.ProtoEnum(Name = @"PushAction_7", Value = 7)]
-        PushAction_7 = 7
+        [global::ProtoBuf.ProtoEnum(Name = @"ChestOpenNotification", Value = 0)]
+        ChestOpenNotification = 0,
+        [global::ProtoBuf.ProtoEnum(Name = @"CourseLikeNotification", Value = 1)]
+        CourseLikeNotification = 1,
+        [global::ProtoBuf.ProtoEnum(Name = @"CourseCommentNotification", Value = 2)]
+        CourseCommentNotification = 2,
+        [global::ProtoBuf.ProtoEnum(Name = @"CourseCommentLikeNotification", Value = 3)]
+        CourseCommentLikeNotification = 3,
+        [global::ProtoBuf.ProtoEnum(Name = @"FriendApplicationNotification", Value = 4)]
+        FriendApplicationNotification = 4,
+        [global::ProtoBuf.ProtoEnum(Name = @"PrivilegeAssignNotification", Value = 5)]
+        PrivilegeAssignNotification = 5,
+        [global::ProtoBuf.ProtoEnum(Name = @"OnCallAcceptedNotification", Value = 6)]
+        OnCallAcceptedNotification = 6,
+        [global::ProtoBuf.ProtoEnum(Name = @"MiniGameFreePlayOpenNotification", Value = 7)]
+        MiniGameFreePlayOpenNotification = 7
     }
 
 }

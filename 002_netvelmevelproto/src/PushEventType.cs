@@ -15,7 +15,17 @@ namespace net.velmevel.proto
         [global::ProtoBuf.ProtoEnum(Name = @"IRONSOURCE_REWARD_BACK", Value = 4)]
         IRONSOURCE_REWARD_BACK = 4,
         [global::ProtoBuf.ProtoEnum(Name = @"FOLLOW_ME_QUANTITY", Value = 5)]
-        FOLLOW_ME_QUANTITY = 5
+        FOLLOW_ME_QUANTITY = 5,
+        FOLLOWER = FOLLOW_ME,
+        IRON_SOURCE = IRONSOURCE_REWARD_BACK,
+        /// <summary>
+        /// From here on: names the client code uses whose numbers no table gives. EvnoRia's switch
+        /// has no case for them, so its Write throws on them.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"FRIEND", Value = 6)]
+        FRIEND = 6,
+        [global::ProtoBuf.ProtoEnum(Name = @"FRIEND_REQUEST", Value = 7)]
+        FRIEND_REQUEST = 7
     }
 
 }

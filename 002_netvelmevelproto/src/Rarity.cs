@@ -17,7 +17,9 @@ namespace net.velmevel.proto
         [global::ProtoBuf.ProtoEnum(Name = @"LEGENDARY", Value = 5)]
         LEGENDARY = 5,
         [global::ProtoBuf.ProtoEnum(Name = @"SPECIAL", Value = 10)]
-        SPECIAL = 10
+        SPECIAL = 10,
+        RarityCommon = COMMON,
+        Normal = COMMON
     }
 
 }

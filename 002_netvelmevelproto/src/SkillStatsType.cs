@@ -47,7 +47,25 @@ namespace net.velmevel.proto
         [global::ProtoBuf.ProtoEnum(Name = @"SSTWARBEGIN", Value = 44)]
         SSTWARBEGIN = 44,
         [global::ProtoBuf.ProtoEnum(Name = @"SSTWAREND", Value = 45)]
-        SSTWAREND = 45
+        SSTWAREND = 45,
+        SkillStatsType_DEFAULT = SSTSERVERLOGINCHANNEL,
+        None = SSTSERVERLOGINCHANNEL,
+        /// <summary>
+        /// From here on: names the client code uses whose numbers no table gives. EvnoRia's switch
+        /// has no case for them, so its Write throws on them.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"BoostSlot", Value = 46)]
+        BoostSlot = 46,
+        [global::ProtoBuf.ProtoEnum(Name = @"SpellSlot", Value = 47)]
+        SpellSlot = 47,
+        [global::ProtoBuf.ProtoEnum(Name = @"UnlockItemPowerMeter", Value = 48)]
+        UnlockItemPowerMeter = 48,
+        [global::ProtoBuf.ProtoEnum(Name = @"UnlockItemSpinCut", Value = 49)]
+        UnlockItemSpinCut = 49,
+        [global::ProtoBuf.ProtoEnum(Name = @"UnlockItemSpinRaw", Value = 50)]
+        UnlockItemSpinRaw = 50,
+        [global::ProtoBuf.ProtoEnum(Name = @"UnlockItemSpinBacksp", Value = 51)]
+        UnlockItemSpinBacksp = 51
     }
 
 }

@@ -16,7 +16,15 @@ namespace net.velmevel.proto
         Fail = TCS_Init,
         Timeout = TCS_Waitting,
         NotEnoughChannels = TCS_ConnectionSuccess,
-        TVCHANNELCONNECT_FAILED = TCS_Init
+        TVCHANNELCONNECT_FAILED = TCS_Init,
+        Connecting = OK,
+        Disabled = Fail,
+        /// <summary>
+        /// A name the client code uses whose number no table gives. EvnoRia's switch has no case
+        /// for it, so its Write throws on it.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"ChannelConnectInvalid", Value = 4)]
+        ChannelConnectInvalid = 4
     }
 
 }

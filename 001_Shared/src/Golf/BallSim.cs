@@ -6,14 +6,16 @@
  * Every sample is cut into PhysicsData.SubSteps steps; before each step the moving obstacles are
  * placed at that step's sim time.
  *
- * A step: gravity (or a gravity zone's force), fans, and in the air the wind and the air drag speed
- * the ball up; it moves; every solid it then overlaps pushes it out and takes its speed relative to
- * the surface: the part into the surface comes back times the restitution (none under
- * MinBounceSpeed), the part along the surface loses friction times the push. The first landing
- * after a spin adds the spin's speed along the surface. The shot ends when the ball has lain still
- * on the ground (relative to that ground) for StopTime, sits in the cup slower than
- * CupCaptureSpeed, enters water, a pit, out of bounds or heated air, hits a bomb, sticks, or after
- * MaxSimTime.
+ * A step: gravity (or a gravity zone's force), fans and, in the air, the wind change the ball's
+ * speed and the air drag slows it; it moves; every solid it then overlaps pushes it out and takes
+ * its speed relative to the surface (a moving obstacle's, or a conveyor's belt): the part into the
+ * surface comes back times the restitution (none under MinBounceSpeed), the part along the surface
+ * loses friction times the push. The first contact after a spin adds the spin's speed along the
+ * surface; a launcher adds its force. A sharp hazard stops the ball dead unless the RICOCHET boost
+ * bounces it off; the STICKY boost makes the first landing stick, NONSTICK raises restitution.
+ * The shot ends when the ball has lain still on the ground (relative to that ground) for StopTime,
+ * is in the cup slower than CupCaptureSpeed, enters water, a pit, out of bounds or heated air, hits
+ * a bomb, sticks, or after MaxSimTime.
  */
 using System;
 using System.Collections.Generic;
@@ -63,6 +65,24 @@ namespace Shared.Golf
         public List<NetPacketBallFlight.BallInfo> BallPath { get; private set; }
 
         public Ball MyBall { get; private set; }
+
+        /// <summary>
+        /// The club's PowerFactor speeds up fairway shots; its SpinFrictionFactor strengthens spin.
+        /// </summary>
+        public void SetClubStats(GolfClubStats clubStats)
+        {
+            m_powerFactor = clubStats != null ? clubStats.PowerFactor : 0f;
+            m_spinFrictionFactor = clubStats != null ? clubStats.SpinFrictionFactor : 0f;
+        }
+
+        /// <summary>
+        /// The boost for the current shot; null for none.
+        /// </summary>
+        public void SetBoost(BallBoost boost)
+        {
+            m_boostType = boost != null ? boost.BoostType : BallBoostType.NONE;
+            m_boostUsed = false;
+        }
 
         public void StartHole(Vector2 ballPosition)
         {

@@ -114,6 +114,7 @@ namespace Shared
                 case PacketType.UPDATE_BETTING: return new NetPacketUpdateBetting();
                 case PacketType.CHEER_REQUEST: return new NetPacketCheerRequest();
                 case PacketType.CHEER_NOTIFY: return new NetPacketCheerNotify();
+                case PacketType.RECATION_CHAT_REQUEST: return new NetPacketReactionChatRequest();
                 case PacketType.RECATION_CHAT_NOTIFY: return new NetPacketReactionChatNotify();
                 case PacketType.NEW_SPECTATOR_REQUEST: return new NetPacketNewSpectatorRequest();
                 case PacketType.NEW_SPECTATOR_NOTIFY: return new NetPacketNewSpectatorNotify();

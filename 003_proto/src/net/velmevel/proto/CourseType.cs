@@ -33,10 +33,12 @@ namespace net.velmevel.proto
         CourseVersus = 8,
         [global::ProtoBuf.ProtoEnum(Name = @"MiddleECityZen", Value = 9)]
         MiddleECityZen = 9,
-        [global::ProtoBuf.ProtoEnum(Name = @"PARTY_CUP", Value = 10)]
-        PARTY_CUP = 10,
-        [global::ProtoBuf.ProtoEnum(Name = @"Tournament", Value = 11)]
-        Tournament = 11,
+        /// <summary>
+        /// The party-cup minigame course: CourseMgr.IsPartyCupCourse tests Tournament, GameMgr
+        /// COURSE_TYPE_MINIGAME_PARTY_CUP, PartyCupMgr looks its minigame up by PARTY_CUP.
+        /// </summary>
+        PARTY_CUP = COURSE_TYPE_MINIGAME_PARTY_CUP,
+        Tournament = COURSE_TYPE_MINIGAME_PARTY_CUP,
         Beginner = COURSE_NONE,
         General = COURSE_NORMAL,
         Tour = COURSE_BATTLE,

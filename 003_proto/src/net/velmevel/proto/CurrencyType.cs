@@ -16,23 +16,14 @@ namespace net.velmevel.proto
         GOLD = 2,
         [global::ProtoBuf.ProtoEnum(Name = @"COURAGE_POINT", Value = 3)]
         COURAGE_POINT = 3,
-        /// <summary>
-        /// From here on: names the client code uses whose numbers no table gives. EvnoRia's switch
-        /// has no case for them, so its Write throws on them.
-        /// </summary>
-        [global::ProtoBuf.ProtoEnum(Name = @"BetCoin", Value = 4)]
-        BetCoin = 4,
-        [global::ProtoBuf.ProtoEnum(Name = @"CurrencyCash", Value = 5)]
-        CurrencyCash = 5,
-        [global::ProtoBuf.ProtoEnum(Name = @"CurrencyType_Coin", Value = 6)]
-        CurrencyType_Coin = 6,
-        [global::ProtoBuf.ProtoEnum(Name = @"CurrencyType_Trophy", Value = 7)]
-        CurrencyType_Trophy = 7,
-        [global::ProtoBuf.ProtoEnum(Name = @"SOFT_CURRENCY", Value = 8)]
-        SOFT_CURRENCY = 8,
         Invalid = INVALID_CURRENCY,
         CurrencyType_Unknown = INVALID_CURRENCY,
-        CurrencyGold = GOLD
+        CurrencyType_Trophy = DIAMOND,
+        CurrencyCash = DIAMOND,
+        CurrencyGold = GOLD,
+        CurrencyType_Coin = GOLD,
+        BetCoin = GOLD,
+        SOFT_CURRENCY = GOLD
     }
 
 }

@@ -228,38 +228,36 @@ namespace net.velmevel.proto
         /// From 2161 on: names the client code uses whose numbers no table gives. EvnoRia's
         /// ErrorCode switch has no case for them, so its Write throws on them.
         /// </summary>
-        [global::ProtoBuf.ProtoEnum(Name = @"CurrencyNotEnough", Value = 2161)]
-        CurrencyNotEnough = 2161,
-        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_CONFLICT", Value = 2162)]
-        ERROR_BALLS_CONFLICT = 2162,
-        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_RAW", Value = 2163)]
-        ERROR_BALLS_RAW = 2163,
-        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_RESULT", Value = 2164)]
-        ERROR_BALLS_RESULT = 2164,
-        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_STORE", Value = 2165)]
-        ERROR_BALLS_STORE = 2165,
-        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_SKILL_MISMATCH", Value = 2166)]
-        ERROR_SKILL_MISMATCH = 2166,
-        [global::ProtoBuf.ProtoEnum(Name = @"ERR_ACTIVATION_FINISHED", Value = 2167)]
-        ERR_ACTIVATION_FINISHED = 2167,
-        [global::ProtoBuf.ProtoEnum(Name = @"ERR_ACTIVATION_ORDER", Value = 2168)]
-        ERR_ACTIVATION_ORDER = 2168,
-        [global::ProtoBuf.ProtoEnum(Name = @"ERR_RETRY_REQUIRED", Value = 2169)]
-        ERR_RETRY_REQUIRED = 2169,
-        [global::ProtoBuf.ProtoEnum(Name = @"NOT_ENOUGH_CURRENCY", Value = 2170)]
-        NOT_ENOUGH_CURRENCY = 2170,
-        [global::ProtoBuf.ProtoEnum(Name = @"PlayerGolfBagFull", Value = 2171)]
-        PlayerGolfBagFull = 2171,
-        [global::ProtoBuf.ProtoEnum(Name = @"PlayerGolfBagSpellEquipped", Value = 2172)]
-        PlayerGolfBagSpellEquipped = 2172,
-        [global::ProtoBuf.ProtoEnum(Name = @"PlayerGolfBagSpellNotEquipped", Value = 2173)]
-        PlayerGolfBagSpellNotEquipped = 2173,
-        [global::ProtoBuf.ProtoEnum(Name = @"PlayerInventoryItemNotEnough", Value = 2174)]
-        PlayerInventoryItemNotEnough = 2174,
-        [global::ProtoBuf.ProtoEnum(Name = @"SkillInfoUnlockLevelNotReach", Value = 2175)]
-        SkillInfoUnlockLevelNotReach = 2175,
-        [global::ProtoBuf.ProtoEnum(Name = @"Skill_FrontMissing", Value = 2176)]
-        Skill_FrontMissing = 2176,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_CONFLICT", Value = 2161)]
+        ERROR_BALLS_CONFLICT = 2161,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_RAW", Value = 2162)]
+        ERROR_BALLS_RAW = 2162,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_RESULT", Value = 2163)]
+        ERROR_BALLS_RESULT = 2163,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_BALLS_STORE", Value = 2164)]
+        ERROR_BALLS_STORE = 2164,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERROR_SKILL_MISMATCH", Value = 2165)]
+        ERROR_SKILL_MISMATCH = 2165,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERR_ACTIVATION_FINISHED", Value = 2166)]
+        ERR_ACTIVATION_FINISHED = 2166,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERR_ACTIVATION_ORDER", Value = 2167)]
+        ERR_ACTIVATION_ORDER = 2167,
+        [global::ProtoBuf.ProtoEnum(Name = @"ERR_RETRY_REQUIRED", Value = 2168)]
+        ERR_RETRY_REQUIRED = 2168,
+        [global::ProtoBuf.ProtoEnum(Name = @"PlayerGolfBagFull", Value = 2169)]
+        PlayerGolfBagFull = 2169,
+        [global::ProtoBuf.ProtoEnum(Name = @"PlayerGolfBagSpellEquipped", Value = 2170)]
+        PlayerGolfBagSpellEquipped = 2170,
+        [global::ProtoBuf.ProtoEnum(Name = @"PlayerGolfBagSpellNotEquipped", Value = 2171)]
+        PlayerGolfBagSpellNotEquipped = 2171,
+        [global::ProtoBuf.ProtoEnum(Name = @"PlayerInventoryItemNotEnough", Value = 2172)]
+        PlayerInventoryItemNotEnough = 2172,
+        [global::ProtoBuf.ProtoEnum(Name = @"SkillInfoUnlockLevelNotReach", Value = 2173)]
+        SkillInfoUnlockLevelNotReach = 2173,
+        [global::ProtoBuf.ProtoEnum(Name = @"Skill_FrontMissing", Value = 2174)]
+        Skill_FrontMissing = 2174,
+        CurrencyNotEnough = CURRENCY_INSUFFICIENT,
+        NOT_ENOUGH_CURRENCY = CURRENCY_INSUFFICIENT,
         OK = NONE,
         NG = UNKNOWN,
         NG_SERVER = DATABASE,
