@@ -728,7 +728,7 @@ namespace Shared.Golf
         {
             get
             {
-                if (m_pauseCountdown != 0 || moveSpeed == 0 || pathData.linePoints.Count <= 1)
+                if (m_pauseCountdown != 0 || moveSpeed == 0 || pathData.linePoints.Count <= 1 || pathData.linePoints[m_currentIndex].Vector == m_currentPos)
                 {
                     return Vector2.Zero;
                 }

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): Application (paths, platform, version, Quit, log event), Screen, SystemInfo and Caching, as a desktop player reports them.
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Runtime.InteropServices;
 
@@ -59,8 +60,23 @@ namespace UnityEngine
             PlayerLoopRunner.QuitRequested = true;
         }
 
+        // The thread that runs the frames; messages logged on other threads reach logMessageReceived at the next frame.
+        internal static int s_MainThreadId = -1;
+        private static readonly ConcurrentQueue<Tuple<string, string, LogType>> s_Queued = new ConcurrentQueue<Tuple<string, string, LogType>>();
+
+        internal static void FlushQueuedLogMessages()
+        {
+            Tuple<string, string, LogType> m;
+            while (s_Queued.TryDequeue(out m)) RaiseLogMessage(m.Item1, m.Item2, m.Item3);
+        }
+
         internal static void RaiseLogMessage(string condition, string stackTrace, LogType type)
         {
+            if (s_MainThreadId != -1 && Environment.CurrentManagedThreadId != s_MainThreadId)
+            {
+                s_Queued.Enqueue(Tuple.Create(condition, stackTrace, type));
+                return;
+            }
             LogCallback handler = logMessageReceived;
             if (handler == null) return;
             try

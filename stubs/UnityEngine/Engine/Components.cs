@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): built-in components (camera, canvas, renderers, particles, animator, audio source, 2D colliders, text mesh); they hold what code sets.
+// Stand-in for the Unity engine (UnityEngine): built-in components (camera, canvas, renderers, particles, animator, audio source, 2D colliders, text mesh) and Physics (no colliders); they hold what code sets.
 using System;
 
 namespace UnityEngine

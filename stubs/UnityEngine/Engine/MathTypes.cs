@@ -73,7 +73,7 @@ namespace UnityEngine
         private static float Wrap(float deg)
         {
             deg %= 360f;
-            return deg < 0f ? deg + 360f : deg;
+            return (deg < 0f ? deg + 360f : deg) + 0f;
         }
 
         public static Quaternion operator *(Quaternion a, Quaternion b)

@@ -19,10 +19,11 @@ namespace UnityEngine
     ///   Quit()                      OnApplicationQuit to the scripts, destroys every object, saves PlayerPrefs.
     ///   QuitRequested               true once the game called Application.Quit() (or Quit() ran): the host stops.
     ///   FillPlaceholders(root)      fills null serialized object fields below root with blank objects (done on scene load).
-    ///   PersistentDataPath          where Application.persistentDataPath and PlayerPrefs live (settable before first use).
-    ///   Reset()                     destroys everything and forgets scenes and timers (for tests).
+    ///   PersistentDataPath          the folder of PlayerPrefs.json (default: temp/unity-standin/<identifier>; settable).
+    ///   Reset()                     destroys everything; forgets scenes, timers and the PlayerPrefs read so far (for tests).
     ///
-    /// A frame: pending scene loads; Start of new scripts; Update; coroutines; Invoke; LateUpdate; Destroy.
+    /// A frame: log messages from other threads to Application.logMessageReceived; pending scene loads; Start of new
+    /// scripts; Update; coroutines; Invoke; LateUpdate; Destroy.
     /// A scene load first builds the scene with the life cycle held back, fills placeholders, then sends Awake and OnEnable.
     /// An exception thrown by a script callback or coroutine is logged (Debug.LogException) and the frame goes on.
     /// </summary>
@@ -84,7 +85,9 @@ namespace UnityEngine
         public static void RunFrame(float deltaTime)
         {
             s_LastFrameRealtime = Time.realtimeSinceStartup;
+            Application.s_MainThreadId = Environment.CurrentManagedThreadId;
             Time.Advance(Math.Max(0f, deltaTime));
+            Application.FlushQueuedLogMessages();
             SceneManager.ProcessPendingLoads();
 
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
@@ -145,6 +148,7 @@ namespace UnityEngine
             s_TimedDestroy.Clear();
             SceneManager.ResetAll();
             Time.ResetAll();
+            PlayerPrefs.ForgetLoaded();
             s_LastFrameRealtime = -1;
             QuitRequested = false;
         }
@@ -189,9 +193,10 @@ namespace UnityEngine
                                 if (bc != null && !(bc is Transform) && item.Value + 1 < PlaceholderDepth)
                                     work.Enqueue(new KeyValuePair<Component, int>(bc, item.Value + 1));
                             }
-                            else if (ft.IsArray) f.SetValue(owner, Array.CreateInstance(ft.GetElementType(), 0));
-                            else if (IsList(ft)) f.SetValue(owner, Activator.CreateInstance(ft));
-                            else if (ft == typeof(string)) f.SetValue(owner, string.Empty);
+                            else
+                            {
+                                f.SetValue(owner, BlankValue(ft, 0));
+                            }
                         }
                     }
                 }
@@ -204,6 +209,32 @@ namespace UnityEngine
             {
                 if (s_Building == 0 && !go.m_Destroyed && go.activeInHierarchy) PropagateActivation(go, true);
             }
+        }
+
+        // As a loaded scene has them: an empty array or list, an empty string, a [Serializable] object with its fields so filled.
+        private static object BlankValue(Type type, int depth)
+        {
+            if (type == typeof(string)) return string.Empty;
+            if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
+            if (IsList(type)) return Activator.CreateInstance(type);
+            if (!type.IsClass || depth >= 7) return null;
+            object value;
+            try
+            {
+                value = Activator.CreateInstance(type, true);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+            for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (IsSerializedField(f) && f.GetValue(value) == null && !typeof(Object).IsAssignableFrom(f.FieldType)) f.SetValue(value, BlankValue(f.FieldType, depth + 1));
+                }
+            }
+            return value;
         }
 
         private static Object MakeBlank(Type type, string fieldName, GameObject owner, List<GameObject> created)
@@ -223,7 +254,7 @@ namespace UnityEngine
                 asset.name = fieldName;
                 return asset;
             }
-            catch (MissingMethodException)
+            catch (Exception)
             {
                 return null;
             }
@@ -252,9 +283,9 @@ namespace UnityEngine
             {
                 c = (Component)Activator.CreateInstance(type, true);
             }
-            catch (TargetInvocationException e)
+            catch (Exception e)
             {
-                Debug.LogException(e.InnerException ?? e);
+                Debug.LogException(e is TargetInvocationException && e.InnerException != null ? e.InnerException : e);
                 return null;
             }
             c.m_GameObject = go;

@@ -42,6 +42,8 @@ namespace UnityEngine
             }
         }
 
+        internal static void ForgetLoaded() { s_Values = null; }
+
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
 
         public static void DeleteKey(string key) { Values.Remove(key); }

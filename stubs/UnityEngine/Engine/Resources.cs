@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): Resources.Load reads text assets from the Resources/ folder beside the running program; other asset types load blank, prefabs not at all.
+// Stand-in for the Unity engine (UnityEngine): Resources.Load (text assets from the Resources/ folder beside the program; other asset types blank, prefabs none) and JsonUtility.FromJson.
 using System;
 using System.IO;
 

@@ -99,6 +99,10 @@ namespace UnityEngine.SceneManagement
             try
             {
                 if (build != null) build();
+                foreach (GameObject root in Roots())
+                {
+                    if (root.m_Scene == handle) PlayerLoopRunner.FillPlaceholders(root);
+                }
             }
             catch (Exception e)
             {
@@ -110,16 +114,16 @@ namespace UnityEngine.SceneManagement
                 PlayerLoopRunner.s_Building--;
             }
 
-            GameObject[] roots = PlayerLoopRunner.s_GameObjects.FindAll(go => !go.m_Destroyed && go.transform.m_Parent == null).ToArray();
-            foreach (GameObject root in roots)
-            {
-                if (root.m_Scene == handle) PlayerLoopRunner.FillPlaceholders(root);
-            }
-            foreach (GameObject root in roots)
+            foreach (GameObject root in Roots())
             {
                 if (!root.m_Destroyed && root.activeInHierarchy) PlayerLoopRunner.PropagateActivation(root, true);
             }
             load.operation.isDone = true;
+        }
+
+        private static GameObject[] Roots()
+        {
+            return PlayerLoopRunner.s_GameObjects.FindAll(go => !go.m_Destroyed && go.transform.m_Parent == null).ToArray();
         }
 
         internal static void ResetAll()

@@ -11,7 +11,6 @@ namespace UnityEngine
         // Game time (scaled) at the start of this frame, and this frame's step.
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static int frameCount { get; private set; }
 
         public static float timeScale
@@ -26,7 +25,6 @@ namespace UnityEngine
         internal static void Advance(float unscaledStep)
         {
             frameCount++;
-            unscaledDeltaTime = unscaledStep;
             deltaTime = unscaledStep * s_TimeScale;
             time += deltaTime;
         }
@@ -35,7 +33,6 @@ namespace UnityEngine
         {
             time = 0f;
             deltaTime = 0f;
-            unscaledDeltaTime = 0f;
             frameCount = 0;
             s_TimeScale = 1f;
         }

@@ -54,7 +54,7 @@ namespace UnityEngine
             set { SetParent(value, true); }
         }
 
-        public Transform root
+        internal Transform root
         {
             get
             {
