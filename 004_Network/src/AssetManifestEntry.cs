@@ -4,7 +4,7 @@ using System.Text;
 using UnityEngine;
 using System.Collections.Generic;
 
-public class AssetManifestEntry
+public partial class AssetManifestEntry
 {
     private const string DEFAULT_LINE_BREAK = "\r\n";
 

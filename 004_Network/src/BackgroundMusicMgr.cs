@@ -37,7 +37,7 @@ public class BackgroundMusicMgr : IManager
 			}
 		}
 
-		public void PlayMusic(string inMusic, bool loop, string mixerTheme)
+		public void PlayMusic(string inMusic, bool loop, string mixerTheme = "")
 		{
 			InternalSetMixer(mixerTheme);
 			

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using SimpleJSON;
 using Shared;
 public class BetData {
 	public BetData() {

@@ -146,7 +146,7 @@ public class ChestMgr : IManager
         return null;
     }
     
-    public void SendChestOption(int slot, ChestOptionType option, bool useGem)
+    public void SendChestOption(int slot, ChestOptionType option, bool useGem = false)
     {
         IsInChestOption = true;
         m_inChestOptionKeepTime = s_CHEST_OPTION_DURATION;

@@ -1,4 +1,3 @@
-using Common;
 using net.velmevel.proto;
 using Shared;
 using System;
@@ -34,14 +33,14 @@ public class DebugPacketProcessor : IManager
 
     private void OnPacketReceive(NetPacket packet)
     {
-        if (packet.Class != PacketClass.ServerToClient)
+        if (packet.Class != PacketClass.DEBUG)
         {
             return;
         }
 
         switch (packet.Header.Type)
         {
-            case PacketType.S2CDebugNotify:
+            case PacketType.DEBUG_NOTIFY_CLIENT:
                 {
                     NetPacketDebugNotifyClient notifyPacket = packet as NetPacketDebugNotifyClient;
                     if (notifyPacket != null)
@@ -56,7 +55,7 @@ public class DebugPacketProcessor : IManager
                     break;
                 }
 
-            case PacketType.DebugSetClub:
+            case PacketType.DEBUG_SET_CLUB:
                 {
                     NetPacketDebugSetClub setClubPacket = (NetPacketDebugSetClub)packet;
                     if (setClubPacket != null)

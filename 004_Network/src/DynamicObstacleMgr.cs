@@ -6,10 +6,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Shared;
 using Shared.Golf;
-using Common;
-using SimpleJSON;
-using Err = PangYaError;
-using Time = UnityEngine.Time;
 using Vector2 = Microsoft.Xna.Framework.Vector2;
 using Vector3 = UnityEngine.Vector3;
 

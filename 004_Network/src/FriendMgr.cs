@@ -275,7 +275,7 @@ public class FriendMgr : IManager
         RemoveFriendFromUserId(userId);
         RemoveApplyFriendFromUserId(userId);
 
-        U2G.OpenFriendsSubView(UIFriendSubViewType.Friends);
+        U2G.OpenFriendsSubView(UIFriendSubViewType.vt_friends);
         U2G.OpenFriendsSubView(UIFriendSubViewType.Request);
 
         HttpRemoveFriendReq request = new HttpRemoveFriendReq(userId);

@@ -485,7 +485,7 @@ internal class G2U
 		return retStr;
 	}
 
-	public static void SetScreenText(string text,System.Action callback)
+	public static void SetScreenText(string text,System.Action callback = null)
 	{
 		MainUI.ScreenText.SetContext(text,callback);
 	}

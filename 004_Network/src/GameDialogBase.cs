@@ -53,7 +53,7 @@ public class GameDialogBase : MonoBehaviour
     /// </summary>
     /// <param name="passby"></param>
     /// <returns></returns>
-    public virtual bool OpenDialog(object passby, string context = "")
+    public virtual bool OpenDialog(object passby = null, string context = "")
     {
         MainUI.HandleDialogOpen(dialogName, passby, context);
 

@@ -180,7 +180,7 @@ public class GameDialogConsole : MonoBehaviour
 
         string gmCommand = null, gmParams = null;
 
-        if (DebugConsoleMgr.Instance.ParseGMCommand(this.inputField.text, out gmCommand, out gmParams))
+        if (DebugConsoleMgr.Instance.ParseGMCommand(this.inputField.text, ref gmCommand, ref gmParams))
         {
             try
             {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Datas;
 
 public class GameDialogOnCall : GameDialogBase {
 

@@ -380,7 +380,7 @@ public class GameDialogSkillTree : GameDialogBase {
         SetSkillPoint();
     }
 
-    public void UpdateSkillTreeView(bool reset)
+    public void UpdateSkillTreeView(bool reset = false)
     {
         if (gameObject.activeInHierarchy == false)
             return;

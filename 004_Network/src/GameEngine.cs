@@ -8,7 +8,6 @@ using net.velmevel.proto;
 using Shared;
 using Shared.Phy2D;
 using Shared.Golf;
-using Shared.Tool.LuaBridge;
 
 public class GameEngine : MonoBehaviour
 {
@@ -458,7 +457,7 @@ public class GameEngine : MonoBehaviour
     public void HandleNetworkLogin(OHttpNetworkClient.Error errorCode, string errorMsg, string extraData)
     {
         Debug.Log("Received login response.  ErrrorCode: " + errorCode + ", error message: " + errorMsg);
-        if (errorCode == OHttpNetworkClient.Error.NoError)
+        if (errorCode == OHttpNetworkClient.Error.None)
         {
             string accountId = OAccount.AccountId;
 

@@ -12,11 +12,7 @@ using UnityEngine.Purchasing;
 using DG.Tweening;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using UnityEngine.Experimental.UIElements;
-using Utility;
-using Velmevel.Stats;
 using Shared;
-using Spine.Unity;
 using net.velmevel.proto;
 
 // Main loop of the game engine.
@@ -148,13 +144,8 @@ public class GameEngineStateMachine : ILoadingScreen
 
 	private void OnEntryDebugInitSession(string previousState)
 	{
-		// The server value read here is replaced by the fixed literal below, so only the port from
-		// config takes effect.
 		string courseIp = GameConfigData.GetString("SessionServer", string.Empty);
 		string coursePort = GameConfigData.GetString("SessionPort", string.Empty);
-
-		//hack
-		courseIp = "203.0.113.10";
 
 		SessionInfo sessionInfo = new SessionInfo();
 		// The same player id fills both the player id and the player session id.
@@ -162,7 +153,7 @@ public class GameEngineStateMachine : ILoadingScreen
 		sessionInfo.m_playerSessionId = Globals.playerId1;
 		sessionInfo.m_serverAddress = courseIp;
 		sessionInfo.m_serverPort = coursePort;
-		sessionInfo.m_type = ChannelType.Game;
+		sessionInfo.m_type = ChannelType.Player;
 
 		// Connecting is asynchronous; OnUpdateDebugInitSession polls IsConnected and IsError to
 		// find the outcome.

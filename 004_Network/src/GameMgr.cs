@@ -7,7 +7,6 @@
 using Shared;
 using Shared.Golf;
 using UnityEngine;
-using Velmevel.Stats;
 using net.velmevel.proto;
 
 // holds the state for the game and communicates with the main game server

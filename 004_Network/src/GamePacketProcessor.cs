@@ -65,7 +65,7 @@ public class GamePacketProcessor : IManager
                 }
                 break;
 
-            case PacketType.GOLFER_INFO:
+            case PacketType.LOAD_GOLFER_INFO:
                 {
                     var message = packet as NetPacketGolferInfo;
 
@@ -108,7 +108,7 @@ public class GamePacketProcessor : IManager
                 }
                 break;
 
-            case PacketType.INITIALIZE_STATE:
+            case PacketType.INIT_GOLF_STATE:
                 {
                     var message = packet as NetPacketInitializeState;
 
@@ -157,7 +157,7 @@ public class GamePacketProcessor : IManager
                 }
                 break;
 
-            case PacketType.HOLE_START:
+            case PacketType.TEE_OFF:
                 break;
 
             case PacketType.ALLOW_USER_STROKE:
@@ -178,7 +178,7 @@ public class GamePacketProcessor : IManager
                 }
                 break;
 
-            case PacketType.BALL_STRIKE:
+            case PacketType.STRIKE_BALL:
                 {
                     var message = packet as NetPacketBallStrike;
 
@@ -404,13 +404,13 @@ public class GamePacketProcessor : IManager
                 }
             case PacketType.FOLLOW_BALL:
                 break;
-            case PacketType.FORFEIT:
+            case PacketType.GOLFER_FORFEIT:
                 {
                     NetPacketGolferForfeit packetForfeit = (NetPacketGolferForfeit)packet;
                     GameEngine.GolfMgr.GolferForfeit(packetForfeit.PlayerId, packetForfeit.MessageName);
                     break;
                 }
-            case PacketType.SPELL_MAP:
+            case PacketType.UPDATE_SPELL_MAP:
                 {
                     NetPacketSpellMap packetSpellMap = (NetPacketSpellMap)packet;
                     Golfer golfer = GameEngine.GolferMgr.GetGolfer(packetSpellMap.PlayerId);
@@ -420,7 +420,7 @@ public class GamePacketProcessor : IManager
                     }
                     break;
                 }
-            case PacketType.PLAYER_REACTION_CHAT_NOTIFY:
+            case PacketType.RECATION_CHAT_NOTIFY:
                 {
                     NetPacketReactionChatNotify packetReactionChatNotify = (NetPacketReactionChatNotify)packet;
                     string userId = packetReactionChatNotify.UserId;
@@ -440,7 +440,7 @@ public class GamePacketProcessor : IManager
                     }
                     break;
                 }
-            case PacketType.SPECTATOR_NEW_NOTIFY:
+            case PacketType.NEW_SPECTATOR_NOTIFY:
                 {
                     NetPacketNewSpectatorNotify packPlayerEnterNotify = (NetPacketNewSpectatorNotify)packet;
                     string userId = packPlayerEnterNotify.UserId;
@@ -451,7 +451,7 @@ public class GamePacketProcessor : IManager
                     }
                     break;
                 }
-            case PacketType.UPDATE_PARTY_CUP_MATCH_SCORE:
+            case PacketType.PARTY_CUP_HOLE_UPDATE:
                 {
                     var message = packet as NetPacketPartyCupScoreUpdate;
                     if (message != null)
@@ -460,7 +460,7 @@ public class GamePacketProcessor : IManager
                     }
                     break;
                 }
-            case PacketType.TV_STREAM_PACKET:
+            case PacketType.TV_CHANNEL_INIT:
                 {
                     GameEngine.TvMgr.HandlePacket(packet);
                     break;

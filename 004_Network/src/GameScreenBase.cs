@@ -84,7 +84,7 @@ public class GameScreenBase : MonoBehaviour
         return true;
     }
 
-    public virtual bool SwitchOut(bool save)
+    public virtual bool SwitchOut(bool save = false)
     {
         MainUI.HandleSwitchOutScreen(screenName);
 

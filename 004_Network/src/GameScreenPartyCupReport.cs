@@ -1,6 +1,5 @@
 using System;
 using Shared;
-using Shared.GameScreen;
 using U = UnityEngine;
 using UI = UnityEngine.UI;
 
@@ -34,7 +33,7 @@ public class GameScreenPartyCupReport : GameScreenBase {
 
     #region GameScreen BtnHandler
     private void OnBtnExit() {
-        MainUI.MiniGameSelect.SwitchIn(remoteCtrl: true);
+        MainUI.MiniGameSelect.SwitchIn(true);
     }
     #endregion GameScreen BtnHandler
 }

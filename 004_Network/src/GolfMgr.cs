@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using Shared;
 using UnityEngine;
 using System;
-using Velmevel.Stats;
 using net.velmevel.proto;
 
 // manage the golf course, are we solo, pvp, a watcher. What course are we playing?
@@ -199,7 +198,7 @@ public class GolfMgr : IManager
 			m_playerSessionId = playerAuthToken,
 			m_serverAddress = serverAddress,
 			m_serverPort = serverPort.ToString (),
-			m_type = ChannelType.Game,
+			m_type = ChannelType.Player,
             m_sessionId = sessionId,
             m_sessionToken = sessionToken
         };
@@ -438,7 +437,7 @@ public class GolfMgr : IManager
             m_playerSessionId = sessionInfo.SessionId,
             m_serverAddress = sessionInfo.ServerAddress,
             m_serverPort = sessionInfo.ServerPort.ToString(),
-			m_type = ChannelType.Tv,
+			m_type = ChannelType.TVChannel,
             m_sessionId = sessionInfo.SessionId,
             m_sessionToken = sessionToken
         };

@@ -1,5 +1,4 @@
 using Shared;
-using Shared.ui;
 using net.velmevel.proto;
 using UnityEngine;
 
@@ -572,7 +571,7 @@ public class GolfMgrStateMachine
     {
         string msg = string.Empty;
 
-        if (error.Type == NetErrorType.NetErrorType_PlayerDrop)
+        if (error.Type == NetErrorType.PlayerDisconnect)
         {
             // a player has left the game; get the players name
             string playerId = error.Description;
@@ -587,7 +586,7 @@ public class GolfMgrStateMachine
             }
             MainUI.MessageBox.AddText(msg, UIUtility.GetLocal("OK"), false, PlayerDropped);
         }
-        else if (error.Type == NetErrorType.NetErrorType_MatchCompleteNormal)
+        else if (error.Type == NetErrorType.SessionDisconnect)
         {
             ForceExit();
         }

@@ -101,7 +101,7 @@ public class GolfSim {
             return;
         }
 
-        if (info.ObstacleType == ObstacleType.None) {
+        if (info.ObstacleType == ObstacleType.Unknown) {
             m_currentObstacleData = null;
             return;
         }
@@ -180,13 +180,13 @@ public class GolfSim {
                     break;
 
                 case ObstacleType.OutOfBounds:
-                case ObstacleType.WaterHazard:
+                case ObstacleType.Liquid:
                 case ObstacleType.HeatedAir:
                 case ObstacleType.Bomb:
                     m_ballHelper.Show(false);
                     break;
 
-                case ObstacleType.HoledOut:
+                case ObstacleType.Cup:
                     ShotHoledOut();
                     break;
                 case ObstacleType.OOBWarning:

@@ -433,7 +433,7 @@ public class Golfer : IBoostSelect, ISpellSelect {
 	// Request to strike the ball
 	public void StrikeBall(Vector2 direction, float power, bool isPutting, bool isRight)
 	{
-		if (GolfSim.UserSwing(isPutting) == false)
+		if (GolfSim.UserSwing(isPutting, TimeMerger.GetCurrentTimeS()) == false)
 			return;
 
 		m_pathMerger.Reset();
@@ -727,7 +727,7 @@ public class Golfer : IBoostSelect, ISpellSelect {
 
 		if( (bool)m_localBallSim ) 
 		{
-			m_localBallSim.StartHole(Shared.DataConverter.Convert(teeLocation));
+			m_localBallSim.StartHole(DataConverter.Convert(teeLocation));
 		}
 	}
 
@@ -736,7 +736,7 @@ public class Golfer : IBoostSelect, ISpellSelect {
 	{
 		if( !string.IsNullOrEmpty( followerName ) )
 		{
-			m_pathMerger.ResetFollower(new DynamicObstacleFollowInfo(followerName, Shared.DataConverter.Convert(ballPosition), followerAngle, 0));
+			m_pathMerger.ResetFollower(new DynamicObstacleFollowInfo(followerName, DataConverter.Convert(ballPosition), followerAngle, 0));
 			ballPosition = m_pathMerger.GetStrikePosition(TimeMerger.GetCurrentTimeS(), BallHelper.Position);
 		}
 		else

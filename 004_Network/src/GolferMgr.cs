@@ -9,16 +9,8 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using MsgCmd;
-using VelmevelSharedClient;
 using Shared;
 using net.velmevel.proto;
-using net.velmevel.sw;
-using net.velmevel.sw.shared;
-using net.velmevel.sw.Scripts;
-using FarseerPhysics.Dynamics;
-using Velmevel.Tournament;
-using net.velmevel.proto.util;
 
 public class GolferMgr : IManager
 {

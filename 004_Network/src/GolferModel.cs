@@ -9,7 +9,6 @@
  */
 using UnityEngine;
 using Shared.Golf;
-using FarseerPhysics.Dynamics;
 
 public class GolferModel : MonoBehaviour
 {

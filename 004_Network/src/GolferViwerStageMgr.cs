@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Shared.Anim;
 
 /// <summary>
 /// Manages heroes render textures and camera.

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using Analytics;
 using DG.Tweening;
 using Shared;
 
@@ -174,7 +173,7 @@ public class HUD : GameScreenBase
         holeInfoText.text = string.Format(UIUtility.GetLocal("GAMEPLAY/HOLE_INFO"), holeNumber + 1, par);
     }
 
-    public void SetShotCount(UIRoleColorType index, int shotCount, bool pulse)
+    public void SetShotCount(UIRoleColorType index, int shotCount, bool pulse = false)
     {
         UIGolferInfo golfer = GetGolferInfo(index);
 

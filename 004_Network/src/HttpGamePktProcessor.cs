@@ -264,6 +264,10 @@ public class HttpGamePktProcessor
 			ProcessMiniGameListRsp( body );
 			break;
 
+			case MessageId.BIND_ACCOUNT_RSP:
+			OAccount.HandleBindAccountRsp( body.bindAccountRsp );
+			break;
+
 			default:
 			Debug.LogError("HttpGamePktProcess - unexpected protocol from server: " + id);
 			ret = false;
@@ -662,7 +666,7 @@ public class HttpGamePktProcessor
 			GameEngine.FriendMgr.AddFriend( pkt.FriendList[ i ] );
 		}
 
-		U2G.OpenFriendsSubView(UIFriendSubViewType.Friends);
+		U2G.OpenFriendsSubView(UIFriendSubViewType.vt_friends);
 
 		return true;
 	}
@@ -680,7 +684,7 @@ public class HttpGamePktProcessor
 		{
 			GameEngine.FriendMgr.AddFriend( pkt.FriendInfo, true );
 
-			U2G.OpenFriendsSubView(UIFriendSubViewType.Friends);
+			U2G.OpenFriendsSubView(UIFriendSubViewType.vt_friends);
 		}
 
 		else if( pkt.Result != AddFriendStatus.REPEAT )
@@ -727,7 +731,7 @@ public class HttpGamePktProcessor
             GameEngine.FriendMgr.AddFriend( pkt.FriendInfo, true );
             GameEngine.FriendMgr.RemoveApplyFriendFromUserId(pkt.FriendInfo.UserId);
 			MainUI.Message( UIUtility.GetLocal("FRIEND/ALREADY_BE_FRIEND"), MainUI.MessageType.Normal );
-			U2G.OpenFriendsSubView(UIFriendSubViewType.Friends);
+			U2G.OpenFriendsSubView(UIFriendSubViewType.vt_friends);
 			U2G.OpenFriendsSubView(UIFriendSubViewType.Request);
 			break;
 

@@ -8,7 +8,7 @@ public class HttpPktPlayerGetPlayerReq : IHttpPktReq
 	
 	private string m_userId = string.Empty;
 
-	public HttpPktPlayerGetPlayerReq(string userId, bool info, bool stats, bool golfBag)
+	public HttpPktPlayerGetPlayerReq(string userId, bool info = true, bool stats = true, bool golfBag = true)
 	{
 		m_userId = userId;
 		m_info = info;

@@ -9,7 +9,7 @@ public class HttpPktSessionCreateServerReq : IHttpPktReq
 
 	public MessageId Id
 	{
-		get { return MessageId.SessionCreatePlayerReq; }
+		get { return MessageId.SessionCreateServerReq; }
 	}
 	
 	public MessageBody GetBody()

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using Analytics;
 using Shared;
 
 public class HudSpectator : GameScreenBase 
@@ -75,7 +74,7 @@ public class HudSpectator : GameScreenBase
         holeInfoText.text = string.Format(UIUtility.GetLocal( "GAMEPLAY/HOLE_INFO" ), holeNumber + 1, par);
     }
 
-    public void SetShotCount(int index, int shotCount, bool pulse)
+    public void SetShotCount(int index, int shotCount, bool pulse = false)
     {
         UIGolferInfo golfer = GetGolferInfo(index);
 

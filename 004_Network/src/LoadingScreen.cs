@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using Miss;
 
 public class LoadingScreen : MonoBehaviour
 {

@@ -131,7 +131,7 @@ public class OBi
 			return;
 	}
 
-	public static Dictionary<string, string> BuildDict(string[] prms)
+	public static Dictionary<string, string> BuildDict(params string[] prms)
 	{
 		Dictionary<string, string> properties = new Dictionary<string, string>();
 		for (int i=0; i<prms.Length-1; i+=2)

@@ -3,14 +3,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using net.velmevel.proto;
-using net.velmevel.proto.sr;
 using HSMiniJSON;
-using Pathfinding;
 using UnityEngine.EventSystems;
 using ProtoBuf;
 using System.IO;
 
-using OEvent = net.velmevel.proto.MessageEvent;
 
 // HTTP implementation using legacy protocol buffer
 public class OHttpNetworkClient : IManager {
@@ -539,7 +536,6 @@ public class OHttpNetworkClient : IManager {
 		
 
 		string serviceName = msgBuilder.messages[0].header.id.ToString();
-		serviceName = serviceName.Substring(4, serviceName.Length - 8); // remove prefix "Msg_" and suffix "_Req"
 		bool isTimeout = false;
 		bool retryRequired = false;
 		int invalidIndexRetryCount = 0;

@@ -736,7 +736,7 @@ public static class OUtility
     }
 
     
-    public static OutactSerializer Serializer
+    public static EvnoRia Serializer
     {
         get
         {
@@ -744,7 +744,7 @@ public static class OUtility
         }
     }
 
-    static OutactSerializer s_outactSerializer = new OutactSerializer();
+    static EvnoRia s_outactSerializer = new EvnoRia();
     
     public static void ReportError(string error)
     {

@@ -29,7 +29,7 @@ public class PartyCupMgr : IManager
     }
 
 	public static void Create3DUIForPartyCups() {
-		var targets = GameEngine.ObstacleMgr.FindGolfObjectsByType(ObstacleType.PARTY_CUP_TARGET);
+		var targets = GameEngine.ObstacleMgr.FindGolfObjectsByType(ObstacleType.Target);
 		U.Debug.Log("Create3DUIForPartyCups. targets count = " + targets.Count);
 
 		foreach(var target in targets) {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Shared;
-using U = UnityEngine;
 
 public class PartyCupScoreCard {
 

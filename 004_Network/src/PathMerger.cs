@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using Shared;
 using Shared.Golf;
-using Shared.Physics;
 using UnityEngine;
 
 public class PathMerger {

@@ -298,7 +298,7 @@ public class Player
         return winLossRatio;
     }
 
-    public void AddSocialPoint(int exp, bool notify)
+    public void AddSocialPoint(int exp, bool notify = false)
     {
         Info.SocialPoint += exp;
         if (Info.SocialPoint < 0)

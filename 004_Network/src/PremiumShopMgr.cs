@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Stateless;
-using VelmevelSerializer;
 using net.velmevel.proto;
 
 public class PremiumShopMgr : IManager

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.Purchasing;
-using OIap;
 
 public class Purchaser : MonoBehaviour, IStoreListener
 {
@@ -249,7 +248,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
 		m_isInitializing = false;
 		if(m_onInitializeError != null)
 		{
-			m_onInitializeError(new OIap.OError(error));
+			m_onInitializeError(new OError(error));
 		}
     }
 
@@ -321,7 +320,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
         Debug.Log(string.Format("OnPurchaseFailed: FAIL. Product: '{0}', PurchaseFailureReason: {1}", product.definition.storeSpecificId, failureReason));
 		if(m_onPurchaseError != null)
 		{
-			m_onPurchaseError(new OIap.OError(failureReason));
+			m_onPurchaseError(new OError(failureReason));
 		}
     }
 

@@ -67,7 +67,7 @@ public class SessionConnector : IManager
 
     public string OwnerName { get; private set; }
 
-    public void ConnectSession(string ownerName, SessionInfo info, System.Action<Shared.NetError> onErrorCallback)
+    public void ConnectSession(string ownerName, SessionInfo info, System.Action<Shared.NetError> onErrorCallback = null)
     {
         OwnerName = ownerName;
         m_onErrorCallback = onErrorCallback;

@@ -1,6 +1,6 @@
 public class SessionInfo
 {
-	public SessionState m_state;
+	public Shared.SessionState m_state;
     public Shared.ChannelType m_type;
 
 	public string m_serverAddress = string.Empty;

@@ -117,7 +117,7 @@ public class SessionManager : IManager
 		switch (packet.Header.Type) {
 				
 		// Register session operation
-		case PacketType.REGISTER_OP:
+		case PacketType.REGISTER_CHANNEL_RSP:
 
 			if (m_sessionInfo.m_state == SessionState.Authorizing) {
 				
@@ -140,7 +140,7 @@ public class SessionManager : IManager
 			}
 			break;
 
-		case PacketType.DISCONNECT_OP:
+		case PacketType.PLAYER_DISCONNECT:
 
 			NetPacketPlayerDisconnected player = (NetPacketPlayerDisconnected)packet;
 

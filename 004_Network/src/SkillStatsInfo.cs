@@ -222,7 +222,7 @@ public class SkillTreeMgr : IManager
 
 	#region Request and Response
 
-	public void SendSkillReset (bool useItem)
+	public void SendSkillReset (bool useItem = false)
 	{
 		HttpSkillResetReq req = new HttpSkillResetReq (useItem);
 		GameEngine.SendMainServer (req);

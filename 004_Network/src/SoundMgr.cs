@@ -93,7 +93,7 @@ public class SoundMgr : IManager
     }
 
     // Plays sound with behavioral settings.
-    public void PlaySound(string baseName, AudioChannel.Channel channel, GameObject go, bool loop)
+    public void PlaySound(string baseName, AudioChannel.Channel channel, GameObject go = null, bool loop = false)
     {
         if (!string.IsNullOrEmpty(baseName))
         {

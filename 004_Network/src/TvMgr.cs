@@ -148,7 +148,7 @@ public class TvMgr : IManager
         PacketType type = packet.Header.Type;
         switch (type)
         {
-            case PacketType.TVChannelInit:
+            case PacketType.TV_CHANNEL_INIT:
                 {
                     NetPacketTVChannelInit p = packet as NetPacketTVChannelInit;
                     ProcessTvChannelInit(p);
@@ -343,7 +343,7 @@ public class TvMgr : IManager
             tvSessionInfo.m_playerId = GameEngine.PlayerMgr.LocalPlayer.UserId;
             tvSessionInfo.m_serverAddress = m_connectInfo.ServerIpAddress;
             tvSessionInfo.m_serverPort = m_connectInfo.ServerPort.ToString();
-            tvSessionInfo.m_type = ChannelType.Tv;
+            tvSessionInfo.m_type = ChannelType.TVChannel;
             GameEngine.SessionConnector.ConnectSession(k_sessionName, tvSessionInfo, OnNetError);
         }
         else if(m_connectInfo.ConnectStatus == net.velmevel.proto.TVChannelConnectStatus.Disabled)
@@ -475,7 +475,7 @@ public class TvMgr : IManager
 
     void OnNetError(NetError error)
     {
-        if(error.Type == NetErrorType.DisconnectTvRequest)
+        if(error.Type == NetErrorType.SessionDisconnect)
         {
             //this is the only expected error type, if we receieve this we closed properly
             m_errorMsg = string.Empty;

@@ -555,7 +555,7 @@ class U2G
         GameEngine.StoreMgr.RequestStoreUpdate(viewType.ToString());
     }
 
-    public static void HandleShopEquip(GameThing type, string itemId, bool unload)
+    public static void HandleShopEquip(GameThing type, string itemId, bool unload = false)
     {
         ErrorCode err = ErrorCode.Success;
 

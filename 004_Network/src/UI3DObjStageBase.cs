@@ -1,4 +1,3 @@
-using Shared.Anim;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -121,7 +121,7 @@ public class UIChatMessageItem : MonoBehaviour
         font.RequestCharactersInTexture(val, size, style);
         for (int i = 0; i < val.Length; ++i)
         {
-            CharacterInfo characterInfo = new CharacterInfo();
+            UnityEngine.CharacterInfo characterInfo = new UnityEngine.CharacterInfo();
             font.GetCharacterInfo(val[i], out characterInfo, size, style);
             result += characterInfo.advance;
         }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Shared.Anim;
 using Shared;
 using Shared.Golf;
 

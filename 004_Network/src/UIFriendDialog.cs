@@ -7,6 +7,8 @@ public enum UIFriendSubViewType
     vt_playing,
     vt_following,
     vt_friends,
+    Request,
+    Search,
 }
 
 public class GameDialogFriend : GameDialogBase

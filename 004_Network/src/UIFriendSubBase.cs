@@ -16,7 +16,7 @@ public class UIFriendSubBase : MonoBehaviour
 
     protected virtual void InitView()
     {
-        scrollViewContent.Init();
+        scrollViewContent.Init(0);
     }
 
     public virtual void UpdateView()

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameEngine;
 
 public class UIGameButton : MonoBehaviour
 {
@@ -30,7 +29,7 @@ public class UIGameButton : MonoBehaviour
 			return;
 		
 		id = _id;
-		GameButtonMgr.RegisterButton(this);
+		GameEngine.GameButtonMgr.RegisterButton(this);
 	}
 
 

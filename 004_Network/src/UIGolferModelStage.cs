@@ -1,5 +1,4 @@
 using UnityEngine;
-using Shared.Anim;
 using System;
 using Shared;
 

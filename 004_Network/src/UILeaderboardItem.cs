@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Miss;
 
 public class UILeaderboardItem : MonoBehaviour
 {

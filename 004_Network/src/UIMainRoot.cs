@@ -1,4 +1,3 @@
-using OutactSerializer;
 using UnityEngine.UI;
 using UnityEngine;
 

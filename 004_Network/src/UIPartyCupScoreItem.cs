@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Shared;
-using Shared.GameScreen;
 
 public class UIPartyCupScoreItem:MonoBehaviour {
     public Image bg;

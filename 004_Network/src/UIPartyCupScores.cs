@@ -80,7 +80,7 @@ public class UIPartyCupScores : MonoBehaviour {
 	public int GetTotalMakeCount() {
 		int makeCount = 0;
 		foreach(var scoreItem in uiScores) {
-            if (scoreItem.Score.IsMakeShot()) {
+            if (scoreItem.Score.Points > 0) {
 				makeCount++;
 			}
 		}

@@ -1,11 +1,8 @@
 using UnityEngine;
 using UnityEngine.Purchasing;
-using Velmevel.Collections;
 using Facebook.Unity;
 
-using OH;
-using OIap;
-using OJson;
+using static OIap;
 
 public class UnityIapServiceProvider : ServiceProvider
 {

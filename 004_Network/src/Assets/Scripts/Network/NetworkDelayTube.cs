@@ -55,11 +55,11 @@ namespace Assets.Scripts.Network
 			{
 				AddToQueueNoDelay( new DelayTubeEntry( packet ) );
 			}
-			else if (packet.Header.Type == PacketType.PhysicsDownloadS2C)
+			else if (packet.Header.Type == PacketType.BALL_FLIGHT)
 			{
 				AddToQueue(new DelayTubeEntry(packet));
 			}
-			else if (packet.Header.Type == PacketType.ScoreUpdateS2C)
+			else if (packet.Header.Type == PacketType.HOLE_SCORE_UPDATE)
 			{
 				AddToQueueNoDelay(new DelayTubeEntry(packet));
 			}

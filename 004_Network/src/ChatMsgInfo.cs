@@ -1,0 +1,5 @@
+public class ChatMsgInfo
+{
+    public string userId;
+    public string msg;
+}

@@ -1,0 +1,4 @@
+public interface IGameUICommonUpdate
+{
+    void HandleCommonUpdate();
+}

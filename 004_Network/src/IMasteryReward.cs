@@ -1,0 +1,4 @@
+public interface IMasteryReward
+{
+    void SetInfo(ResMastery res);
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class PrivateChatInfo
+{
+    public List<ChatMsgInfo> messages = new List<ChatMsgInfo>();
+}

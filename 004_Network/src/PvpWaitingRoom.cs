@@ -1,0 +1,4 @@
+// The screen "PvpWaitingRoom".
+public class PvpWaitingRoom : GameScreenBase
+{
+}

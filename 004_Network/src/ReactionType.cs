@@ -1,0 +1,5 @@
+public enum ReactionType
+{
+    RT_EMOJI,
+    RT_TEXT
+}

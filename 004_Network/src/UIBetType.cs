@@ -1,0 +1,6 @@
+public enum UIBetType
+{
+    NONE,
+    BLUE,
+    RED,
+}

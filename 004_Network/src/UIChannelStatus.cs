@@ -1,0 +1,7 @@
+public enum UIChannelStatus
+{
+    Lock,
+    Betting,
+    Unlock,
+    none,
+}

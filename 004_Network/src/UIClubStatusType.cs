@@ -1,0 +1,6 @@
+public enum UIClubStatusType
+{
+    OnSale,
+    Owned,
+    Equipped,
+}

@@ -1,0 +1,6 @@
+public enum UIClubTabType
+{
+    All,
+    Sale,
+    Owned,
+}

@@ -1,0 +1,4 @@
+public enum UIGamePlayType
+{
+    GamePlay_OneVsOne,
+}

@@ -1,0 +1,6 @@
+public enum UIListItemOperationType
+{
+    Add,
+    Update,
+    Remove,
+}

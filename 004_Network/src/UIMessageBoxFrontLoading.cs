@@ -1,0 +1,4 @@
+// The message box drawn above the loading screen.
+public class UIMessageBoxFrontLoading : UIMessageBox
+{
+}

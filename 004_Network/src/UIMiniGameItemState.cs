@@ -1,0 +1,6 @@
+public enum UIMiniGameItemState
+{
+    FreePlay,
+    PaidPlay,
+    WaitForFreePlay,
+}

@@ -1,0 +1,5 @@
+public enum UINoticeType
+{
+    MiniGame,
+    SkillPoints,
+}

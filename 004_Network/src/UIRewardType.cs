@@ -1,0 +1,7 @@
+public enum UIRewardType
+{
+    Avater,
+    Coin,
+    Item,
+    Club,
+}

@@ -1,0 +1,5 @@
+// What the shop opens on.
+public class UIShopOpenInfo
+{
+    public UIShopSubViewType openType;
+}

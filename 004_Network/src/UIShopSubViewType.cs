@@ -1,0 +1,13 @@
+public enum UIShopSubViewType
+{
+    None,
+    Sale,
+    Club,
+    Currency,
+    PowerUp,
+    Social,
+    More,
+    Ball,
+    Spell,
+    Character,
+}

@@ -1,0 +1,7 @@
+public enum UISkillTreeType
+{
+    SkillTree_Mastery,
+    SkillTree_Powers,
+    SkillTree_Utility,
+    SkillTree_SL,
+}

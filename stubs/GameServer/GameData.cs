@@ -1,0 +1,221 @@
+// Stand-in for the game's servers: the rows of the game's sheets (004_Network/Resources) the servers' answers are computed from.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Shared;
+using net.velmevel.proto;
+
+namespace GameServer
+{
+    public class StoreRow
+    {
+        public string StoreId, ThingKey, Category;
+        public GameThing Thing, Currency;
+        public int Count, Price, Priority, MinLevel;
+        public bool InStore;
+    }
+
+    public class CourseRow
+    {
+        public string CourseId, FrontCourseId;
+        public int Cost, Payout, RequireLevel;
+        public List<int> Pars = new List<int>();
+        public List<string> Holes = new List<string>();
+        public List<float> TeeX = new List<float>();
+        public List<float> TeeY = new List<float>();
+    }
+
+    public class ChestRow
+    {
+        public string ChestId;
+        public List<KeyValuePair<GameThing, string>> Loot = new List<KeyValuePair<GameThing, string>>();
+        public int CostTime, LootCount, CoinMin, CoinMax, CostGem;
+    }
+
+    public class SkillRow
+    {
+        public string SkillId;
+        public int LevelMax, UpgradeCost;
+    }
+
+    public class GameData
+    {
+        public readonly string Folder;
+        public readonly List<StoreRow> Store = new List<StoreRow>();
+        public readonly List<CourseRow> Courses = new List<CourseRow>();
+        public readonly List<ChestRow> Chests = new List<ChestRow>();
+        public readonly List<SkillRow> Skills = new List<SkillRow>();
+        public readonly List<int> XpToNextLevel = new List<int>();
+        /// <summary>Per course: the points each mastery level needs, by level.</summary>
+        public readonly Dictionary<string, SortedDictionary<int, int>> Mastery = new Dictionary<string, SortedDictionary<int, int>>();
+        public readonly List<CourseType> MiniGameTypes = new List<CourseType>();
+        public readonly Dictionary<CourseType, int> MiniGameFreePlays = new Dictionary<CourseType, int>();
+        public readonly List<string> TvChannels = new List<string>();
+        public readonly Dictionary<string, string> Config = new Dictionary<string, string>();
+
+        public GameData(string folder)
+        {
+            Folder = folder;
+            SpreadsheetReader r = Read("Store");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+                Store.Add(new StoreRow
+                {
+                    StoreId = r.GetString("store_id", i), Thing = r.GetEnum("gamething_type", i, GameThing.NOTHING),
+                    ThingKey = r.GetString("gamething_typeid", i), Count = r.GetInt("count", i, 1),
+                    Category = r.GetString("store_category", i), Currency = r.GetEnum("currency", i, GameThing.BetCoin),
+                    Price = r.GetInt("price", i), Priority = r.GetInt("store_priority", i), MinLevel = r.GetInt("min_level", i),
+                    InStore = r.GetBool("in_store", i, true)
+                });
+
+            SpreadsheetReader holes = Read("CourseInfo");
+            r = Read("Courses");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+            {
+                CourseRow c = new CourseRow
+                {
+                    CourseId = r.GetString("Course Id", i), FrontCourseId = r.GetString("Front Course Id", i),
+                    Cost = r.GetInt("Cost", i), Payout = r.GetInt("Payout", i), RequireLevel = r.GetInt("Require Player Level", i)
+                };
+                string info = r.GetString("Course Info Id", i);
+                if (holes != null && Array.IndexOf(holes.Sheets, info) >= 0)
+                {
+                    holes.Sheet = info;
+                    for (int h = 0; h < holes.RowsInSheet; h++)
+                    {
+                        c.Pars.Add(holes.GetInt("Par", h, 3));
+                        c.Holes.Add(holes.GetString("Hole Name", h));
+                        c.TeeX.Add(holes.GetFloat("Tee X", h));
+                        c.TeeY.Add(holes.GetFloat("Tee Y", h));
+                    }
+                }
+                Courses.Add(c);
+            }
+
+            r = Read("ChestInfo");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+            {
+                ChestRow c = new ChestRow
+                {
+                    ChestId = r.GetString("Chest Id", i), CostTime = r.GetInt("Cost Time", i), LootCount = r.GetInt("Loot Count", i),
+                    CoinMin = r.GetInt("Loot Coin Min", i), CoinMax = r.GetInt("Loot Coin Max", i), CostGem = r.GetInt("Cost Gem", i)
+                };
+                foreach (string entry in r.GetString("Normal Loot", i).Split(';', StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] kv = entry.Split(':');
+                    GameThing thing;
+                    if (kv.Length == 2 && Enum.TryParse(kv[0].Trim(), true, out thing))
+                        c.Loot.Add(new KeyValuePair<GameThing, string>(thing, kv[1].Trim()));
+                }
+                Chests.Add(c);
+            }
+
+            r = Read("SkillTreeInfo");
+            foreach (string sheet in r != null ? r.Sheets : new string[0])
+            {
+                r.Sheet = sheet;
+                for (int i = 0; i < r.RowsInSheet; i++)
+                    Skills.Add(new SkillRow { SkillId = r.GetString("Skill Id", i), LevelMax = r.GetInt("Level Max", i, 1), UpgradeCost = r.GetInt("Upgrade Cost", i, 1) });
+            }
+
+            r = Read("LevelInfo");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+                XpToNextLevel.Add(r.GetInt("Xp To Next Level", i, 100));
+
+            r = Read("Mastery");
+            foreach (string sheet in r != null ? r.Sheets : new string[0])
+            {
+                r.Sheet = sheet;
+                for (int i = 0; i < r.RowsInSheet; i++)
+                {
+                    string id = r.GetString("Mastery Id", i);
+                    if (!Mastery.ContainsKey(id)) Mastery[id] = new SortedDictionary<int, int>();
+                    Mastery[id][r.GetInt("level", i)] = r.GetInt("Require Count", i);
+                }
+            }
+
+            r = Read("MiniGames");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+            {
+                CourseType t = r.GetEnum("Course Type", i, CourseType.Undefined);
+                if (!Writable(t))
+                {
+                    Console.Error.WriteLine("GameServer: MiniGames course type " + t + " has no wire value in EvnoRia; left out of the mini-game list");
+                    continue;
+                }
+                MiniGameTypes.Add(t);
+                MiniGameFreePlays[t] = r.GetInt("Max Free Play Times", i);
+            }
+
+            r = Read("TvChannelDisplay");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+                TvChannels.Add(r.GetString("Channel Id", i));
+
+            r = Read("GameConfigData");
+            foreach (string sheet in r != null ? r.Sheets : new string[0])
+            {
+                r.Sheet = sheet;
+                for (int i = 0; i < r.RowsInSheet; i++)
+                    Config[r.GetString("Key", i).Trim()] = r.GetString("Value", i).Trim();
+            }
+        }
+
+        private static bool Writable(CourseType type)
+        {
+            try
+            {
+                new EvnoRia().Serialize(new MemoryStream(), new MemMiniGamePlay { courseType = type });
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public string ReadText(string name)
+        {
+            foreach (string ext in new[] { ".txt", ".json", "" })
+            {
+                string path = Path.Combine(Folder, name + ext);
+                if (File.Exists(path))
+                    return File.ReadAllText(path);
+            }
+            return null;
+        }
+
+        private SpreadsheetReader Read(string name)
+        {
+            string text = ReadText(name);
+            return text == null ? null : new SpreadsheetReader(name, text);
+        }
+
+        public CourseRow Course(string id)
+        {
+            return Courses.Find(c => c.CourseId == id);
+        }
+
+        public ChestRow Chest(string id)
+        {
+            return Chests.Find(c => c.ChestId == id);
+        }
+
+        /// <summary>
+        /// The data folder: the setting if given, else 004_Network/Resources found upwards from the program, the working folder or this source file.
+        /// </summary>
+        public static string FindFolder(string setting, [System.Runtime.CompilerServices.CallerFilePath] string sourceFile = "")
+        {
+            if (!string.IsNullOrEmpty(setting))
+                return setting;
+            foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory(), Path.GetDirectoryName(sourceFile) ?? "" })
+            {
+                for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
+                {
+                    string candidate = Path.Combine(d.FullName, "004_Network", "Resources");
+                    if (Directory.Exists(candidate))
+                        return candidate;
+                }
+            }
+            throw new DirectoryNotFoundException("004_Network/Resources not found; give its path with --resources or GAMESERVER_RESOURCES");
+        }
+    }
+}

@@ -1,0 +1,537 @@
+// Stand-in for the game's session server: TCP on 127.0.0.1 carrying Shared.NetPacket in the form Shared.NetworkClient speaks. It plays the server's side of a match against one bot, with ball flights computed by Shared BallSim/PhySim, and sends a TV channel's init to a watcher.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.Json;
+using System.Threading;
+using Microsoft.Xna.Framework;
+using Shared;
+using Shared.Golf;
+using Shared.Phy2D;
+
+namespace GameServer
+{
+    public class SessionServer : IDisposable
+    {
+        private readonly World m_world;
+        private readonly TcpListener m_listener;
+        private readonly Dictionary<string, Game> m_games = new Dictionary<string, Game>();
+        private volatile bool m_stopped;
+        private int m_channels;
+
+        public SessionServer(World world, int port)
+        {
+            m_world = world;
+            m_listener = new TcpListener(IPAddress.Loopback, port);
+            m_listener.Start();
+            new Thread(Accept) { IsBackground = true, Name = "SessionServer" }.Start();
+        }
+
+        public void Dispose()
+        {
+            m_stopped = true;
+            m_listener.Stop();
+            lock (m_games)
+                foreach (Game game in m_games.Values) game.Stop();
+        }
+
+        private void Accept()
+        {
+            while (!m_stopped)
+            {
+                TcpClient client;
+                try { client = m_listener.AcceptTcpClient(); }
+                catch (Exception) { return; }
+                client.NoDelay = true;
+                new Thread(() => Serve(client)) { IsBackground = true, Name = "SessionConnection" }.Start();
+            }
+        }
+
+        private void Serve(TcpClient client)
+        {
+            Connection connection = new Connection(client);
+            Game game = null;
+            try
+            {
+                BinaryReader reader = new BinaryReader(client.GetStream());
+                NetPacket packet;
+                while ((packet = NetPacket.Read(reader)) != null)
+                {
+                    NetPacketRegisterChannel register = packet as NetPacketRegisterChannel;
+                    if (register != null)
+                        game = Register(connection, register);
+                    else if (packet is NetPacketGM)
+                        connection.Send(new NetPacketGM { Command = ((NetPacketGM)packet).Command, Params = Gm((NetPacketGM)packet, connection, game) });
+                    else if (game != null)
+                        game.Receive(connection, packet);
+                    if (packet.Header.Type == PacketType.DISCONNECT)
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                if (!m_stopped) Console.Error.WriteLine("SessionServer: " + e.Message);
+            }
+            if (game != null) game.Leave(connection);
+            client.Close();
+        }
+
+        private Game Register(Connection connection, NetPacketRegisterChannel register)
+        {
+            connection.PlayerId = register.m_playerId;
+            Match match;
+            lock (m_world.Lock)
+                match = m_world.MatchByToken(register.m_playerToken) ?? (register.m_channelType != ChannelType.Player ? m_world.LiveMatch() : null);
+            bool player = register.m_channelType == ChannelType.Player;
+            bool ok = match != null ? !player || match.Player1 == register.m_playerId : register.m_channelType == ChannelType.TVChannel;
+            connection.Send(new NetPacketRegisterChannelRsp { m_regSucceeded = ok, m_channelId = Interlocked.Increment(ref m_channels) });
+            if (!ok)
+                return null;
+            if (match == null)
+            {
+                // A TV channel with no live match: a text screen until one starts.
+                connection.Send(new NetPacketTVChannelInit { m_type = NetPacketTVChannelInit.ContentType.TextScreen });
+                return null;
+            }
+            Game game;
+            lock (m_games)
+            {
+                if (!m_games.TryGetValue(match.SessionId, out game) || game.Over)
+                    m_games[match.SessionId] = game = new Game(m_world, match);
+            }
+            if (player)
+                game.Join(connection);
+            else
+                game.Watch(connection, register.m_channelType == ChannelType.TVChannel);
+            return game;
+        }
+
+        private string Gm(NetPacketGM gm, Connection connection, Game game)
+        {
+            string cmd = (gm.Command ?? "").Trim().ToLowerInvariant();
+            if (cmd.StartsWith("ss/")) cmd = cmd.Substring(3);
+            if (cmd.StartsWith("sessionserver/")) cmd = cmd.Substring(14);
+            if (game == null)
+                return "invalid: no game on this channel for " + cmd;
+            return game.Gm(cmd, gm.Params ?? "");
+        }
+
+        public class Connection
+        {
+            private readonly TcpClient m_client;
+            private readonly BinaryWriter m_writer;
+            public string PlayerId;
+
+            public Connection(TcpClient client)
+            {
+                m_client = client;
+                m_writer = new BinaryWriter(client.GetStream());
+            }
+
+            public void Send(NetPacket packet)
+            {
+                lock (m_writer)
+                {
+                    try { NetPacket.Write(m_writer, packet); }
+                    catch (Exception) { }
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// One match on the session server: the human (player 1) against the bot (player 2), hole by hole.
+    /// </summary>
+    public class Game
+    {
+        private static readonly object s_simLock = new object();
+        private static readonly string[] s_hazards = { "Liquid", "WaterHazard", "OutOfBounds", "Pit", "Bomb", "HeatedAir" };
+
+        private readonly World m_world;
+        private readonly Match m_match;
+        private readonly CourseRow m_course;
+        private readonly object m_lock = new object();
+        private readonly List<SessionServer.Connection> m_watchers = new List<SessionServer.Connection>();
+        private readonly HashSet<string> m_tvInitialised = new HashSet<string>();
+        private readonly string[] m_ids;
+        private readonly Vector2[] m_ball = new Vector2[2];
+        private readonly Vector2[] m_lastShotFrom = new Vector2[2];
+        private readonly bool[] m_holed = new bool[2];
+        private readonly bool[] m_putting = new bool[2];
+        private readonly List<ScoreCardData>[] m_scores = { new List<ScoreCardData>(), new List<ScoreCardData>() };
+        private SessionServer.Connection m_player;
+        private NetPacket m_startCourse, m_golferInfo, m_loadHole;
+        private int m_hole = -1, m_turn, m_shotsInFlight;
+        private DateTime m_holeStart;
+        private SceneData m_scene;
+        private Vector2 m_cup;
+        private bool m_windEnabled;
+        private float m_windSpeed;
+        private Vector2 m_windDirection = new Vector2(1, 0);
+        private readonly Random m_random = new Random();
+        public bool Over { get; private set; }
+
+        public Game(World world, Match match)
+        {
+            m_world = world;
+            m_match = match;
+            m_course = world.Data.Course(match.CourseId);
+            m_ids = new[] { match.Player1, match.Player2 };
+        }
+
+        public void Stop() { Over = true; }
+
+        private void Send(NetPacket packet)
+        {
+            SessionServer.Connection player;
+            SessionServer.Connection[] watchers;
+            lock (m_lock) { player = m_player; watchers = m_watchers.ToArray(); }
+            if (player != null) player.Send(packet);
+            foreach (SessionServer.Connection w in watchers) w.Send(packet);
+        }
+
+        public void Join(SessionServer.Connection connection)
+        {
+            lock (m_lock) m_player = connection;
+            float betting = 3f;
+            connection.Send(new NetPacketStartBetting { BettingSecondsLeft = betting });
+            Later(betting, StartCourse);
+        }
+
+        public void Watch(SessionServer.Connection connection, bool tv)
+        {
+            bool init;
+            lock (m_lock)
+            {
+                m_watchers.Add(connection);
+                // A TV channel's first connection gets the channel's init; the client then connects again to watch the match.
+                init = tv && m_tvInitialised.Add(connection.PlayerId ?? "");
+            }
+            if (init)
+                connection.Send(new NetPacketTVChannelInit
+                {
+                    m_type = NetPacketTVChannelInit.ContentType.Matchmaking, m_player1Id = m_match.Player1, m_player2Id = m_match.Player2, m_isPvP = true,
+                    m_courseId = m_match.CourseId, m_sessionToken = m_match.Token, m_botInUse = true
+                });
+            else
+            {
+                // A watcher who comes in late gets the course, the golfers and the hole being played.
+                NetPacket[] catchUp;
+                lock (m_lock) catchUp = new[] { m_startCourse, m_golferInfo, m_loadHole };
+                if (catchUp[0] == null)
+                    connection.Send(new NetPacketStartBetting { BettingSecondsLeft = 0 });
+                foreach (NetPacket packet in catchUp.Where(x => x != null))
+                    connection.Send(packet);
+            }
+        }
+
+        public void Leave(SessionServer.Connection connection)
+        {
+            lock (m_lock)
+            {
+                m_watchers.Remove(connection);
+                if (m_player == connection && !m_match.Finished)
+                {
+                    // The human left: the bot wins by forfeit.
+                    m_player = null;
+                    Finish(m_ids[1]);
+                }
+            }
+        }
+
+        private void Later(float seconds, Action action)
+        {
+            new Thread(() =>
+            {
+                Thread.Sleep(TimeSpan.FromSeconds(seconds));
+                if (Over) return;
+                try { lock (m_lock) action(); }
+                catch (Exception e) { Console.Error.WriteLine("SessionServer game: " + e); }
+            }) { IsBackground = true }.Start();
+        }
+
+        private void StartCourse()
+        {
+            Send(m_startCourse = new NetPacketStartCourse { CourseId = m_match.CourseId, Pars = new List<int>(m_course.Pars) });
+            NetPacketGolferInfo info = new NetPacketGolferInfo { Golfers = new List<NetPacketGolferInfo.GolferInfo>() };
+            lock (m_world.Lock)
+                foreach (string id in m_ids)
+                {
+                    PlayerData p = m_world.Player(id);
+                    NetPacketGolferInfo.GolferInfo g = new NetPacketGolferInfo.GolferInfo
+                    {
+                        m_userId = p.UserId, m_userImage = p.Avatar, m_userName = p.Name, m_golferModel = p.CharacterId, m_clubId = p.ClubId,
+                        m_clubRarity = net.velmevel.proto.Rarity.Normal
+                    };
+                    foreach (net.velmevel.proto.GameThingInfo item in p.Items.Values)
+                    {
+                        if (item.thing == net.velmevel.proto.GameThing.Boost) g.m_boosts.Add(new NetPacketGolferInfo.BoostInfo { m_boostId = item.key, m_boostQty = item.count });
+                        if (item.thing == net.velmevel.proto.GameThing.Spell) g.m_spells.Add(new NetPacketGolferInfo.SpellInfo { m_spellId = item.key, m_spellQty = item.count });
+                    }
+                    info.Golfers.Add(g);
+                }
+            Send(m_golferInfo = info);
+            NextHole();
+        }
+
+        private void NextHole()
+        {
+            m_hole++;
+            m_scene = JsonSerializer.Deserialize<SceneData>(m_world.Data.ReadText(m_course.Holes[m_hole].ToUpperInvariant()) ?? "{}", new JsonSerializerOptions { IncludeFields = true });
+            SceneDataObstacle cup = m_scene.obstacles != null ? m_scene.obstacles.FirstOrDefault(o => (o.obstacleName ?? "").StartsWith("Cup")) : null;
+            m_cup = cup != null && cup.position != null ? cup.position.Vector : m_scene.FlyoverEndLocation;
+            Vector2 tee = new Vector2(m_course.TeeX[m_hole], m_course.TeeY[m_hole]);
+            for (int i = 0; i < 2; i++)
+            {
+                m_ball[i] = m_lastShotFrom[i] = tee;
+                m_holed[i] = false;
+                m_putting[i] = false;
+                m_scores[i].Add(new ScoreCardData());
+            }
+            m_windEnabled = m_hole > 0;
+            m_windSpeed = m_windEnabled ? (float)Math.Round(m_random.NextDouble() * 3, 1) : 0f;
+            m_windDirection = new Vector2(m_random.Next(2) == 0 ? -1 : 1, 0);
+            m_turn = 0;
+            m_holeStart = DateTime.UtcNow;
+            Send(m_loadHole = new NetPacketLoadHole
+            {
+                HoleName = m_course.Holes[m_hole], HoleNumber = m_hole + 1, HolePar = m_course.Pars[m_hole], TeeLocation = tee, TeeRight = m_cup.X >= tee.X,
+                HoleLocation = m_cup, EnableWind = m_windEnabled, WindSpeed = m_windSpeed, WindDirection = m_windDirection
+            });
+        }
+
+        private float SimNow()
+        {
+            return (float)(DateTime.UtcNow - m_holeStart).TotalSeconds;
+        }
+
+        public void Receive(SessionServer.Connection connection, NetPacket packet)
+        {
+            lock (m_lock)
+            {
+                if (Over || m_match.Finished) return;
+                switch (packet.Header.Type)
+                {
+                    case PacketType.HOLE_LOADED:
+                        m_holeStart = DateTime.UtcNow;
+                        AllowStroke();
+                        break;
+                    case PacketType.STRIKE_BALL:
+                        {
+                            NetPacketBallStrike strike = (NetPacketBallStrike)packet;
+                            if (m_turn != 0 || m_shotsInFlight > 0) break;
+                            Strike(0, strike.Direction, strike.Power, strike.IsPutting, strike.SimTime);
+                            break;
+                        }
+                    case PacketType.SHOT_COMPLETE:
+                        if (m_turn == 0 && m_shotsInFlight > 0) ShotComplete();
+                        break;
+                    case PacketType.SHOT_CLOCK_EXPIRED:
+                        if (m_turn == 0 && m_shotsInFlight == 0)
+                        {
+                            m_scores[0][m_hole].ShotCount++;
+                            m_shotsInFlight = 1;
+                            ShotComplete();
+                        }
+                        break;
+                    case PacketType.NEW_SPECTATOR_REQUEST:
+                        NetPacketNewSpectatorRequest spectator = (NetPacketNewSpectatorRequest)packet;
+                        Send(new NetPacketNewSpectatorNotify { UserId = spectator.UserId, UserName = spectator.UserName });
+                        break;
+                }
+            }
+        }
+
+        private void AllowStroke()
+        {
+            Send(new NetPacketAllowUserStroke { PlayerId = m_ids[m_turn], BallPosition = m_ball[m_turn], IsPutting = m_putting[m_turn], FollowDynamicObstacleName = "" });
+            if (m_turn == 1)
+                Later(1.5f, BotStrike);
+        }
+
+        /// <summary>
+        /// The bot aims at the cup: it simulates a spread of launch angles and powers from where its ball lies and plays the one that ends nearest the cup.
+        /// </summary>
+        private void BotStrike()
+        {
+            if (m_match.Finished || m_turn != 1) return;
+            Vector2 from = m_ball[1];
+            float side = m_cup.X >= from.X ? 1f : -1f;
+            float simTime = SimNow() + (m_putting[1] ? GolfData.PuttAnimTime : GolfData.ShotAnimTime);
+            Vector2 bestDirection = new Vector2(side, 0);
+            float bestPower = 0.5f, bestDistance = float.MaxValue;
+            float[] angles = m_putting[1] ? new[] { 0f } : new[] { 20f, 35f, 50f, 65f };
+            foreach (float angle in angles)
+            {
+                Vector2 direction = new Vector2(side * (float)Math.Cos(angle * Math.PI / 180), (float)Math.Sin(angle * Math.PI / 180));
+                for (float power = 0.05f; power <= 1.0001f; power += 0.05f)
+                {
+                    List<NetPacketBallFlight.BallInfo> path = Simulate(1, from, direction, power, m_putting[1], simTime);
+                    if (path.Count == 0) continue;
+                    NetPacketBallFlight.BallInfo end = path[path.Count - 1];
+                    float distance = Hazard(end) ? 1000f + Vector2.Distance(from, m_cup) : end.ObstacleType == ObstacleType.Cup ? 0f : Vector2.Distance(end.Position, m_cup);
+                    if (distance < bestDistance) { bestDistance = distance; bestDirection = direction; bestPower = power; }
+                }
+            }
+            // A little human error on the best shot.
+            bestPower = Math.Min(1f, Math.Max(0.02f, bestPower + (float)(m_random.NextDouble() - 0.5) * 0.04f));
+            Send(new NetPacketBallStrike(m_ids[1], simTime, bestDirection, bestPower, m_putting[1], side > 0));
+            Strike(1, bestDirection, bestPower, m_putting[1], simTime);
+        }
+
+        private static bool Hazard(NetPacketBallFlight.BallInfo info)
+        {
+            return Array.IndexOf(s_hazards, info.ObstacleType.ToString()) >= 0;
+        }
+
+        private void Strike(int golfer, Vector2 direction, float power, bool putting, float simTime)
+        {
+            bool powerShot;
+            List<NetPacketBallFlight.BallInfo> path = Simulate(golfer, m_ball[golfer], direction, power, putting, simTime, out powerShot);
+            m_scores[golfer][m_hole].ShotCount++;
+            m_lastShotFrom[golfer] = m_ball[golfer];
+            m_shotsInFlight = 1;
+            NetPacketBallFlight.BallInfo end = path.Count > 0 ? path[path.Count - 1] : null;
+            if (end != null && Hazard(end))
+            {
+                m_scores[golfer][m_hole].ShotCount++; // penalty stroke; the ball goes back to where it was struck
+            }
+            else if (end != null)
+            {
+                m_ball[golfer] = end.Position;
+                m_holed[golfer] = end.ObstacleType == ObstacleType.Cup;
+                m_putting[golfer] = end.ObstacleType == ObstacleType.Green;
+            }
+            Send(new NetPacketBallFlight { PlayerId = m_ids[golfer], SimTime = simTime, Points = path, PowerShot = powerShot, FollowDynamicObstacleName = "" });
+            if (golfer == 1)
+                Later(path.Count * Globals.phySampleTime + 1.5f, ShotComplete);
+        }
+
+        private List<NetPacketBallFlight.BallInfo> Simulate(int golfer, Vector2 from, Vector2 direction, float power, bool putting, float simTime)
+        {
+            bool powerShot;
+            return Simulate(golfer, from, direction, power, putting, simTime, out powerShot);
+        }
+
+        /// <summary>
+        /// The ball's flight by the shared simulation, on a PhySim of this hole; the process's PhySim.Instance is put back afterwards.
+        /// </summary>
+        private List<NetPacketBallFlight.BallInfo> Simulate(int golfer, Vector2 from, Vector2 direction, float power, bool putting, float simTime, out bool powerShot)
+        {
+            lock (s_simLock)
+            {
+                PhySim previous = PhySim.Instance;
+                try
+                {
+                    GolfData.Init(m_world.Data.ReadText(GolfData.k_fileName) ?? "");
+                    ObstacleDataMgr obstacles = new ObstacleDataMgr();
+                    obstacles.LoadFrom(m_world.Data.ReadText(ObstacleDataMgr.k_fileName) ?? "");
+                    PhySim sim = new PhySim(new PhysicsEngine(), m_world.Data.ReadText("PhysicsData") ?? "", obstacles);
+                    sim.LoadScene(m_scene);
+                    if (m_scene.paths != null)
+                        sim.SetDynamicObstacles(m_scene.paths.Select(p => new DynamicObstaclePathSim(p)).ToList());
+                    BallSim ball = new BallSim(true);
+                    ball.SetWind(m_windEnabled, m_windSpeed, m_windDirection);
+                    ball.StartHole(from);
+                    powerShot = false;
+                    if (putting) ball.Putt(from, direction, power);
+                    else powerShot = ball.FairwayShot(from, direction, power);
+                    float t = simTime;
+                    for (int chunk = 0; chunk < 1000 && !ball.RunSim(0.1f, t); chunk++)
+                        t += 0.1f;
+                    return new List<NetPacketBallFlight.BallInfo>(ball.BallPath);
+                }
+                finally
+                {
+                    if (previous != null)
+                        typeof(PhySim).GetProperty("Instance").GetSetMethod(true).Invoke(null, new object[] { previous });
+                }
+            }
+        }
+
+        private void ShotComplete()
+        {
+            if (m_shotsInFlight == 0 || m_match.Finished) return;
+            m_shotsInFlight = 0;
+            int golfer = m_turn;
+            ScoreCardData card = m_scores[golfer][m_hole];
+            ScoreCardData total = new ScoreCardData { ShotCount = card.ShotCount, TotalShots = m_scores[golfer].Sum(c => c.ShotCount) };
+            ShotResult.ShotStatus status = m_holed[golfer] && card.ShotCount == 1 ? ShotResult.ShotStatus.Swish : ShotResult.ShotStatus.Normal;
+            Send(new NetPacketHoleScoreUpdate { PlayerId = m_ids[golfer], ScoreCard = total, ShotResult = new ShotResult { Status = status } });
+
+            // A golfer who reaches par + 4 without holing picks up.
+            int limit = m_course.Pars[m_hole] + 4;
+            for (int i = 0; i < 2; i++)
+                if (!m_holed[i] && m_scores[i][m_hole].ShotCount >= limit) m_holed[i] = true;
+
+            if (m_holed[0] && m_holed[1])
+            {
+                bool courseComplete = m_hole + 1 >= m_course.Holes.Count;
+                Send(new NetPacketHoleComplete
+                {
+                    PlayerId1 = m_ids[0], ScoresPlayer1 = m_scores[0].Select(c => new ScoreCardData(c)).ToList(), ScoresPlayer2 = m_scores[1].Select(c => new ScoreCardData(c)).ToList(),
+                    CourseComplete = courseComplete, SuddenDeath = false
+                });
+                if (courseComplete)
+                {
+                    int s1 = m_scores[0].Sum(c => c.ShotCount), s2 = m_scores[1].Sum(c => c.ShotCount);
+                    Later(3f, () => { Send(new NetPacketCourseComplete()); Finish(s1 < s2 ? m_ids[0] : s2 < s1 ? m_ids[1] : ""); });
+                }
+                else
+                    Later(3f, NextHole);
+                return;
+            }
+            // The golfer farther from the cup plays next; one who has holed out waits.
+            if (m_holed[0]) m_turn = 1;
+            else if (m_holed[1]) m_turn = 0;
+            else m_turn = Vector2.Distance(m_ball[0], m_cup) >= Vector2.Distance(m_ball[1], m_cup) ? 0 : 1;
+            AllowStroke();
+        }
+
+        private void Finish(string winnerId)
+        {
+            lock (m_world.Lock)
+            {
+                m_match.Finished = true;
+                m_match.WinnerId = winnerId;
+                m_match.Score1 = m_scores[0].Sum(c => c.ShotCount);
+                m_match.Score2 = m_scores[1].Sum(c => c.ShotCount);
+            }
+            Over = true;
+        }
+
+        public string Gm(string cmd, string args)
+        {
+            lock (m_lock)
+            {
+                switch (cmd)
+                {
+                    case "wind":
+                        {
+                            float speed;
+                            if (!float.TryParse(args.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out speed)) break;
+                            m_windEnabled = speed != 0;
+                            m_windSpeed = Math.Abs(speed);
+                            m_windDirection = new Vector2(speed < 0 ? -1 : 1, 0);
+                            Send(new NetPacketUpdateWind { WindEnabled = m_windEnabled, WindSpeed = m_windSpeed, WindDirection = m_windDirection });
+                            return "wind set to " + speed;
+                        }
+                    case "holeout":
+                        if (m_turn != 0 || m_shotsInFlight > 0 || m_match.Finished) break;
+                        m_ball[0] = m_cup;
+                        m_holed[0] = true;
+                        m_scores[0][m_hole].ShotCount++;
+                        m_shotsInFlight = 1;
+                        ShotComplete();
+                        return "holed out for " + m_ids[0];
+                    case "score":
+                        return string.Join(" / ", m_ids.Select((id, i) => id + ": " + string.Join(",", m_scores[i].Select(c => c.ShotCount))));
+                }
+            }
+            return "invalid session command " + cmd + " " + args + " (wind SPEED, holeout, score)";
+        }
+    }
+}
