@@ -1,6 +1,3 @@
-// Left out of the build until tests/Tests.csproj references 004_Network, stubs/GameServer and links host/HostScenes.cs;
-// then delete this line, the #if below and the #endif at the end.
-#if START_TESTS
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -166,4 +163,3 @@ public class StartTests : IDisposable
         return port;
     }
 }
-#endif

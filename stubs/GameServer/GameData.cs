@@ -189,6 +189,20 @@ namespace GameServer
             return text == null ? null : new SpreadsheetReader(name, text);
         }
 
+        /// <summary>A club's stats from the GolfClubs sheet (null if the club is not there).</summary>
+        public Shared.Golf.GolfClubStats ClubStats(string clubId)
+        {
+            SpreadsheetReader r = Read("GolfClubs");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+            {
+                if (r.GetString("Club Id", i) != clubId) continue;
+                Shared.Golf.GolfClub club = new Shared.Golf.GolfClub();
+                club.LoadFrom(r, r.Sheet, i);
+                return club.Stats;
+            }
+            return null;
+        }
+
         public CourseRow Course(string id)
         {
             return Courses.Find(c => c.CourseId == id);

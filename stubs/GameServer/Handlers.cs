@@ -691,8 +691,6 @@ namespace GameServer
             GameDataNty(p, replies);
         }
 
-        private MsgPlayerGolfRewardsRsp m_lastRewards;
-
         private void GolfRewards(PlayerData p, List<MsgProto> replies)
         {
             Match match = p.LastMatch;
@@ -741,14 +739,10 @@ namespace GameServer
                     int slot = Enumerable.Range(0, 4).First(s => p.Chests.All(c => c.slot != s));
                     ChestInfo chest = new ChestInfo { slot = slot, chestId = m_data.Chests[(p.GamesWon - 1) % m_data.Chests.Count].ChestId, canOpenTime = 0 };
                     p.Chests.Add(chest);
-                    rsp.chest = new ChestInfo { slot = chest.slot, chestId = chest.chestId, canOpenTime = 0 };
+                    match.RewardChest = new ChestInfo { slot = chest.slot, chestId = chest.chestId, canOpenTime = 0 };
                 }
-                m_lastRewards = rsp;
             }
-            else if (m_lastRewards != null && m_lastRewards.courseId == rsp.courseId)
-            {
-                rsp.chest = m_lastRewards.chest;
-            }
+            rsp.chest = match.RewardChest;
             rsp.rank = Rank(p);
             Reply(replies, MessageId.PLAYER_GOLF_REWARDS_RSP).body.playerGolfRewardsRsp = rsp;
             MemMastery m;

@@ -160,11 +160,13 @@ namespace GameServer
         private readonly Vector2[] m_ball = new Vector2[2];
         private readonly Vector2[] m_lastShotFrom = new Vector2[2];
         private readonly bool[] m_holed = new bool[2];
+        private readonly GolfClubStats[] m_clubs = new GolfClubStats[2];
         private readonly bool[] m_putting = new bool[2];
         private readonly List<ScoreCardData>[] m_scores = { new List<ScoreCardData>(), new List<ScoreCardData>() };
         private SessionServer.Connection m_player;
         private NetPacket m_startCourse, m_golferInfo, m_loadHole;
         private int m_hole = -1, m_turn, m_shotsInFlight;
+        private bool m_holeLoaded;
         private DateTime m_holeStart;
         private SceneData m_scene;
         private Vector2 m_cup;
@@ -272,6 +274,7 @@ namespace GameServer
                         if (item.thing == net.velmevel.proto.GameThing.Spell) g.m_spells.Add(new NetPacketGolferInfo.SpellInfo { m_spellId = item.key, m_spellQty = item.count });
                     }
                     info.Golfers.Add(g);
+                    m_clubs[info.Golfers.Count - 1] = m_world.Data.ClubStats(p.ClubId);
                 }
             Send(m_golferInfo = info);
             NextHole();
@@ -295,6 +298,7 @@ namespace GameServer
             m_windSpeed = m_windEnabled ? (float)Math.Round(m_random.NextDouble() * 3, 1) : 0f;
             m_windDirection = new Vector2(m_random.Next(2) == 0 ? -1 : 1, 0);
             m_turn = 0;
+            m_holeLoaded = false;
             m_holeStart = DateTime.UtcNow;
             Send(m_loadHole = new NetPacketLoadHole
             {
@@ -313,10 +317,14 @@ namespace GameServer
             lock (m_lock)
             {
                 if (Over || m_match.Finished) return;
+                if (connection != m_player && packet.Header.Type != PacketType.NEW_SPECTATOR_REQUEST)
+                    return;
                 switch (packet.Header.Type)
                 {
                     case PacketType.HOLE_LOADED:
-                        m_holeStart = DateTime.UtcNow;
+                        // Sim time runs from LOAD_HOLE on both sides; the first stroke is allowed once the player's hole is loaded.
+                        if (m_holeLoaded) break;
+                        m_holeLoaded = true;
                         AllowStroke();
                         break;
                     case PacketType.STRIKE_BALL:
@@ -377,7 +385,7 @@ namespace GameServer
                 }
             }
             // A little human error on the best shot.
-            bestPower = Math.Min(1f, Math.Max(0.02f, bestPower + (float)(m_random.NextDouble() - 0.5) * 0.04f));
+            bestPower = Math.Min(1f, Math.Max(0.02f, bestPower + (float)(m_random.NextDouble() - 0.5) * 0.08f));
             Send(new NetPacketBallStrike(m_ids[1], simTime, bestDirection, bestPower, m_putting[1], side > 0));
             Strike(1, bestDirection, bestPower, m_putting[1], simTime);
         }
@@ -434,6 +442,7 @@ namespace GameServer
                     if (m_scene.paths != null)
                         sim.SetDynamicObstacles(m_scene.paths.Select(p => new DynamicObstaclePathSim(p)).ToList());
                     BallSim ball = new BallSim(true);
+                    ball.SetClubStats(m_clubs[golfer]);
                     ball.SetWind(m_windEnabled, m_windSpeed, m_windDirection);
                     ball.StartHole(from);
                     powerShot = false;

@@ -69,6 +69,7 @@ namespace GameServer
         public bool Finished;
         public string WinnerId;
         public int Score1, Score2;
+        public ChestInfo RewardChest;
         public DateTime Started = DateTime.UtcNow;
     }
 
