@@ -1,7 +1,7 @@
 public sealed partial class EvnoRia : global::ProtoBuf.Meta.TypeModel
 {
     /// <summary>
-    /// Writes a CourseType as protobuf field 1 with varint wire type and accepts only the six
+    /// Writes a CourseType as protobuf field 1 with varint wire type and accepts only the ten
     /// declared members. Each case writes the named constant, so a value cast from an undeclared
     /// integer never reaches the wire; it goes to ThrowEnumException instead. Example:
     /// COURSE_BATTLE gives the header byte 0x08, which is (1 &lt;&lt; 3) | 0, followed by 0x02.
@@ -33,7 +33,19 @@ public sealed partial class EvnoRia : global::ProtoBuf.Meta.TypeModel
             case (int)net.velmevel.proto.CourseType.COURSE_ADMIN:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)net.velmevel.proto.CourseType.COURSE_ADMIN, dest);
                 break;
-            // Any number other than 0 to 5 ends here. A member added to CourseType without a case
+            case (int)net.velmevel.proto.CourseType.COURSE_TYPE_MINIGAME_PARTY_CUP:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)net.velmevel.proto.CourseType.COURSE_TYPE_MINIGAME_PARTY_CUP, dest);
+                break;
+            case (int)net.velmevel.proto.CourseType.CourseStandard:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)net.velmevel.proto.CourseType.CourseStandard, dest);
+                break;
+            case (int)net.velmevel.proto.CourseType.CourseVersus:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)net.velmevel.proto.CourseType.CourseVersus, dest);
+                break;
+            case (int)net.velmevel.proto.CourseType.MiddleECityZen:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)net.velmevel.proto.CourseType.MiddleECityZen, dest);
+                break;
+            // Any number other than 0 to 9 ends here. A member added to CourseType without a case
             // here makes writing it throw.
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
@@ -73,7 +85,19 @@ public sealed partial class EvnoRia : global::ProtoBuf.Meta.TypeModel
             case (int)net.velmevel.proto.CourseType.COURSE_ADMIN:
                 result = (net.velmevel.proto.CourseType)net.velmevel.proto.CourseType.COURSE_ADMIN;
                 break;
-            // A number with no matching member, such as 6 or -1, goes to ThrowEnumException along
+            case (int)net.velmevel.proto.CourseType.COURSE_TYPE_MINIGAME_PARTY_CUP:
+                result = (net.velmevel.proto.CourseType)net.velmevel.proto.CourseType.COURSE_TYPE_MINIGAME_PARTY_CUP;
+                break;
+            case (int)net.velmevel.proto.CourseType.CourseStandard:
+                result = (net.velmevel.proto.CourseType)net.velmevel.proto.CourseType.CourseStandard;
+                break;
+            case (int)net.velmevel.proto.CourseType.CourseVersus:
+                result = (net.velmevel.proto.CourseType)net.velmevel.proto.CourseType.CourseVersus;
+                break;
+            case (int)net.velmevel.proto.CourseType.MiddleECityZen:
+                result = (net.velmevel.proto.CourseType)net.velmevel.proto.CourseType.MiddleECityZen;
+                break;
+            // A number with no matching member, such as 10 or -1, goes to ThrowEnumException along
             // with the enum type and the raw number, rather than being cast through.
             default:
                 source.ThrowEnumException(typeof(net.velmevel.proto.CourseType), value);

@@ -741,8 +741,20 @@ public sealed partial class EvnoRia : TypeModel
 			case net.velmevel.proto.CourseType.Global:
 				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
+			case net.velmevel.proto.CourseType.COURSE_TYPE_MINIGAME_PARTY_CUP:
+				ProtoBuf.ProtoWriter.WriteInt32(6, writer);
+				break;
+			case net.velmevel.proto.CourseType.CourseStandard:
+				ProtoBuf.ProtoWriter.WriteInt32(7, writer);
+				break;
+			case net.velmevel.proto.CourseType.CourseVersus:
+				ProtoBuf.ProtoWriter.WriteInt32(8, writer);
+				break;
+			case net.velmevel.proto.CourseType.MiddleECityZen:
+				ProtoBuf.ProtoWriter.WriteInt32(9, writer);
+				break;
 			default:
-				// A CourseType value outside the six listed members cannot be encoded, so the
+				// A CourseType value outside the listed members cannot be encoded, so the
 				// write fails here instead of emitting an unreadable number.
 				ProtoBuf.ProtoWriter.ThrowEnumException(writer, courseType);
 				break;
@@ -876,6 +888,30 @@ public sealed partial class EvnoRia : TypeModel
 				case 5:
 				{
 					net.velmevel.proto.CourseType courseType = net.velmevel.proto.CourseType.Global;
+					obj.courseType = courseType;
+					break;
+				}
+				case 6:
+				{
+					net.velmevel.proto.CourseType courseType = net.velmevel.proto.CourseType.COURSE_TYPE_MINIGAME_PARTY_CUP;
+					obj.courseType = courseType;
+					break;
+				}
+				case 7:
+				{
+					net.velmevel.proto.CourseType courseType = net.velmevel.proto.CourseType.CourseStandard;
+					obj.courseType = courseType;
+					break;
+				}
+				case 8:
+				{
+					net.velmevel.proto.CourseType courseType = net.velmevel.proto.CourseType.CourseVersus;
+					obj.courseType = courseType;
+					break;
+				}
+				case 9:
+				{
+					net.velmevel.proto.CourseType courseType = net.velmevel.proto.CourseType.MiddleECityZen;
 					obj.courseType = courseType;
 					break;
 				}

@@ -1,5 +1,5 @@
 /*
- * Lists the course kinds with their protobuf wire numbers from 0 to 5. COURSE_NONE is 0, the value
+ * Lists the course kinds with their protobuf wire numbers from 0 to 9. COURSE_NONE is 0, the value
  * default(CourseType) gives and the value EvnoRia's Read starts from; EvnoRia's Write and Read
  * throw for any other number.
  */
@@ -22,8 +22,8 @@ namespace net.velmevel.proto
         [global::ProtoBuf.ProtoEnum(Name = @"COURSE_ADMIN", Value = 5)]
         COURSE_ADMIN = 5,
         /// <summary>
-        /// From here on: names the client code uses whose numbers no table gives. EvnoRia's switch
-        /// has no case for them, so its Write throws on them.
+        /// From here on: the kinds the client code uses that EvnoRia's tables lacked, numbered on
+        /// from 6; EvnoRia's CourseType writers and readers carry them too.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name = @"COURSE_TYPE_MINIGAME_PARTY_CUP", Value = 6)]
         COURSE_TYPE_MINIGAME_PARTY_CUP = 6,
