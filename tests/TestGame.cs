@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// The program's start as host/ runs it (HostScenes, linked from host/), in-process against the servers' stand-in on
+// 127.0.0.1. The config's MainServer is pointed at the stand-in through the project's own override: PlayerPrefs
+// EditorPrefs_UseConfigOverride/EditorPrefs_ConfigOverride (CustomServerPrefs) name a Resources text that
+// GameEngine.LoadServerSetting merges after ConfigDefault. Dispose stops the server and resets the engine.
+public sealed class TestGame : IDisposable
+{
+    private const string OverrideName = "TestGameServer";
+    public readonly List<string> Exceptions = new List<string>();
+    public readonly IDisposable Server;
+    public readonly int MainPort;
+    public readonly int SessionPort;
+    private readonly string m_prefsDir;
+
+    public TestGame(bool pointAtServer = true)
+    {
+        PlayerLoopRunner.Reset();
+        MainUI.Reset();
+        m_prefsDir = Path.Combine(Path.GetTempPath(), "test-game-" + Guid.NewGuid().ToString("N"));
+        PlayerLoopRunner.PersistentDataPath = m_prefsDir;
+        Application.logMessageReceived += OnLog;
+        MainPort = FreePort();
+        SessionPort = FreePort();
+        Server = global::GameServer.GameServer.Start(MainPort, SessionPort);
+        PointMainServerAt(pointAtServer ? MainPort : FreePort());
+    }
+
+    // Starts the program and runs frames until GameRunning; returns whether it got there.
+    public bool StartToGameRunning()
+    {
+        bool running = false;
+        Action onRunning = () => running = true;
+        GameEngineStateMachine.onGameRunning += onRunning;
+        try
+        {
+            HostScenes.Start(false);
+            RunUntil(() => running, TimeSpan.FromSeconds(30));
+        }
+        finally
+        {
+            GameEngineStateMachine.onGameRunning -= onRunning;
+        }
+        return running;
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        PlayerLoopRunner.Reset();
+        MainUI.Reset();
+        Server.Dispose();
+        File.Delete(OverridePath);
+        try { Directory.Delete(m_prefsDir, true); } catch (IOException) { }
+    }
+
+    private static string OverridePath
+    {
+        get { return Path.Combine(AppContext.BaseDirectory, "Resources", OverrideName + ".txt"); }
+    }
+
+    private void PointMainServerAt(int port)
+    {
+        // DisableTutorial: the main screen is switched in whatever the stand-in's player's tutorial progress is.
+        File.WriteAllText(OverridePath, "MainServer=http://127.0.0.1:" + port + "/game/\nSessionPort=" + SessionPort + "\nDisableTutorial=true\n");
+        CustomServerPrefs prefs = new CustomServerPrefs();
+        prefs.UseConfigOverride = true;
+        prefs.ConfigOverride = OverrideName;
+    }
+
+    private void OnLog(string condition, string stackTrace, LogType type)
+    {
+        if (type == LogType.Exception) Exceptions.Add(condition + " " + stackTrace);
+    }
+
+    // Runs frames until done() holds or the limit passes; returns done().
+    public static bool RunUntil(Func<bool> done, TimeSpan limit)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (!done() && clock.Elapsed < limit)
+        {
+            PlayerLoopRunner.RunFrame();
+            Thread.Sleep(5);
+        }
+        return done();
+    }
+
+    public static bool RunUntil(Func<bool> done)
+    {
+        return RunUntil(done, TimeSpan.FromSeconds(20));
+    }
+
+    private static int FreePort()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+}
