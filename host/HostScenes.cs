@@ -1,6 +1,6 @@
 // host: the scenes the Unity player would load, built in code as placeholders (no layout, no art), and registered
 // with the engine stand-in's scene registry (PlayerLoopRunner.RegisterScene). A scene the code loads that nothing here
-// provides (a hole's scene, "EmptyScene") loads empty. On every load the stand-in fills the serialized fields a scene
+// provides ("EmptyScene") loads empty; a hole's scene holds its camera and effects pack. On every load the stand-in fills the serialized fields a scene
 // leaves empty with blank placeholders of their declared types. Used by Program.cs and by tests/StartTests.cs.
 using System;
 using System.Collections.Generic;
@@ -91,10 +91,56 @@ public static class HostScenes
     public static void Start(bool dev, string devScene = DefaultDevScene)
     {
         string boot = dev ? devScene : BootScene;
+        // A hole's scene (named as its scene data, Resources/<HOLE>.json) holds its camera (CameraControl) and effects pack
+        // (SceneFxPak: wind, water, sand).
+        foreach (string data in System.IO.Directory.GetFiles(System.IO.Path.Combine(AppContext.BaseDirectory, "Resources"), "*.json"))
+            PlayerLoopRunner.RegisterScene(System.IO.Path.GetFileNameWithoutExtension(data), BuildHole);
         PlayerLoopRunner.RegisterScene(boot, () => BuildBoot(dev));
         PlayerLoopRunner.RegisterScene(UIScene, BuildUI);
         PlayerLoopRunner.RegisterScene(MainMenuScene, BuildMainMenuEnvironment);
+        RegisterPrefabs();
         SceneManager.LoadScene(boot, LoadSceneMode.Single);
+    }
+
+    // The prefabs the code loads from Resources (ResourceUtil.LoadResource, ResLoader.GetObject) as placeholders, each with
+    // the components the code looks up on it; a loader lists its prefabs (m_resList) by the names the data gives them.
+    public static void RegisterPrefabs()
+    {
+        Prefab("SwingControl", typeof(SwingCtrl));
+        Prefab("SwingDirectionIndicator", typeof(SwingIndicator));
+        Prefab("SwingDirectionIndicatorTutorial", typeof(SwingIndicator));
+        // A golfer's rig: its Animator and animation events on the model below it, and the "Head" GolferModel scales.
+        Loader("CharacterGolferLoader", new[] { "RIG_CFA001_ChineseSkirtShort", "RIG_Golfer01", "RIG_Golfer02" }, rig =>
+        {
+            new GameObject("Model", typeof(Animator), typeof(GolferEvents)).transform.SetParent(rig.transform, false);
+            new GameObject("Head").transform.SetParent(rig.transform, false);
+        });
+        Loader("BallLoader", new[] { "DefaultBallRed", "DefaultBallBlue", "DefaultBallTracker", "Ball_Power", "Ball_Sticky" },
+            ball => ball.AddComponent(ball.name.EndsWith("Tracker") ? typeof(BallTracker) : typeof(GolfBall)));
+        Loader("ClubFxLoader", new[] { "ClubFx_Basic", "ClubFx_Pro", "ClubFx_Power", "ClubFx_Sticky" }, fx => fx.AddComponent<ClubFxPak>());
+    }
+
+    private static void Prefab(string name, params Type[] components)
+    {
+        PlayerLoopRunner.RegisterPrefab(name, root => Array.ForEach(components, type => root.AddComponent(type)));
+    }
+
+    private static void Loader(string loaderName, string[] names, Action<GameObject> build)
+    {
+        foreach (string name in names)
+            PlayerLoopRunner.RegisterPrefab(loaderName + "/" + name, build);
+        PlayerLoopRunner.RegisterPrefab(loaderName, root =>
+        {
+            ResLoader loader = root.GetComponent<ResLoader>() ?? root.AddComponent<ResLoader>();
+            loader.m_resList = loader.m_resList ?? new List<GameObject>();
+            loader.m_resList.AddRange(Array.ConvertAll(names, name => Resources.Load<GameObject>(loaderName + "/" + name)));
+        });
+    }
+
+    private static void BuildHole()
+    {
+        new GameObject("SceneFxPak", typeof(SceneFxPak));
+        AddMainCamera();
     }
 
     // Normal: GameStartup. Dev: GameStartupDev in a hole's scene, with the hole's camera (CameraControl), which HoleMgr
@@ -120,7 +166,19 @@ public static class HostScenes
         GameObject root = new GameObject(UIScene, typeof(RectTransform), typeof(Canvas));
         MainUI mainUI = root.AddComponent<MainUI>();
         mainUI.m_canvas = root.GetComponent<Canvas>();
+        // The sudden-death transition plays its states on an Animator below it (TransitionSuddenDeath.Awake looks it up).
+        mainUI.m_transitionSuddenDeath = new GameObject("TransSuddenDeath", typeof(RectTransform), typeof(TransitionSuddenDeath)).GetComponent<TransitionSuddenDeath>();
+        mainUI.m_transitionSuddenDeath.transform.SetParent(root.transform, false);
+        new GameObject("Animator", typeof(Animator)).transform.SetParent(mainUI.m_transitionSuddenDeath.transform, false);
 
+        // The message panel (MainUI.Message) and its item prefab (inactive): a UIMessageItem on the Text it writes.
+        mainUI.m_panelMessge = new GameObject("PanelMessage", typeof(RectTransform), typeof(GamePanelMessage)).GetComponent<GamePanelMessage>();
+        mainUI.m_panelMessge.transform.SetParent(root.transform, false);
+        mainUI.m_panelMessge.messagePrefab = new GameObject("messagePrefab", typeof(RectTransform), typeof(Text), typeof(UIMessageItem));
+        mainUI.m_panelMessge.messagePrefab.transform.SetParent(mainUI.m_panelMessge.transform, false);
+        mainUI.m_panelMessge.messagePrefab.SetActive(false);
+        // The scene's EventSystem: the selected object the UI sets (GameDialogConsole's Enter).
+        new GameObject("EventSystem", typeof(UnityEngine.EventSystems.EventSystem)).transform.SetParent(root.transform, false);
         GameObject objects = new GameObject("UIObjects", typeof(RectTransform));
         objects.transform.SetParent(root.transform, false);
         GameUIObjects registry = objects.AddComponent<GameUIObjects>();
@@ -130,12 +188,60 @@ public static class HostScenes
             GameObject panel = AddPanel(objects.transform, screen.Key, screen.Value);
             registry.screens.Add(new GameUIObjects.ScreenCfg { name = screen.Key, screen = panel.GetComponent<GameScreenBase>() });
         }
-        BuildScreenParts(objects.transform);
         foreach (KeyValuePair<string, Type> dialog in Dialogs)
         {
             GameObject panel = AddPanel(objects.transform, dialog.Key, dialog.Value);
             registry.dialogs.Add(new GameUIObjects.DialogCfg { name = dialog.Key, dialog = panel.GetComponent<GameDialogBase>() });
         }
+        BuildScreenParts(objects.transform);
+        BuildTutorialPanel(mainUI);
+        BuildPartyCupScores(objects.transform);
+    }
+
+    // The party cup's score rows, the HUD's and the party-cup report's: UIPartyCupScores.Init copies one of its three item
+    // prefabs (start, middle, end) for each shot, each carrying UIPartyCupScoreItem.
+    private static void BuildPartyCupScores(Transform objects)
+    {
+        HUD hud = objects.Find("HUD").GetComponent<HUD>();
+        hud.partyCup = Parts<UIPartyCup>(hud, "partyCup", 1)[0];
+        GameScreenPartyCupReport report = objects.Find("PartyCupReport").GetComponent<GameScreenPartyCupReport>();
+        hud.partyCup.uiScores = Parts<UIPartyCupScores>(hud.partyCup, "uiScores", 1)[0];
+        report.uiScores = Parts<UIPartyCupScores>(report, "uiScores", 1)[0];
+        foreach (UIPartyCupScores scores in new[] { hud.partyCup.uiScores, report.uiScores })
+        {
+            UIPartyCupScoreItem[] items = Parts<UIPartyCupScoreItem>(scores, "prefabScoreItem", 3);
+            scores.prefabScoreItemStart = items[0].gameObject;
+            scores.prefabScoreItemMiddle = items[1].gameObject;
+            scores.prefabScoreItemEnd = items[2].gameObject;
+        }
+    }
+
+    // The tutorial overlay (UITutorialPanel.TextBox): one text frame for each style, hidden, with its typewriter label and
+    // portrait stage, and the tap mask (hidden) whose click ends a text that waits for a tap.
+    private static void BuildTutorialPanel(MainUI mainUI)
+    {
+        GameObject go = new GameObject("TutorialPanel", typeof(RectTransform), typeof(UITutorialPanel));
+        go.transform.SetParent(mainUI.transform, false);
+        UITutorialPanel panel = go.GetComponent<UITutorialPanel>();
+        Array styles = Enum.GetValues(typeof(UITutorialPanel.Style));
+        panel.frames = new UITutorialPanel.FrameCfg[styles.Length];
+        for (int i = 0; i < styles.Length; i++)
+        {
+            GameObject frame = new GameObject(styles.GetValue(i).ToString(), typeof(RectTransform));
+            frame.transform.SetParent(go.transform, false);
+            frame.SetActive(false);
+            GameObject label = new GameObject("labelContent", typeof(RectTransform), typeof(Text), typeof(UITextWriteAnimation));
+            label.transform.SetParent(frame.transform, false);
+            label.GetComponent<UITextWriteAnimation>().labelContent = label.GetComponent<Text>();
+            GameObject portrait = new GameObject("portrait", typeof(RectTransform), typeof(UIGolferModelStage));
+            portrait.transform.SetParent(frame.transform, false);
+            panel.frames[i] = new UITutorialPanel.FrameCfg { style = (UITutorialPanel.Style)styles.GetValue(i), root = frame.transform, labelContent = label.GetComponent<Text>(), portrait = portrait.transform };
+        }
+        GameObject mask = new GameObject("textMask", typeof(RectTransform), typeof(Image), typeof(Button));
+        mask.transform.SetParent(go.transform, false);
+        mask.SetActive(false);
+        panel.textMask = mask.GetComponent<Button>();
+        mainUI.m_tutorialPanel = panel;
     }
 
     // The parts of screens the code reaches by a fixed index, which a scene holds and the filler can't know: the main
@@ -145,15 +251,97 @@ public static class HostScenes
     {
         GameScreenMain main = objects.Find("GameMain").GetComponent<GameScreenMain>();
         BuildMainScreenViews(main);
+        // The news view's cells, one per News row, which SetContent fills and whose buttons open the news popups.
+        RectTransform newsView = main.viewList[(int)UIMainViewType.view_news];
+        main.newsCell = new[] { Widgets<GameScreenMain.NewsCell>(newsView, "newsCell0"), Widgets<GameScreenMain.NewsCell>(newsView, "newsCell1") };
         main.playView.chestItems = Parts<UIChestItem>(main.playView, "chestItem", 4);
 
         HUD hud = objects.Find("HUD").GetComponent<HUD>();
+        hud.prefabReactionChat = new GameObject("prefabReactionChat", typeof(RectTransform), typeof(UIReactionChat));
+        hud.prefabReactionChat.transform.SetParent(hud.transform, false);
         hud.golferInfo = new List<UIGolferInfo> { Widgets<UIGolferInfo>(hud, "golferInfo0"), Widgets<UIGolferInfo>(hud, "golferInfo1"), Widgets<UIGolferInfo>(hud, "golferInfo2") };
         HudSpectator spectatorHud = objects.Find("SpectatorHud").GetComponent<HudSpectator>();
         spectatorHud.golferInfo = new List<UIGolferInfo> { Widgets<UIGolferInfo>(spectatorHud, "golferInfo0"), Widgets<UIGolferInfo>(spectatorHud, "golferInfo1") };
+        spectatorHud.prefabReactionChat = new GameObject("prefabReactionChat", typeof(RectTransform), typeof(UIReactionChat));
+        spectatorHud.prefabReactionChat.transform.SetParent(spectatorHud.transform, false);
 
         GameScreenReport report = objects.Find("Report").GetComponent<GameScreenReport>();
         report.labelBonus = Array.ConvertAll(Parts<Text>(report, "labelBonus", 2), label => label.gameObject);
+
+        // The friends dialog's three tabs (friend list shown, requests and search behind their toggles).
+        GameDialogFriend friends = objects.Find("Friends").GetComponent<GameDialogFriend>();
+        friends.friendSubView = new UIFriendSubBase[] { Parts<UIFriendSubFriendList>(friends, "friendList", 1)[0], Parts<UIFriendSubRequests>(friends, "requests", 1)[0], Parts<UIFriendSubSearch>(friends, "search", 1)[0] };
+        friends.friendSubView[1].gameObject.SetActive(false);
+        friends.friendSubView[2].gameObject.SetActive(false);
+
+        BuildShopSubViews(objects.Find("Shop").GetComponent<GameDialogShop>());
+
+        // The skill tree's item and link-line prefabs (inactive), which InitTree instantiates per skill, and the mask
+        // below its scroll view whose size InitWhenAwake reads.
+        GameDialogSkillTree skillTree = objects.Find("SkillTree").GetComponent<GameDialogSkillTree>();
+        skillTree.skillItemPrefab = Parts<UISkillTreeItem>(skillTree, "skillItemPrefab", 1)[0].gameObject;
+        skillTree.skillTreelinePrefab = Parts<Image>(skillTree, "skillTreelinePrefab", 1)[0].gameObject;
+        skillTree.skillItemPrefab.SetActive(false);
+        skillTree.skillTreelinePrefab.SetActive(false);
+        skillTree.scrollRect = Parts<ScrollRect>(skillTree, "scrollRect", 1)[0];
+        Parts<Mask>(skillTree.scrollRect, "mask", 1);
+
+        // The mastery reward dialog's list, whose cells are UIRewardGeneric instances of its item prefab (inactive).
+        GameDialogMasteryReward masteryReward = objects.Find("MasteryReward").GetComponent<GameDialogMasteryReward>();
+        masteryReward.rewardList = Parts<UIItemListView>(masteryReward, "rewardList", 1)[0];
+        masteryReward.rewardList.itemPrefab = Parts<UIRewardGeneric>(masteryReward.rewardList, "itemPrefab", 1)[0].gameObject;
+        masteryReward.rewardList.itemPrefab.SetActive(false);
+        // The mastery dialog's list: one UIMasteryItem instance of its item prefab (inactive) per mastery level.
+        GameDialogMastery mastery = objects.Find("Mastery").GetComponent<GameDialogMastery>();
+        mastery.scrollList = Parts<UIScrollList>(mastery, "scrollList", 1)[0];
+        mastery.scrollList.itemPrefab = Parts<UIMasteryItem>(mastery.scrollList, "itemPrefab", 1)[0].gameObject;
+        mastery.scrollList.itemPrefab.SetActive(false);
+        mastery.scrollList.content = mastery.scrollList.transform;
+
+        // The level-up dialog's reward list, the same kind of list.
+        GameDialogPlayerLevelUp levelUp = objects.Find("PlayerLevelUp").GetComponent<GameDialogPlayerLevelUp>();
+        levelUp.rewardList = Parts<UIItemListView>(levelUp, "rewardList", 1)[0];
+        levelUp.rewardList.itemPrefab = Parts<UIRewardGeneric>(levelUp.rewardList, "itemPrefab", 1)[0].gameObject;
+        levelUp.rewardList.itemPrefab.SetActive(false);
+        // The cheer options' list: one UICheerSelectItem instance of its item prefab (inactive) per cheer.
+        GameDialogCheerOptions cheerOptions = objects.Find("CheerOptions").GetComponent<GameDialogCheerOptions>();
+        cheerOptions.cheerList = Parts<UIScrollList>(cheerOptions, "cheerList", 1)[0];
+        cheerOptions.cheerList.itemPrefab = Parts<UICheerSelectItem>(cheerOptions.cheerList, "itemPrefab", 1)[0].gameObject;
+        cheerOptions.cheerList.itemPrefab.SetActive(false);
+        cheerOptions.cheerList.content = cheerOptions.cheerList.transform;
+        // The reward dialog's list (a won bet's coins), the same kind of list.
+        GameDialogRewardReceive rewardReceive = objects.Find("RewardReceive").GetComponent<GameDialogRewardReceive>();
+        rewardReceive.rewardList = Parts<UIItemListView>(rewardReceive, "rewardList", 1)[0];
+        rewardReceive.rewardList.itemPrefab = Parts<UIRewardGeneric>(rewardReceive.rewardList, "itemPrefab", 1)[0].gameObject;
+        rewardReceive.rewardList.itemPrefab.SetActive(false);
+    }
+
+    // The shop's tabs, indexed by UIShopSubViewType (None has none), all hidden until GameDialogShop.ShowSubView: each a
+    // sub view with its scroll list, whose item prefab (inactive) carries the card class the tab's goods use.
+    private static void BuildShopSubViews(GameDialogShop shop)
+    {
+        shop.subViews = new UIShopSubViewBase[Enum.GetValues(typeof(UIShopSubViewType)).Length];
+        foreach (UIShopSubViewType type in Enum.GetValues(typeof(UIShopSubViewType)))
+        {
+            if (type == UIShopSubViewType.None) continue;
+            Type view = type == UIShopSubViewType.Club ? typeof(UIClubView) : type == UIShopSubViewType.Character ? typeof(UIShopCharacterView) : typeof(UIShopSubViewBase);
+            Type card = type == UIShopSubViewType.Club ? typeof(UIShopClubItem) : type == UIShopSubViewType.Character ? typeof(UIShopCharacterItem)
+                : type == UIShopSubViewType.Currency || type == UIShopSubViewType.Social ? typeof(UIShopItemBase) : typeof(UIShopBallItem);
+            GameObject go = new GameObject(type.ToString(), typeof(RectTransform), view);
+            go.transform.SetParent(shop.transform, false);
+            go.SetActive(false);
+            UIShopSubViewBase subView = go.GetComponent<UIShopSubViewBase>();
+            GameObject list = new GameObject("scrollList", typeof(RectTransform), typeof(UIScrollList));
+            list.transform.SetParent(go.transform, false);
+            GameObject prefab = new GameObject("itemPrefab", typeof(RectTransform), card);
+            prefab.transform.SetParent(go.transform, false);
+            prefab.SetActive(false);
+            subView.scrollList = list.GetComponent<UIScrollList>();
+            subView.scrollList.content = list.transform;
+            subView.scrollList.itemPrefab = prefab;
+            subView.itemPrefab = prefab;
+            shop.subViews[(int)type] = subView;
+        }
     }
 
     // The main screen swipes its scroll view (viewport, content) between three views below the content, indexed by

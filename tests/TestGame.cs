@@ -25,6 +25,9 @@ public sealed class TestGame : IDisposable
     {
         PlayerLoopRunner.Reset();
         MainUI.Reset();
+        // What an earlier start in this process left in the game's statics: the merged config and the tutorial flag.
+        ((System.Collections.IDictionary)typeof(GameConfigData).GetField("s_dict", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+        GameEngine.HasRunTutorial = false;
         m_prefsDir = Path.Combine(Path.GetTempPath(), "test-game-" + Guid.NewGuid().ToString("N"));
         PlayerLoopRunner.PersistentDataPath = m_prefsDir;
         Application.logMessageReceived += OnLog;

@@ -45,5 +45,10 @@ public class GameDialogNewsPopup : GameDialogBase
         {
             return;
         }
+        if (labelTitle != null) labelTitle.text = UIUtility.GetLocal(m_info.title, false);
+        if (labelDesc != null) labelDesc.text = UIUtility.GetLocal(m_info.desc, false);
+        if (labelDesc2 != null) labelDesc2.text = UIUtility.GetLocal(m_info.desc2, false);
+        if (bg != null && !string.IsNullOrEmpty(m_info.bgImage)) UIUtility.SetImage(bg, m_info.bgImage);
+        if (bg2 != null && !string.IsNullOrEmpty(m_info.bgImage2)) UIUtility.SetImage(bg2, m_info.bgImage2);
     }
 }

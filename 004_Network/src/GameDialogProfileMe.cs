@@ -58,6 +58,7 @@ public class GameDialogProfileMe : GameDialogProfile
     protected override void HandleBtnFollowersClick()
 	{
 		G2U.RemoveBadge(G2U.BadgeType.BT_FOLLOWER);
+		MainUI.Followers.OpenDialog();
 	}
 
     protected override void HandleBtnFollowinglick()

@@ -127,6 +127,8 @@ public class HttpPlayerGolfRewardsRsp : IHttpPktRsp
             this.ChestInfo = HttpPktPlayerConvert.GetChestInfo(golfRewards.chest);
         }
 
+        this.CourseId = golfRewards.courseId;
+
         if (golfRewards.rankSpecified)
         {
             this.Rank = golfRewards.rank;

@@ -30,6 +30,9 @@ public class ResLoader : MonoBehaviour
     // 加载器里的资源在退出场景中会被释放,就不能再用了,所以调用本函数后尽量不要缓存
     public static GameObject GetObject(string resourceFile, string resourceName)
     {
+        // A loader destroyed since it was cached (all objects go when the engine is reset) is loaded again.
+        if (Instances.ContainsKey(resourceFile) && Instances[resourceFile] == null)
+            Instances.Remove(resourceFile);
         if (!Instances.ContainsKey(resourceFile))
         {
             ResLoader loader = ResourceUtil.LoadResource<ResLoader>(resourceFile);

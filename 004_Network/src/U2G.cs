@@ -1226,6 +1226,7 @@ class U2G
             return statsList;
         }
 
+        List<SkillStatsInfo> oldStatsLeft = new List<SkillStatsInfo>(resOldStatsInfo.skillStatsList);
         foreach (var stats in resNewStatsInfo.skillStatsList)
         {
             if (stats.StatsType == SkillStatsType.None)
@@ -1240,11 +1241,12 @@ class U2G
             }
 
             bool hasAdd = false;
-            foreach (var oldStats in resOldStatsInfo.skillStatsList)
+            foreach (var oldStats in oldStatsLeft)
             {
                 if (oldStats.StatsType == stats.StatsType)
                 {
                     hasAdd = true;
+                    oldStatsLeft.Remove(oldStats);
                     float delta = stats.Value - oldStats.Value;
 
                     statsList.Add(string.Format("{0} {1}", stats.StatsType, SkillStatsInfo.GetValueString(delta, stats.ValueType)));

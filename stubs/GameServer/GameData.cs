@@ -13,11 +13,13 @@ namespace GameServer
         public GameThing Thing, Currency;
         public int Count, Price, Priority, MinLevel;
         public bool InStore;
+        public string AppleProductId, GoogleProductId;
     }
 
     public class CourseRow
     {
         public string CourseId, FrontCourseId;
+        public CourseType Type;
         public int Cost, Payout, RequireLevel;
         public List<int> Pars = new List<int>();
         public List<string> Holes = new List<string>();
@@ -35,7 +37,8 @@ namespace GameServer
     public class SkillRow
     {
         public string SkillId;
-        public int LevelMax, UpgradeCost;
+        public int LevelMax, UpgradeCost, RequireLevel, GrowStep, RequireVip, FrontLevel;
+        public List<string> FrontSkills = new List<string>();
     }
 
     public class GameData
@@ -44,14 +47,28 @@ namespace GameServer
         public readonly List<StoreRow> Store = new List<StoreRow>();
         public readonly List<CourseRow> Courses = new List<CourseRow>();
         public readonly List<ChestRow> Chests = new List<ChestRow>();
+        /// <summary>ChestEconomy: (min, max] of the unlock time left, as a part of the whole, and the gem cost's factor there.</summary>
+        public readonly List<float[]> ChestEconomy = new List<float[]>();
         public readonly List<SkillRow> Skills = new List<SkillRow>();
         public readonly List<int> XpToNextLevel = new List<int>();
+        /// <summary>VIP level by the VIP points it needs.</summary>
+        public readonly SortedDictionary<int, int> VipLevels = new SortedDictionary<int, int>();
+        /// <summary>Per mastery id: the rewards of each level, by level.</summary>
+        public readonly Dictionary<string, Dictionary<int, List<GameThingInfo>>> MasteryRewards = new Dictionary<string, Dictionary<int, List<GameThingInfo>>>();
         /// <summary>Per course: the points each mastery level needs, by level.</summary>
         public readonly Dictionary<string, SortedDictionary<int, int>> Mastery = new Dictionary<string, SortedDictionary<int, int>>();
         public readonly List<CourseType> MiniGameTypes = new List<CourseType>();
         public readonly Dictionary<CourseType, int> MiniGameFreePlays = new Dictionary<CourseType, int>();
+        public readonly Dictionary<CourseType, int> MiniGameTotalShots = new Dictionary<CourseType, int>();
+        /// <summary>A paid mini-game play's gem cost: the first, its increase per paid play, the most paid plays a day.</summary>
+        public readonly Dictionary<CourseType, int[]> MiniGameExtraCost = new Dictionary<CourseType, int[]>();
         public readonly List<string> TvChannels = new List<string>();
+        /// <summary>CheerInfo: a cheer's coin cost and the social points it earns, by cheer id; ReactionChat: the reaction ids.</summary>
+        public readonly Dictionary<string, int[]> Cheers = new Dictionary<string, int[]>();
+        public readonly HashSet<string> Reactions = new HashSet<string>();
         public readonly Dictionary<string, string> Config = new Dictionary<string, string>();
+        /// <summary>WordFilter: a word a name or profile message may not hold, whether only as a whole word, whether case counts.</summary>
+        public readonly List<Tuple<string, bool, bool>> WordFilter = new List<Tuple<string, bool, bool>>();
 
         public GameData(string folder)
         {
@@ -64,7 +81,7 @@ namespace GameServer
                     ThingKey = r.GetString("gamething_typeid", i), Count = r.GetInt("count", i, 1),
                     Category = r.GetString("store_category", i), Currency = r.GetEnum("currency", i, GameThing.BetCoin),
                     Price = r.GetInt("price", i), Priority = r.GetInt("store_priority", i), MinLevel = r.GetInt("min_level", i),
-                    InStore = r.GetBool("in_store", i, true)
+                    InStore = r.GetBool("in_store", i, true), AppleProductId = r.GetString("apple_product_id", i), GoogleProductId = r.GetString("google_product_id", i)
                 });
 
             SpreadsheetReader holes = Read("CourseInfo");
@@ -74,7 +91,8 @@ namespace GameServer
                 CourseRow c = new CourseRow
                 {
                     CourseId = r.GetString("Course Id", i), FrontCourseId = r.GetString("Front Course Id", i),
-                    Cost = r.GetInt("Cost", i), Payout = r.GetInt("Payout", i), RequireLevel = r.GetInt("Require Player Level", i)
+                    Cost = r.GetInt("Cost", i), Payout = r.GetInt("Payout", i), RequireLevel = r.GetInt("Require Player Level", i),
+                    Type = r.GetEnum("Course Type", i, CourseType.Undefined)
                 };
                 string info = r.GetString("Course Info Id", i);
                 if (holes != null && Array.IndexOf(holes.Sheets, info) >= 0)
@@ -109,12 +127,22 @@ namespace GameServer
                 Chests.Add(c);
             }
 
+            r = Read("ChestEconomy");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+                ChestEconomy.Add(new[] { r.GetFloat("Min Time Remaining Percent", i), r.GetFloat("Max Time Remaining Percent", i), r.GetFloat("Chest Cost Discount", i) });
+
             r = Read("SkillTreeInfo");
             foreach (string sheet in r != null ? r.Sheets : new string[0])
             {
                 r.Sheet = sheet;
                 for (int i = 0; i < r.RowsInSheet; i++)
-                    Skills.Add(new SkillRow { SkillId = r.GetString("Skill Id", i), LevelMax = r.GetInt("Level Max", i, 1), UpgradeCost = r.GetInt("Upgrade Cost", i, 1) });
+                    Skills.Add(new SkillRow
+                    {
+                        SkillId = r.GetString("Skill Id", i), LevelMax = r.GetInt("Level Max", i, 1), UpgradeCost = r.GetInt("Upgrade Cost", i, 1),
+                        RequireLevel = r.GetInt("Require Player Level", i), GrowStep = r.GetInt("Require Player Level Grow Step", i, 1),
+                        RequireVip = r.GetInt("Require VIP Level", i), FrontLevel = r.GetInt("Require Front Skill Level", i, 1),
+                        FrontSkills = new List<string>(r.GetString("Front Skill List", i).Split(';', StringSplitOptions.RemoveEmptyEntries))
+                    });
             }
 
             r = Read("LevelInfo");
@@ -130,8 +158,17 @@ namespace GameServer
                     string id = r.GetString("Mastery Id", i);
                     if (!Mastery.ContainsKey(id)) Mastery[id] = new SortedDictionary<int, int>();
                     Mastery[id][r.GetInt("level", i)] = r.GetInt("Require Count", i);
+                    List<GameThingInfo> rewards = new List<GameThingInfo>();
+                    for (int k = 1; r.GetEnum("reward" + k + "_type", i, GameThing.gameThingInvalid) != GameThing.gameThingInvalid; k++)
+                        rewards.Add(new GameThingInfo { thing = r.GetEnum("reward" + k + "_type", i, GameThing.gameThingInvalid), key = r.GetString("reward" + k + "_key", i), count = r.GetInt("reward" + k + "_count", i, 1) });
+                    if (!MasteryRewards.ContainsKey(id)) MasteryRewards[id] = new Dictionary<int, List<GameThingInfo>>();
+                    MasteryRewards[id][r.GetInt("level", i)] = rewards;
                 }
             }
+
+            r = Read("VipInfo");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+                VipLevels[r.GetInt("points", i)] = r.GetInt("level", i);
 
             r = Read("MiniGames");
             for (int i = 0; r != null && i < r.RowsInSheet; i++)
@@ -144,7 +181,17 @@ namespace GameServer
                 }
                 MiniGameTypes.Add(t);
                 MiniGameFreePlays[t] = r.GetInt("Max Free Play Times", i);
+                MiniGameTotalShots[t] = r.GetInt("Total Shots", i);
+                MiniGameExtraCost[t] = new[] { r.GetInt("Extra Play Cost", i), r.GetInt("Extra Play Cost Increase", i), r.GetInt("Extra Play Cost Max Purchase", i) };
             }
+
+            r = Read("CheerInfo");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+                Cheers[r.GetString("Cheer Id", i)] = new[] { r.GetInt("Cost Coin", i), r.GetInt("Social Points Awarded", i) };
+
+            r = Read("ReactionChat");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+                Reactions.Add(r.GetString("Id", i));
 
             r = Read("TvChannelDisplay");
             for (int i = 0; r != null && i < r.RowsInSheet; i++)
@@ -157,6 +204,11 @@ namespace GameServer
                 for (int i = 0; i < r.RowsInSheet; i++)
                     Config[r.GetString("Key", i).Trim()] = r.GetString("Value", i).Trim();
             }
+
+            r = Read("WordFilter");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+                if (r.GetString("Word", i).Length > 0)
+                    WordFilter.Add(Tuple.Create(r.GetString("Word", i), r.GetBool("CompleteMatch", i, false), r.GetBool("SensitiveMatch", i, false)));
         }
 
         private static bool Writable(CourseType type)
@@ -211,6 +263,27 @@ namespace GameServer
         public ChestRow Chest(string id)
         {
             return Chests.Find(c => c.ChestId == id);
+        }
+
+        /// <summary>Whether the text holds a word of the WordFilter sheet.</summary>
+        public bool Filtered(string text)
+        {
+            foreach (Tuple<string, bool, bool> f in WordFilter)
+            {
+                StringComparison comparison = f.Item3 ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+                if (f.Item2 ? Array.Exists(text.Split(' '), w => string.Equals(w, f.Item1, comparison)) : text.IndexOf(f.Item1, comparison) >= 0)
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>Gems to open a chest with secondsLeft of its unlock time left, by ChestEconomy (at least 1 while time is left).</summary>
+        public int ChestGemCost(ChestRow chest, double secondsLeft)
+        {
+            if (secondsLeft <= 0 || chest.CostTime <= 0) return 0;
+            double part = secondsLeft / chest.CostTime;
+            float[] band = ChestEconomy.Find(e => part <= e[1] && part > e[0]);
+            return Math.Max(1, (int)Math.Ceiling(chest.CostGem * (band != null ? band[2] : 1f)));
         }
 
         /// <summary>

@@ -89,9 +89,12 @@ namespace GameServer
                         if (name.Length < ConfigInt("User Name Min", 3)) status = NameChangeStatus.TOO_SHORT;
                         else if (name.Length > ConfigInt("User Name Max", 16)) status = NameChangeStatus.TOO_LONG;
                         else if (name.Any(ch => char.IsControl(ch) || ch == '<' || ch == '>')) status = NameChangeStatus.INVALID_CHAR;
+                        else if (m_data.Filtered(name)) status = NameChangeStatus.PROFANITY;
                         else if (m_world.Players.Values.Any(o => o != p && string.Equals(o.Name, name, StringComparison.OrdinalIgnoreCase))) status = NameChangeStatus.NOT_UNIQUE;
-                        if (status == NameChangeStatus.SUCCESS) p.Name = name;
+                        else if (p.Gems < ConfigInt("ChangeNameCurrency", 0)) status = NameChangeStatus.NOT_ENOUGH_CURRENCY;
+                        if (status == NameChangeStatus.SUCCESS) { p.Name = name; p.Gems -= ConfigInt("ChangeNameCurrency", 0); }
                         Reply(replies, MessageId.PLAYER_SET_NAME_RSP).body.playerSetNameRsp = new MsgPlayerSetNameRsp { name = name, status = status };
+                        if (status == NameChangeStatus.SUCCESS) GameDataNty(p, replies);
                         break;
                     }
                 case MessageId.PLAYERSETAVATARREQ:
@@ -101,7 +104,7 @@ namespace GameServer
                 case MessageId.PLAYERSETMESSAGEREQ:
                     {
                         string message = b.playerSetMessageReq != null ? b.playerSetMessageReq.message : "";
-                        MessageChangeStatus status = message.Length > ConfigInt("User Message Max", 100) ? MessageChangeStatus.TOO_LONG : MessageChangeStatus.MESSAGE_SET;
+                        MessageChangeStatus status = message.Length > ConfigInt("User Message Max", 100) ? MessageChangeStatus.TOO_LONG : m_data.Filtered(message) ? MessageChangeStatus.UNAPPROPRIATE : MessageChangeStatus.MESSAGE_SET;
                         if (status == MessageChangeStatus.MESSAGE_SET) p.Message = message;
                         Reply(replies, MessageId.PLAYER_SET_MESSAGE_RSP).body.playerSetMessageRsp = new MsgPlayerSetMessageRsp { message = p.Message, status = status };
                         break;
@@ -225,9 +228,10 @@ namespace GameServer
                     }
                 case MessageId.ID_followerListReq:
                     {
-                        int page = b.followerListReq != null ? Math.Max(0, b.followerListReq.page) : 0;
+                        // Pages count from 1, as the client asks for them (HttpFollowerListReq).
+                        int page = b.followerListReq != null ? Math.Max(1, b.followerListReq.page) : 1;
                         MsgFollowerListRsp rsp = new MsgFollowerListRsp();
-                        rsp.followers.AddRange(Followers(p).Skip(page * 20).Take(20).Select(o => Follow(p, o)));
+                        rsp.followers.AddRange(Followers(p).Skip((page - 1) * 20).Take(20).Select(o => Follow(p, o)));
                         Reply(replies, MessageId.FOLLOWER_LIST_RSP).body.followerListRsp = rsp;
                         break;
                     }
@@ -240,6 +244,8 @@ namespace GameServer
                             if (other != null && other != p && p.Following.Add(other.UserId))
                                 rsp.following.Add(Follow(p, other));
                         }
+                        // The popup's reward (GameDialogFollowSuggest's title: FollowRecommendReward free bet coins).
+                        if (rsp.following.Count > 0) p.Coins += ConfigInt("FollowRecommendReward", 1);
                         rsp.softCurrency = p.Coins;
                         Reply(replies, MessageId.FOLLOW_POPUP_RSP).body.followPopupRsp = rsp;
                         break;
@@ -319,15 +325,18 @@ namespace GameServer
                         SkillRow row = m_data.Skills.Find(s => s.SkillId == skillId);
                         int level;
                         p.Skills.TryGetValue(skillId ?? "", out level);
-                        bool ok = row != null && level < row.LevelMax && p.SkillPoint >= row.UpgradeCost;
+                        bool ok = row != null && level < row.LevelMax && p.SkillPoint >= row.UpgradeCost && SkillUnlocked(p, row, level);
                         if (ok) { p.SkillPoint -= row.UpgradeCost; p.Skills[skillId] = level + 1; }
                         Reply(replies, MessageId.PRE_CALC_RSP, ok ? ErrorCode.SUCCESS : ErrorCode.ERROR_SKILL_MISMATCH).body.preCalcRsp = new MsgPreCalcResponse { id = id.ToString() };
-                        if (ok) { Reply(replies, MessageId.SKILL_UPDATE_RSP).body.skillUpdateRsp = Skills(p); GameDataNty(p, replies); }
+                        // Refused too: the skills as they stand, since ERROR_SKILL_MISMATCH (the client's resync trigger) has no
+                        // wire value in EvnoRia and goes out as UNKNOWN, which PreCalcClient leaves alone.
+                        Reply(replies, MessageId.SKILL_UPDATE_RSP).body.skillUpdateRsp = Skills(p);
+                        GameDataNty(p, replies);
                         break;
                     }
                 case MessageId.SKILLRESETREQ:
                     {
-                        int cost = ConfigInt("Skill Reset Cost", 0);
+                        int cost = p.Skills.Sum(skill => (m_data.Skills.Find(s => s.SkillId == skill.Key) ?? new SkillRow()).UpgradeCost * skill.Value) * ConfigInt("CostOfSkillResetBySum", 0);
                         if (cost > p.Gems) { Reply(replies, MessageId.SKILL_UPDATE_RSP, ErrorCode.NOT_ENOUGH_CURRENCY); break; }
                         p.Gems -= cost;
                         foreach (KeyValuePair<string, int> skill in p.Skills)
@@ -383,6 +392,8 @@ namespace GameServer
                 case MessageId.PLAYERSELECTWATCHCHANNELREQ:
                     {
                         Match live = m_world.LiveMatch();
+                        if (live == null && m_data.Courses.Count > 0 && m_data.Courses[0].Holes.Count > 0)
+                            live = m_world.BotMatch(m_data.Courses[0].CourseId);
                         MsgPlayerSelectWatchChannelRsp rsp = new MsgPlayerSelectWatchChannelRsp { channelStatus = live == null ? ChannelStatus.POLL : ChannelStatus.WATCHING };
                         if (live != null)
                         {
@@ -407,7 +418,8 @@ namespace GameServer
                 case MessageId.PREMIUMSHOPCONFIRMREQ:
                     {
                         MsgNewPremiumShopConfirmReq req = b.newPremiumShopConfirmReq ?? new MsgNewPremiumShopConfirmReq();
-                        StoreRow row = m_data.Store.Find(r => r.StoreId == req.storeId && r.Currency == GameThing.Currency_RealMoney);
+                        // storeId names the app store (google, apple); storeProductId is its product id.
+                        StoreRow row = m_data.Store.Find(r => r.Currency == GameThing.Currency_RealMoney && !string.IsNullOrEmpty(req.storeProductId) && (req.storeId == "apple" ? r.AppleProductId : r.GoogleProductId) == req.storeProductId);
                         if (row == null || string.IsNullOrEmpty(req.transactionId)) { Reply(replies, MessageId.PREMIUM_SHOP_BUY_RSP, ErrorCode.INVALID_PARAM); break; }
                         if (m_transactions.Add(req.transactionId)) p.Give(row.Thing, row.ThingKey, row.Count);
                         Reply(replies, MessageId.PREMIUM_SHOP_BUY_RSP).body.storeBuyRsp = new MsgStoreBuyRsp { id = row.StoreId, thing = new GameThingInfo { thing = row.Thing, key = row.ThingKey, count = row.Count } };
@@ -555,6 +567,15 @@ namespace GameServer
             return currency;
         }
 
+        /// <summary>The skill tree's locks for the next upgrade: player level (growing with the skill's level), VIP level, front skills.</summary>
+        private bool SkillUnlocked(PlayerData p, SkillRow row, int level)
+        {
+            int vip = m_data.VipLevels.Where(v => v.Key <= p.VipPoints).Select(v => v.Value).DefaultIfEmpty(1).Max();
+            if (p.Level < Math.Max(level - 1, 0) * row.GrowStep + row.RequireLevel || (level == 0 && vip < row.RequireVip)) return false;
+            int front;
+            return level > 0 || row.FrontSkills.All(f => p.Skills.TryGetValue(f, out front) && front >= row.FrontLevel);
+        }
+
         private static MsgSkillUpdateRsp Skills(PlayerData p)
         {
             MsgSkillUpdateRsp rsp = new MsgSkillUpdateRsp { skillPoint = p.SkillPoint };
@@ -632,7 +653,7 @@ namespace GameServer
             bool ready = chest.canOpenTime > 0 && chest.canOpenTime <= now;
             if (!ready && req.useGem)
             {
-                int cost = chest.canOpenTime > now ? (int)Math.Ceiling(row.CostGem * (chest.canOpenTime - now) / (row.CostTime * 1000.0)) : row.CostGem;
+                int cost = m_data.ChestGemCost(row, chest.canOpenTime > now ? (chest.canOpenTime - now) / 1000.0 : row.CostTime);
                 if (cost > p.Gems) { Reply(replies, MessageId.CHEST_OPEN_RSP, ErrorCode.NOT_ENOUGH_CURRENCY); return; }
                 p.Gems -= cost;
                 ready = true;
@@ -671,9 +692,21 @@ namespace GameServer
                 return;
             }
             p.SearchCourse = null;
+            if (m_data.MiniGameTypes.Contains(course.Type))
+            {
+                // Past the day's free plays a play costs gems (ResMiniGame.CalcuateNextExtraPlayCost), up to the most paid plays.
+                int played, paid = (p.MiniGamePlays.TryGetValue(course.Type, out played) ? played : 0) - m_data.MiniGameFreePlays[course.Type];
+                int[] extra = m_data.MiniGameExtraCost[course.Type];
+                int cost = paid < 0 ? 0 : extra[0] + paid * extra[1];
+                if (paid >= extra[2] || cost > p.Gems) { Reply(replies, MessageId.PLAYER_SELECT_COURSE_RSP, paid >= extra[2] ? ErrorCode.INVALID_PARAM : ErrorCode.NOT_ENOUGH_CURRENCY); return; }
+                p.Gems -= cost;
+                p.MiniGamePlays[course.Type] = played + 1;
+            }
             p.Coins -= course.Cost;
             int n = m_world.Next();
-            Match match = new Match { SessionId = "game_" + n, Token = "token_" + n + "_" + Guid.NewGuid().ToString("N").Substring(0, 8), CourseId = course.CourseId, Player1 = p.UserId, Player2 = m_world.Bot.UserId };
+            // A party cup is played alone; a mini-game (the party cup among them) uses up one of the day's plays.
+            bool partyCup = course.Type == CourseType.COURSE_TYPE_MINIGAME_PARTY_CUP;
+            Match match = new Match { SessionId = "game_" + n, Token = "token_" + n + "_" + Guid.NewGuid().ToString("N").Substring(0, 8), CourseId = course.CourseId, Player1 = p.UserId, Player2 = partyCup ? "" : m_world.Bot.UserId };
             m_world.Matches[match.SessionId] = match;
             p.LastMatch = match;
             p.RewardsTaken = false;
@@ -732,8 +765,20 @@ namespace GameServer
                     p.Masteries[match.CourseId] = mastery = new MemMastery { courseId = match.CourseId, level = 0, point = 0 };
                 mastery.point += win ? 2 : 1;
                 SortedDictionary<int, int> levels;
+                int oldLevel = mastery.level;
                 if (m_data.Mastery.TryGetValue(match.CourseId, out levels))
                     mastery.level = levels.Where(l => l.Value <= mastery.point).Select(l => l.Key).DefaultIfEmpty(0).Max();
+                Dictionary<int, List<GameThingInfo>> levelRewards;
+                for (int level = oldLevel + 1; level <= mastery.level && m_data.MasteryRewards.TryGetValue(match.CourseId, out levelRewards); level++)
+                {
+                    MasteryReward reward = new MasteryReward { mastertyId = match.CourseId, masteryLevel = level };
+                    foreach (GameThingInfo thing in levelRewards.ContainsKey(level) ? levelRewards[level] : new List<GameThingInfo>())
+                    {
+                        reward.rewards.Add(new GameThingInfo { thing = thing.thing, key = thing.key, count = thing.count });
+                        p.Give(thing.thing, thing.key, thing.count);
+                    }
+                    match.MasteryRewards.Add(reward);
+                }
                 if (win && p.Chests.Count < 4 && m_data.Chests.Count > 0)
                 {
                     int slot = Enumerable.Range(0, 4).First(s => p.Chests.All(c => c.slot != s));
@@ -743,6 +788,7 @@ namespace GameServer
                 }
             }
             rsp.chest = match.RewardChest;
+            rsp.masteryRewards.AddRange(match.MasteryRewards);
             rsp.rank = Rank(p);
             Reply(replies, MessageId.PLAYER_GOLF_REWARDS_RSP).body.playerGolfRewardsRsp = rsp;
             MemMastery m;
@@ -775,6 +821,10 @@ namespace GameServer
                     if (!hasAmount) break;
                     p.SkillPoint += amount;
                     return "added " + amount + " skill points to " + p.UserId + ": now " + p.SkillPoint;
+                case "addvip":
+                    if (!hasAmount) break;
+                    p.VipPoints += amount;
+                    return "added " + amount + " vip points to " + p.UserId + ": now " + p.VipPoints;
                 case "addxp":
                     if (!hasAmount) break;
                     p.Xp += amount;
@@ -803,7 +853,7 @@ namespace GameServer
                     return p.UserId + " " + p.Name + ": level " + p.Level + ", xp " + p.Xp + ", coins " + p.Coins + ", gems " + p.Gems + ", skill points " + p.SkillPoint +
                            ", chests " + p.Chests.Count + ", won " + p.GamesWon + ", lost " + p.GamesLost;
             }
-            return "invalid command " + cmd + " " + string.Join(" ", args) + " (addcoin N, addgem N, addskillpoint N, addxp N, setlevel N, additem THING KEY [N], addchest ID, player)";
+            return "invalid command " + cmd + " " + string.Join(" ", args) + " (addcoin N, addgem N, addskillpoint N, addvip N, addxp N, setlevel N, additem THING KEY [N], addchest ID, player)";
         }
     }
 }

@@ -63,6 +63,8 @@ namespace GameServer
                     NetPacketRegisterChannel register = packet as NetPacketRegisterChannel;
                     if (register != null)
                         game = Register(connection, register);
+                    else if (packet is NetPacketDebugSetCourse && connection.Dev)
+                        game = DevGame(connection, ((NetPacketDebugSetCourse)packet).CourseName, game);
                     else if (packet is NetPacketGM)
                         connection.Send(new NetPacketGM { Command = ((NetPacketGM)packet).Command, Params = Gm((NetPacketGM)packet, connection, game) });
                     else if (game != null)
@@ -86,9 +88,11 @@ namespace GameServer
             lock (m_world.Lock)
                 match = m_world.MatchByToken(register.m_playerToken) ?? (register.m_channelType != ChannelType.Player ? m_world.LiveMatch() : null);
             bool player = register.m_channelType == ChannelType.Player;
-            bool ok = match != null ? !player || match.Player1 == register.m_playerId : register.m_channelType == ChannelType.TVChannel;
+            // The dev start (GameStartupDev) registers with Globals.playerId1 as player and token, without a login; its game starts on DEBUG_SET_COURSE.
+            connection.Dev = match == null && player && register.m_playerId == Globals.playerId1 && register.m_playerToken == Globals.playerId1;
+            bool ok = connection.Dev || (match != null ? !player || match.Player1 == register.m_playerId : register.m_channelType == ChannelType.TVChannel);
             connection.Send(new NetPacketRegisterChannelRsp { m_regSucceeded = ok, m_channelId = Interlocked.Increment(ref m_channels) });
-            if (!ok)
+            if (!ok || connection.Dev)
                 return null;
             if (match == null)
             {
@@ -105,7 +109,19 @@ namespace GameServer
             if (player)
                 game.Join(connection);
             else
-                game.Watch(connection, register.m_channelType == ChannelType.TVChannel);
+                game.Watch(connection, register.m_channelType == ChannelType.TVChannel && string.IsNullOrEmpty(register.m_playerToken)); // a watcher with the match's token watches it
+            return game;
+        }
+
+        // A debug game of the course holding the scene the dev client is in, from that hole on, the player alone.
+        private Game DevGame(Connection connection, string holeName, Game previous)
+        {
+            CourseRow course = m_world.Data.Courses.FirstOrDefault(c => c.Holes.Any(h => string.Equals(h, holeName, StringComparison.OrdinalIgnoreCase)));
+            if (previous != null) previous.Stop();
+            if (course == null) return null;
+            Match match = new Match { SessionId = "dev_" + Interlocked.Increment(ref m_channels), Token = Globals.playerId1, CourseId = course.CourseId, Player1 = Globals.playerId1 };
+            Game game = new Game(m_world, match);
+            game.JoinDev(connection, course.Holes.FindIndex(h => string.Equals(h, holeName, StringComparison.OrdinalIgnoreCase)));
             return game;
         }
 
@@ -124,6 +140,7 @@ namespace GameServer
             private readonly TcpClient m_client;
             private readonly BinaryWriter m_writer;
             public string PlayerId;
+            public bool Dev;
 
             public Connection(TcpClient client)
             {
@@ -165,7 +182,8 @@ namespace GameServer
         private readonly List<ScoreCardData>[] m_scores = { new List<ScoreCardData>(), new List<ScoreCardData>() };
         private SessionServer.Connection m_player;
         private NetPacket m_startCourse, m_golferInfo, m_loadHole;
-        private int m_hole = -1, m_turn, m_shotsInFlight;
+        private int m_clockExpiries;
+        private int m_hole = -1, m_turn, m_shotsInFlight, m_devHole = -1;
         private bool m_holeLoaded;
         private DateTime m_holeStart;
         private SceneData m_scene;
@@ -175,13 +193,21 @@ namespace GameServer
         private Vector2 m_windDirection = new Vector2(1, 0);
         private readonly Random m_random = new Random();
         public bool Over { get; private set; }
+        private readonly bool m_allBots; // a bots' match plays itself from its first watcher on
+        private bool m_started;
+        private readonly bool m_partyCup;
+        private readonly int m_partyCupShots;
 
         public Game(World world, Match match)
         {
             m_world = world;
             m_match = match;
             m_course = world.Data.Course(match.CourseId);
-            m_ids = new[] { match.Player1, match.Player2 };
+            m_ids = new[] { match.Player1, string.IsNullOrEmpty(match.Player2) ? null : match.Player2 };
+            // A party cup: the player alone, every shot from the tee, scored by the target the ball rests on, for the mini-game's shots.
+            m_partyCup = m_course.Type == net.velmevel.proto.CourseType.COURSE_TYPE_MINIGAME_PARTY_CUP;
+            if (m_partyCup) world.Data.MiniGameTotalShots.TryGetValue(m_course.Type, out m_partyCupShots);
+            lock (world.Lock) m_allBots = m_ids.All(id => world.Player(id) != null && world.Player(id).IsBot);
         }
 
         public void Stop() { Over = true; }
@@ -195,6 +221,12 @@ namespace GameServer
             foreach (SessionServer.Connection w in watchers) w.Send(packet);
         }
 
+        /// <summary>The dev client: no betting, course start or golfer info (its golfer is its own); the hole starts on DEBUG_SET_PLAYER.</summary>
+        public void JoinDev(SessionServer.Connection connection, int hole)
+        {
+            lock (m_lock) { m_player = connection; m_devHole = hole; }
+        }
+
         public void Join(SessionServer.Connection connection)
         {
             lock (m_lock) m_player = connection;
@@ -205,10 +237,12 @@ namespace GameServer
 
         public void Watch(SessionServer.Connection connection, bool tv)
         {
-            bool init;
+            bool init, start;
             lock (m_lock)
             {
                 m_watchers.Add(connection);
+                start = m_allBots && !m_started;
+                m_started = true;
                 // A TV channel's first connection gets the channel's init; the client then connects again to watch the match.
                 init = tv && m_tvInitialised.Add(connection.PlayerId ?? "");
             }
@@ -223,10 +257,15 @@ namespace GameServer
                 // A watcher who comes in late gets the course, the golfers and the hole being played.
                 NetPacket[] catchUp;
                 lock (m_lock) catchUp = new[] { m_startCourse, m_golferInfo, m_loadHole };
-                if (catchUp[0] == null)
+                if (catchUp[0] == null && !start)
                     connection.Send(new NetPacketStartBetting { BettingSecondsLeft = 0 });
                 foreach (NetPacket packet in catchUp.Where(x => x != null))
                     connection.Send(packet);
+            }
+            if (start)
+            {
+                Send(new NetPacketStartBetting { BettingSecondsLeft = 3f });
+                Later(3f, StartCourse);
             }
         }
 
@@ -263,6 +302,7 @@ namespace GameServer
                 foreach (string id in m_ids)
                 {
                     PlayerData p = m_world.Player(id);
+                    if (p == null) continue;
                     NetPacketGolferInfo.GolferInfo g = new NetPacketGolferInfo.GolferInfo
                     {
                         m_userId = p.UserId, m_userImage = p.Avatar, m_userName = p.Name, m_golferModel = p.CharacterId, m_clubId = p.ClubId,
@@ -290,7 +330,7 @@ namespace GameServer
             for (int i = 0; i < 2; i++)
             {
                 m_ball[i] = m_lastShotFrom[i] = tee;
-                m_holed[i] = false;
+                m_holed[i] = m_ids[i] == null; // a game played alone (dev start, party cup) has no second golfer
                 m_putting[i] = false;
                 m_scores[i].Add(new ScoreCardData());
             }
@@ -305,6 +345,8 @@ namespace GameServer
                 HoleName = m_course.Holes[m_hole], HoleNumber = m_hole + 1, HolePar = m_course.Pars[m_hole], TeeLocation = tee, TeeRight = m_cup.X >= tee.X,
                 HoleLocation = m_cup, EnableWind = m_windEnabled, WindSpeed = m_windSpeed, WindDirection = m_windDirection
             });
+            if (m_allBots)
+                Later(2f, () => { if (!m_holeLoaded) { m_holeLoaded = true; AllowStroke(); } });
         }
 
         private float SimNow()
@@ -317,7 +359,8 @@ namespace GameServer
             lock (m_lock)
             {
                 if (Over || m_match.Finished) return;
-                if (connection != m_player && packet.Header.Type != PacketType.NEW_SPECTATOR_REQUEST)
+                // Watchers may announce themselves, cheer and react; only the player plays.
+                if (connection != m_player && packet.Header.Type != PacketType.NEW_SPECTATOR_REQUEST && packet.Header.Type != PacketType.CHEER_REQUEST && packet.Header.Type != PacketType.RECATION_CHAT_REQUEST)
                     return;
                 switch (packet.Header.Type)
                 {
@@ -331,6 +374,7 @@ namespace GameServer
                         {
                             NetPacketBallStrike strike = (NetPacketBallStrike)packet;
                             if (m_turn != 0 || m_shotsInFlight > 0) break;
+                            m_clockExpiries = 0;
                             Strike(0, strike.Direction, strike.Power, strike.IsPutting, strike.SimTime);
                             break;
                         }
@@ -340,15 +384,52 @@ namespace GameServer
                     case PacketType.SHOT_CLOCK_EXPIRED:
                         if (m_turn == 0 && m_shotsInFlight == 0)
                         {
+                            // A golfer whose clock runs out three times in a row forfeits the match.
+                            if (++m_clockExpiries >= 3)
+                            {
+                                if (m_clockExpiries > 3) break;
+                                Send(new NetPacketGolferForfeit { PlayerId = m_ids[0], MessageName = "ForfeitTimeout" });
+                                Later(3f, () => { Send(new NetPacketCourseComplete()); Finish(m_ids[1] ?? ""); });
+                                break;
+                            }
                             m_scores[0][m_hole].ShotCount++;
                             m_shotsInFlight = 1;
                             ShotComplete();
                         }
                         break;
+                    case PacketType.DEBUG_SET_PLAYER:
+                        if (m_hole >= 0 || m_devHole < 0) break;
+                        m_clubs[0] = m_world.Data.ClubStats(((NetPacketDebugSetPlayer)packet).ClubId);
+                        m_hole = m_devHole - 1;
+                        NextHole();
+                        break;
                     case PacketType.NEW_SPECTATOR_REQUEST:
                         NetPacketNewSpectatorRequest spectator = (NetPacketNewSpectatorRequest)packet;
                         Send(new NetPacketNewSpectatorNotify { UserId = spectator.UserId, UserName = spectator.UserName });
                         break;
+                    case PacketType.CHEER_REQUEST:
+                        {
+                            // A cheer costs its Cost Coin and earns its social points (CheerInfo); everyone in the match sees it.
+                            NetPacketCheerRequest cheer = (NetPacketCheerRequest)packet;
+                            int[] row;
+                            if (!m_world.Data.Cheers.TryGetValue(cheer.CheerId ?? "", out row) || !m_ids.Contains(cheer.CheerToPlayerId)) break;
+                            lock (m_world.Lock)
+                            {
+                                PlayerData from = m_world.Player(cheer.CheerFromPlayerId);
+                                if (from == null || from.UserId != connection.PlayerId || from.Coins < row[0]) break;
+                                from.Coins -= row[0];
+                                from.SocialPoint += row[1];
+                            }
+                            Send(new NetPacketCheerNotify { CheerId = cheer.CheerId, CheerToPlayerId = cheer.CheerToPlayerId, CheerFromPlayerId = cheer.CheerFromPlayerId });
+                            break;
+                        }
+                    case PacketType.RECATION_CHAT_REQUEST:
+                        {
+                            NetPacketReactionChatRequest reaction = (NetPacketReactionChatRequest)packet;
+                            if (m_world.Data.Reactions.Contains(reaction.ChatId ?? "") && reaction.UserId == connection.PlayerId)
+                                Send(new NetPacketReactionChatNotify { UserId = reaction.UserId, ChatId = reaction.ChatId });
+                            break;
+                        }
                 }
             }
         }
@@ -356,7 +437,7 @@ namespace GameServer
         private void AllowStroke()
         {
             Send(new NetPacketAllowUserStroke { PlayerId = m_ids[m_turn], BallPosition = m_ball[m_turn], IsPutting = m_putting[m_turn], FollowDynamicObstacleName = "" });
-            if (m_turn == 1)
+            if (m_turn == 1 || m_allBots)
                 Later(1.5f, BotStrike);
         }
 
@@ -365,19 +446,20 @@ namespace GameServer
         /// </summary>
         private void BotStrike()
         {
-            if (m_match.Finished || m_turn != 1) return;
-            Vector2 from = m_ball[1];
+            int b = m_turn;
+            if (m_match.Finished || (b != 1 && !m_allBots)) return;
+            Vector2 from = m_ball[b];
             float side = m_cup.X >= from.X ? 1f : -1f;
-            float simTime = SimNow() + (m_putting[1] ? GolfData.PuttAnimTime : GolfData.ShotAnimTime);
+            float simTime = SimNow() + (m_putting[b] ? GolfData.PuttAnimTime : GolfData.ShotAnimTime);
             Vector2 bestDirection = new Vector2(side, 0);
             float bestPower = 0.5f, bestDistance = float.MaxValue;
-            float[] angles = m_putting[1] ? new[] { 0f } : new[] { 20f, 35f, 50f, 65f };
+            float[] angles = m_putting[b] ? new[] { 0f } : new[] { 20f, 35f, 50f, 65f };
             foreach (float angle in angles)
             {
                 Vector2 direction = new Vector2(side * (float)Math.Cos(angle * Math.PI / 180), (float)Math.Sin(angle * Math.PI / 180));
                 for (float power = 0.05f; power <= 1.0001f; power += 0.05f)
                 {
-                    List<NetPacketBallFlight.BallInfo> path = Simulate(1, from, direction, power, m_putting[1], simTime);
+                    List<NetPacketBallFlight.BallInfo> path = Simulate(b, from, direction, power, m_putting[b], simTime);
                     if (path.Count == 0) continue;
                     NetPacketBallFlight.BallInfo end = path[path.Count - 1];
                     float distance = Hazard(end) ? 1000f + Vector2.Distance(from, m_cup) : end.ObstacleType == ObstacleType.Cup ? 0f : Vector2.Distance(end.Position, m_cup);
@@ -386,8 +468,17 @@ namespace GameServer
             }
             // A little human error on the best shot.
             bestPower = Math.Min(1f, Math.Max(0.02f, bestPower + (float)(m_random.NextDouble() - 0.5) * 0.08f));
-            Send(new NetPacketBallStrike(m_ids[1], simTime, bestDirection, bestPower, m_putting[1], side > 0));
-            Strike(1, bestDirection, bestPower, m_putting[1], simTime);
+            Send(new NetPacketBallStrike(m_ids[b], simTime, bestDirection, bestPower, m_putting[b], side > 0));
+            Strike(b, bestDirection, bestPower, m_putting[b], simTime);
+        }
+
+        private int TargetPoints(NetPacketBallFlight.BallInfo end)
+        {
+            if (end == null || end.ObstacleType != ObstacleType.Target) return 0;
+            ObstacleDataMgr obstacles = new ObstacleDataMgr();
+            obstacles.LoadFrom(m_world.Data.ReadText(ObstacleDataMgr.k_fileName) ?? "");
+            ObstacleData data = obstacles.GetObstacleData(end.ObstacleName);
+            return data != null ? data.OptData.GetInt(0) : 0;
         }
 
         private static bool Hazard(NetPacketBallFlight.BallInfo info)
@@ -403,7 +494,10 @@ namespace GameServer
             m_lastShotFrom[golfer] = m_ball[golfer];
             m_shotsInFlight = 1;
             NetPacketBallFlight.BallInfo end = path.Count > 0 ? path[path.Count - 1] : null;
-            if (end != null && Hazard(end))
+            if (m_partyCup)
+            {
+            }
+            else if (end != null && Hazard(end))
             {
                 m_scores[golfer][m_hole].ShotCount++; // penalty stroke; the ball goes back to where it was struck
             }
@@ -414,7 +508,9 @@ namespace GameServer
                 m_putting[golfer] = end.ObstacleType == ObstacleType.Green;
             }
             Send(new NetPacketBallFlight { PlayerId = m_ids[golfer], SimTime = simTime, Points = path, PowerShot = powerShot, FollowDynamicObstacleName = "" });
-            if (golfer == 1)
+            if (m_partyCup)
+                Send(new NetPacketPartyCupScoreUpdate { PlayerId = m_ids[golfer], Score = new PartyCupScoreCardData { ShotCount = m_scores[golfer][m_hole].ShotCount, Points = TargetPoints(end) } });
+            if (golfer == 1 || m_allBots)
                 Later(path.Count * Globals.phySampleTime + 1.5f, ShotComplete);
         }
 
@@ -472,7 +568,7 @@ namespace GameServer
             Send(new NetPacketHoleScoreUpdate { PlayerId = m_ids[golfer], ScoreCard = total, ShotResult = new ShotResult { Status = status } });
 
             // A golfer who reaches par + 4 without holing picks up.
-            int limit = m_course.Pars[m_hole] + 4;
+            int limit = m_partyCup ? m_partyCupShots : m_course.Pars[m_hole] + 4;
             for (int i = 0; i < 2; i++)
                 if (!m_holed[i] && m_scores[i][m_hole].ShotCount >= limit) m_holed[i] = true;
 

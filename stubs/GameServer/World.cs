@@ -10,7 +10,7 @@ namespace GameServer
     {
         public string UserId, Name, Avatar = "avatar_1", Message = "", CharacterId = "char_1", ClubId = "club_1";
         public bool IsBot;
-        public int Level = 1, Xp, VipPoints, SkillPoint = 1, SocialPoint, SocialLevel = 1, Hearts, TutorialProgress = 1;
+        public int Level = 1, Xp, VipPoints, SkillPoint = 1, SocialPoint, SocialLevel = 1, Hearts, TutorialProgress; // a new player has not done the tutorial
         public int[] Currencies = new int[3];
         public List<string> Clubs = new List<string> { "club_1" };
         public List<string> Characters = new List<string> { "char_1" };
@@ -70,6 +70,7 @@ namespace GameServer
         public string WinnerId;
         public int Score1, Score2;
         public ChestInfo RewardChest;
+        public List<MasteryReward> MasteryRewards = new List<MasteryReward>();
         public DateTime Started = DateTime.UtcNow;
     }
 
@@ -109,8 +110,12 @@ namespace GameServer
             PlayerData p = new PlayerData { UserId = userId, Name = name };
             p.Coins = 1000;
             p.Gems = 50;
+            // A new player's first chest, in slot 0, is the tutorial's (TutorialOpenChest looks for it there), if the data has one.
+            ChestRow tutorial = Data.Chests.Find(c => c.ChestId.Contains("Tutorial"));
+            if (tutorial != null)
+                p.Chests.Add(new ChestInfo { slot = 0, chestId = tutorial.ChestId, canOpenTime = 0 });
             if (Data.Chests.Count > 0)
-                p.Chests.Add(new ChestInfo { slot = 0, chestId = Data.Chests[0].ChestId, canOpenTime = 0 });
+                p.Chests.Add(new ChestInfo { slot = p.Chests.Count, chestId = Data.Chests[0].ChestId, canOpenTime = 0 });
             Players[userId] = p;
             return p;
         }
@@ -126,6 +131,17 @@ namespace GameServer
         public Match MatchByToken(string token)
         {
             return Matches.Values.FirstOrDefault(m => m.Token == token || m.SessionId == token);
+        }
+
+        /// <summary>A match between two bots, which the session server plays on its own for whoever watches it: a live match for a watcher when no one is playing.</summary>
+        public Match BotMatch(string courseId)
+        {
+            PlayerData second = Player("bot_2") ?? NewPlayer("bot_2", "Bot Bogey");
+            second.IsBot = true;
+            int n = Next();
+            Match match = new Match { SessionId = "game_" + n, Token = "token_" + n + "_bots", CourseId = courseId, Player1 = Bot.UserId, Player2 = second.UserId };
+            Matches[match.SessionId] = match;
+            return match;
         }
 
         public Match LiveMatch()

@@ -102,6 +102,12 @@ public class OneSignal
         return builder;
     }
 
+    /// <summary>The tags held, as the push service would keep them for this device.</summary>
+    public static IReadOnlyDictionary<string, string> Tags
+    {
+        get { return s_tags; }
+    }
+
     public static void SendTag(string tagName, string tagValue)
     {
         s_tags[tagName] = tagValue;

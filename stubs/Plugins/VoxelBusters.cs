@@ -69,6 +69,12 @@ namespace VoxelBusters.NativePlugins
             return id;
         }
 
+        /// <summary>The local notifications scheduled and not cancelled, as the OS would hold them.</summary>
+        public ICollection<CrossPlatformNotification> Scheduled
+        {
+            get { return scheduled.Values; }
+        }
+
         public void CancelAllLocalNotification()
         {
             scheduled.Clear();

@@ -9,6 +9,7 @@ namespace UnityEngine
     {
         internal readonly List<Component> m_Components = new List<Component>();
         internal bool m_ActiveSelf = true;
+        internal bool m_IsPrefabAsset; // a prefab as Resources holds it: never active; its instances are
         internal int m_Scene;
 
         public GameObject() : this("New Game Object")
@@ -47,7 +48,7 @@ namespace UnityEngine
             {
                 for (Transform t = transform; t != null; t = t.m_Parent)
                 {
-                    if (!t.m_GameObject.m_ActiveSelf) return false;
+                    if (!t.m_GameObject.m_ActiveSelf || t.m_GameObject.m_IsPrefabAsset) return false;
                 }
                 return !m_Destroyed;
             }
@@ -65,6 +66,11 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component
         {
             return (T)PlayerLoopRunner.AddComponent(this, typeof(T));
+        }
+
+        public Component AddComponent(Type componentType)
+        {
+            return PlayerLoopRunner.AddComponent(this, componentType);
         }
 
         public T GetComponent<T>()

@@ -75,6 +75,38 @@ namespace UnityEngine
             SceneManager.Register(name, build);
         }
 
+        private static readonly Dictionary<string, Action<GameObject>> s_PrefabBuilders = new Dictionary<string, Action<GameObject>>();
+        private static readonly Dictionary<string, GameObject> s_Prefabs = new Dictionary<string, GameObject>();
+
+        /// <summary>A prefab Resources.Load can load: build(root) fills its root; built once, on first load, then placeholders filled.</summary>
+        public static void RegisterPrefab(string path, Action<GameObject> build)
+        {
+            s_PrefabBuilders[path] = build;
+            s_Prefabs.Remove(path);
+        }
+
+        internal static GameObject LoadPrefab(string path)
+        {
+            GameObject prefab;
+            Action<GameObject> build;
+            if (s_Prefabs.TryGetValue(path, out prefab) && !prefab.m_Destroyed) return prefab;
+            if (!s_PrefabBuilders.TryGetValue(path, out build)) return null;
+            s_Building++;
+            try
+            {
+                prefab = new GameObject(System.IO.Path.GetFileName(path));
+                prefab.m_IsPrefabAsset = true;
+                prefab.m_Scene = SceneManager.DontDestroyOnLoadHandle;
+                build(prefab);
+            }
+            finally
+            {
+                s_Building--;
+            }
+            FillPlaceholders(prefab);
+            return s_Prefabs[path] = prefab;
+        }
+
         public static void RunFrame()
         {
             double now = Time.realtimeSinceStartup;
@@ -147,6 +179,8 @@ namespace UnityEngine
             s_PendingDestroy.Clear();
             s_TimedDestroy.Clear();
             SceneManager.ResetAll();
+            s_PrefabBuilders.Clear();
+            s_Prefabs.Clear();
             Time.ResetAll();
             PlayerPrefs.ForgetLoaded();
             s_LastFrameRealtime = -1;
@@ -195,7 +229,7 @@ namespace UnityEngine
                             }
                             else
                             {
-                                f.SetValue(owner, BlankValue(ft, 0));
+                                f.SetValue(owner, BlankValue(ft, 0, owner.m_GameObject, created));
                             }
                         }
                     }
@@ -211,8 +245,9 @@ namespace UnityEngine
             }
         }
 
-        // As a loaded scene has them: an empty array or list, an empty string, a [Serializable] object with its fields so filled.
-        private static object BlankValue(Type type, int depth)
+        // As a loaded scene has them: an empty array or list, an empty string, a [Serializable] object with its fields so
+        // filled (its object fields with blank objects below the owner).
+        private static object BlankValue(Type type, int depth, GameObject owner, List<GameObject> created)
         {
             if (type == typeof(string)) return string.Empty;
             if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
@@ -231,7 +266,8 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (IsSerializedField(f) && f.GetValue(value) == null && !typeof(Object).IsAssignableFrom(f.FieldType)) f.SetValue(value, BlankValue(f.FieldType, depth + 1));
+                    if (!IsSerializedField(f) || f.GetValue(value) != null) continue;
+                    f.SetValue(value, typeof(Object).IsAssignableFrom(f.FieldType) ? MakeBlank(f.FieldType, f.Name, owner, created) : BlankValue(f.FieldType, depth + 1, owner, created));
                 }
             }
             return value;

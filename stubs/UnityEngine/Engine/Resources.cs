@@ -13,7 +13,8 @@ namespace UnityEngine
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
         // A file Resources/<path>[.txt|.json|.bytes] is a TextAsset. Another asset type (sprite, clip, mixer...)
-        // is a blank object of that type; a GameObject or component (a prefab) is null.
+        // is a blank object of that type; a GameObject or component (a prefab) is the one the host registered
+        // (PlayerLoopRunner.RegisterPrefab), or null.
         public static Object Load(string path, Type systemTypeInstance)
         {
             if (string.IsNullOrEmpty(path)) return null;
@@ -24,7 +25,12 @@ namespace UnityEngine
                 if (file != null) return new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
                 return null;
             }
-            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type) || type.IsAbstract) return null;
+            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type) || type.IsAbstract)
+            {
+                GameObject prefab = PlayerLoopRunner.LoadPrefab(path);
+                if (prefab == null || type == typeof(GameObject)) return prefab;
+                return typeof(Component).IsAssignableFrom(type) ? prefab.GetComponent(type) : null;
+            }
             try
             {
                 Object blank = (Object)Activator.CreateInstance(type, true);
