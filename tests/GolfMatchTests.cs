@@ -1,9 +1,11 @@
 using System;
+using Shared.Golf;
 using UnityEngine;
 using Xunit;
+using XnaVector2 = Microsoft.Xna.Framework.Vector2;
 
 // A match as the player plays it from the main screen: select a course, be matched, connect to the session server,
-// and the shot clock against the bot to the course's end. course_quick has one hole (COURSE1_HOLE1).
+// play the hole against the bot, and the course's end. course_quick has one hole (COURSE1_HOLE1).
 public class GolfMatchTests
 {
     const string Course = "course_quick";
@@ -13,6 +15,76 @@ public class GolfMatchTests
     static bool MyTurn()
     {
         return Me != null && Me.GolfSim != null && Me.SwingCtrl != null && Me.GolfSim.IsUserReady;
+    }
+
+    // The player's eye: at the control's angle, the power whose flight by the shared simulation ends nearest the cup.
+    static float Aim(Golfer me)
+    {
+        XnaVector2 from = new XnaVector2(me.BallHelper.Position.x, me.BallHelper.Position.y);
+        XnaVector2 cup = new XnaVector2(GameEngine.HoleMgr.HoleLocation.x, GameEngine.HoleMgr.HoleLocation.y);
+        bool putting = me.SwingCtrl.IsPutting;
+        if (putting) me.SwingCtrl.ChangeLaunchAngle(cup.X >= from.X ? -1 : 1);
+        float angle = putting ? (cup.X >= from.X ? 0f : 180f) : (cup.X >= from.X ? 45f : 135f);
+        XnaVector2 direction = new XnaVector2((float)Math.Cos(angle * Math.PI / 180), (float)Math.Sin(angle * Math.PI / 180));
+        float best = 0.5f, bestDistance = float.MaxValue;
+        for (float power = 0.02f; power <= 1.0001f; power += 0.02f)
+        {
+            BallSim sim = new BallSim(false);
+            sim.StartHole(from);
+            if (putting) sim.Putt(from, direction, power);
+            else sim.FairwayShot(from, direction, power);
+            float t = 0;
+            for (int chunk = 0; chunk < 300 && !sim.RunSim(0.1f, t); chunk++) t += 0.1f;
+            if (sim.BallPath.Count == 0) continue;
+            var end = sim.BallPath[sim.BallPath.Count - 1];
+            float distance = end.ObstacleType == ObstacleType.Cup ? 0 : XnaVector2.Distance(end.Position, cup) + (Hazard(end.ObstacleType) ? 1000 : 0);
+            if (distance < bestDistance) { bestDistance = distance; best = power; }
+        }
+        return best;
+    }
+
+    static bool Hazard(ObstacleType type)
+    {
+        string name = type.ToString();
+        return name == "Liquid" || name == "WaterHazard" || name == "OutOfBounds" || name == "Pit" || name == "Bomb" || name == "HeatedAir";
+    }
+
+    [Fact]
+    public void HolePlayedToTheCupThenRewardsAndBackToTheMainScreen()
+    {
+        using (TestGame game = new TestGame())
+        {
+            Assert.True(game.StartToGameRunning());
+            U2G.SelectCourse(Course, true, false);
+            Assert.True(TestGame.RunUntil(MyTurn, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
+            Assert.Equal(Course, GameEngine.CourseMgr.CourseId);
+            Assert.Equal("COURSE1_HOLE1", GameEngine.HoleMgr.SceneName);
+            Assert.Equal(2, GameEngine.GolferMgr.Golfers.Count);
+            int par = GameEngine.HoleMgr.HolePar;
+
+            int strokes = 0;
+            Assert.True(TestGame.RunUntil(() =>
+            {
+                if (MyTurn() && strokes < 10)
+                {
+                    Me.SwingCtrl.LaunchBall(Aim(Me));
+                    strokes++;
+                }
+                return MainUI.CurrentScreen == MainUI.Report.screenName;
+            }, TimeSpan.FromSeconds(120)), "no report; screen " + MainUI.CurrentScreen + ", strokes " + strokes);
+
+            // Every stroke counted and none a penalty; under par + 4, where the server picks the ball up, so holed.
+            UIReportInfo report = U2G.GetReportInfo();
+            Assert.Equal(strokes, report.owner.Par);
+            Assert.InRange(strokes, 1, par + 3);
+            Assert.True(report.opponent.Par > 0);
+            Assert.Equal(report.owner.Par < report.opponent.Par, report.isWinner);
+
+            U2G.HandleResultContinue();
+            Assert.True(TestGame.RunUntil(() => MainUI.CurrentScreen == MainUI.GameMain.screenName));
+            PlayerLoopRunner.RunFrames(5);
+            Assert.Empty(game.Exceptions);
+        }
     }
 
     [Fact]

@@ -5,7 +5,7 @@ using Shared.Golf;
 using Shared.Phy2D;
 using Xunit;
 
-// PhySim.Instance is process-wide, so every test that uses it lives in this one class (xunit runs a
+// PhySim.Instance is the thread's current hole, so every test that uses it lives in this one class (xunit runs a
 // class's tests one after another).
 public class GolfSimTests
 {

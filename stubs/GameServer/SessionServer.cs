@@ -521,39 +521,30 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The ball's flight by the shared simulation, on a PhySim of this hole; the process's PhySim.Instance is put back afterwards.
+        /// The ball's flight by the shared simulation, on a PhySim of this hole (this thread's PhySim.Instance).
         /// </summary>
         private List<NetPacketBallFlight.BallInfo> Simulate(int golfer, Vector2 from, Vector2 direction, float power, bool putting, float simTime, out bool powerShot)
         {
             lock (s_simLock)
             {
-                PhySim previous = PhySim.Instance;
-                try
-                {
-                    GolfData.Init(m_world.Data.ReadText(GolfData.k_fileName) ?? "");
-                    ObstacleDataMgr obstacles = new ObstacleDataMgr();
-                    obstacles.LoadFrom(m_world.Data.ReadText(ObstacleDataMgr.k_fileName) ?? "");
-                    PhySim sim = new PhySim(new PhysicsEngine(), m_world.Data.ReadText("PhysicsData") ?? "", obstacles);
-                    sim.LoadScene(m_scene);
-                    if (m_scene.paths != null)
-                        sim.SetDynamicObstacles(m_scene.paths.Select(p => new DynamicObstaclePathSim(p)).ToList());
-                    BallSim ball = new BallSim(true);
-                    ball.SetClubStats(m_clubs[golfer]);
-                    ball.SetWind(m_windEnabled, m_windSpeed, m_windDirection);
-                    ball.StartHole(from);
-                    powerShot = false;
-                    if (putting) ball.Putt(from, direction, power);
-                    else powerShot = ball.FairwayShot(from, direction, power);
-                    float t = simTime;
-                    for (int chunk = 0; chunk < 1000 && !ball.RunSim(0.1f, t); chunk++)
-                        t += 0.1f;
-                    return new List<NetPacketBallFlight.BallInfo>(ball.BallPath);
-                }
-                finally
-                {
-                    if (previous != null)
-                        typeof(PhySim).GetProperty("Instance").GetSetMethod(true).Invoke(null, new object[] { previous });
-                }
+                GolfData.Init(m_world.Data.ReadText(GolfData.k_fileName) ?? "");
+                ObstacleDataMgr obstacles = new ObstacleDataMgr();
+                obstacles.LoadFrom(m_world.Data.ReadText(ObstacleDataMgr.k_fileName) ?? "");
+                PhySim sim = new PhySim(new PhysicsEngine(), m_world.Data.ReadText("PhysicsData") ?? "", obstacles);
+                sim.LoadScene(m_scene);
+                if (m_scene.paths != null)
+                    sim.SetDynamicObstacles(m_scene.paths.Select(p => new DynamicObstaclePathSim(p)).ToList());
+                BallSim ball = new BallSim(true);
+                ball.SetClubStats(m_clubs[golfer]);
+                ball.SetWind(m_windEnabled, m_windSpeed, m_windDirection);
+                ball.StartHole(from);
+                powerShot = false;
+                if (putting) ball.Putt(from, direction, power);
+                else powerShot = ball.FairwayShot(from, direction, power);
+                float t = simTime;
+                for (int chunk = 0; chunk < 1000 && !ball.RunSim(0.1f, t); chunk++)
+                    t += 0.1f;
+                return new List<NetPacketBallFlight.BallInfo>(ball.BallPath);
             }
         }
 

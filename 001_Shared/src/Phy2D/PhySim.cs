@@ -1,5 +1,5 @@
 /*
- * The physics scene of the current hole, shared by every ball simulation of the process (Instance).
+ * The physics scene of the current hole, shared by every ball simulation of the thread that built it (Instance).
  * LoadScene builds one collider per scene obstacle, with the ObstacleData row the obstacle names,
  * and one per moving obstacle's body (the path's collider; its ObstacleData row is the one named
  * after the path, or a plain solid). Obstacles with a pathName ride on that body.
@@ -14,7 +14,9 @@ namespace Shared.Phy2D
 {
     public class PhySim
     {
-        public static PhySim Instance { get; private set; }
+        [System.ThreadStatic] private static PhySim s_instance;
+
+        public static PhySim Instance { get { return s_instance; } private set { s_instance = value; } }
 
         private readonly Dictionary<Obstacle, PhyCollider> m_colliders = new Dictionary<Obstacle, PhyCollider>();
         private readonly Dictionary<string, Obstacle> m_bodies = new Dictionary<string, Obstacle>();
