@@ -1,4 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using GameServer;
+using net.velmevel.proto;
+using Shared;
 using Shared.Golf;
 using UnityEngine;
 using Xunit;
@@ -83,6 +88,52 @@ public class GolfMatchTests
             U2G.HandleResultContinue();
             Assert.True(TestGame.RunUntil(() => MainUI.CurrentScreen == MainUI.GameMain.screenName));
             PlayerLoopRunner.RunFrames(5);
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    // What the golf bag holds, in the player's turns: a sticky boost rides on the stroke (the ball stops where it first
+    // lands), a spin in flight goes on from its sample, and the rewind spell puts the ball back where it was struck.
+    [Fact]
+    public void BoostSpinAndRewindSpellInThePlayersTurns()
+    {
+        using (TestGame game = new TestGame())
+        {
+            Assert.True(game.StartToGameRunning());
+            World world = ((global::GameServer.GameServer)game.Server).World;
+            lock (world.Lock)
+            {
+                PlayerData player = world.Player(GameEngine.PlayerMgr.LocalPlayer.UserId);
+                player.Give(GameThing.Boost, "boost_sticky", 1);
+                player.Give(GameThing.Spell, "spell_rewind", 1);
+            }
+            U2G.SelectCourse(Course, true, false);
+            Assert.True(TestGame.RunUntil(MyTurn, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
+            List<NetPacketBallFlight> flights = new List<NetPacketBallFlight>();
+            GameEngine.SessionMgr.m_onReceivePacket += p => { if (p is NetPacketBallFlight && ((NetPacketBallFlight)p).PlayerId == Me.PlayerId) flights.Add((NetPacketBallFlight)p); };
+            Assert.True(((Spell)Me.GolfBag.GetSpell("spell_rewind")).Enabled);
+
+            Assert.Equal(0, Me.RequestBoost("boost_sticky"));
+            Me.SwingCtrl.LaunchBall(0.5f);
+            Assert.True(TestGame.RunUntil(() => flights.Count == 1));
+            List<NetPacketBallFlight.BallInfo> sticky = flights[0].Points;
+            Assert.Equal(sticky.Count - 1, sticky.FindIndex(b => b.ObstacleType != ObstacleType.Unknown));
+
+            Assert.True(TestGame.RunUntil(MyTurn, TimeSpan.FromSeconds(60)), "no second stroke; screen " + MainUI.CurrentScreen);
+            UnityEngine.Vector3 struckFrom = Me.BallHelper.Position;
+            Me.SwingCtrl.LaunchBall(0.3f);
+            Assert.True(TestGame.RunUntil(() => flights.Count == 2 && Me.TimeMerger.GetCurrentTimeS() > flights[1].SimTime + 0.2f));
+            Me.SwingCtrl.SetSpin(1f);
+            Assert.True(TestGame.RunUntil(() => flights.Count == 3));
+            Assert.True(flights[2].IsUpdate);
+            Assert.InRange(flights[2].SimTime, flights[1].SimTime + 0.2f, flights[1].SimTime + flights[1].Points.Count * Globals.phySampleTime);
+
+            Assert.True(TestGame.RunUntil(MyTurn, TimeSpan.FromSeconds(60)), "no third stroke; screen " + MainUI.CurrentScreen);
+            UIGolferInfo mine = MainUI.HUD.golferInfo[(Me.PlayerIndex == UIRoleColorType.Role_Blue) == U2G.RedIsLocalPlayer ? 1 : 0];
+            string strokes = mine.score.text;
+            Assert.Equal(0, Me.RequestSpell("spell_rewind"));
+            Assert.True(TestGame.RunUntil(() => MyTurn() && mine.score.text == (int.Parse(strokes) - 1).ToString()), "score " + strokes + " then " + mine.score.text);
+            Assert.Equal(struckFrom.x, Me.BallHelper.Position.x, 2);
             Assert.Empty(game.Exceptions);
         }
     }

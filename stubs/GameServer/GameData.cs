@@ -255,6 +255,36 @@ namespace GameServer
             return null;
         }
 
+        /// <summary>A boost of the BallBoosts sheet (null if the boost is not there).</summary>
+        public Shared.Golf.BallBoost Boost(string boostId)
+        {
+            SpreadsheetReader r = Read("BallBoosts");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+            {
+                if (r.GetString("Boost Id", i).Trim() != boostId) continue;
+                Shared.Golf.BallBoost boost = new Shared.Golf.BallBoost();
+                boost.LoadFrom(r, r.Sheet, i);
+                return boost;
+            }
+            return null;
+        }
+
+        /// <summary>A spell's type and duration from the Spells sheet (false if the spell is not there).</summary>
+        public bool Spell(string spellId, out Shared.Golf.SpellType type, out float duration)
+        {
+            SpreadsheetReader r = Read("Spells");
+            for (int i = 0; r != null && i < r.RowsInSheet; i++)
+            {
+                if (r.GetString("Spell Id", i).Trim() != spellId) continue;
+                type = r.GetEnum("Spell Type", i, Shared.Golf.SpellType.Unknown);
+                duration = r.GetFloat("Duration", i);
+                return true;
+            }
+            type = Shared.Golf.SpellType.Unknown;
+            duration = 0;
+            return false;
+        }
+
         public CourseRow Course(string id)
         {
             return Courses.Find(c => c.CourseId == id);

@@ -179,6 +179,13 @@ namespace GameServer
         private readonly bool[] m_holed = new bool[2];
         private readonly GolfClubStats[] m_clubs = new GolfClubStats[2];
         private readonly bool[] m_putting = new bool[2];
+        private readonly bool[] m_lastPutting = new bool[2];
+        private readonly BallBoost[] m_boosts = new BallBoost[2]; // installed for the golfer's next stroke
+        private BallSim m_flightSim; // the stroke in flight, its path from m_flightTime; landed at its shot complete
+        private List<NetPacketBallFlight.BallInfo> m_flightPath;
+        private float m_flightTime;
+        private DateTime m_gustUntil; // a Wind spell's gust
+        private PlayerData m_devPlayer; // the dev client's golf bag (DEBUG_SET_PLAYER); it is no player of the world
         private readonly List<ScoreCardData>[] m_scores = { new List<ScoreCardData>(), new List<ScoreCardData>() };
         private SessionServer.Connection m_player;
         private NetPacket m_startCourse, m_golferInfo, m_loadHole;
@@ -375,7 +382,75 @@ namespace GameServer
                             NetPacketBallStrike strike = (NetPacketBallStrike)packet;
                             if (m_turn != 0 || m_shotsInFlight > 0) break;
                             m_clockExpiries = 0;
+                            Send(new NetPacketSpellsAllowed { SpellsAllowed = false });
                             Strike(0, strike.Direction, strike.Power, strike.IsPutting, strike.SimTime);
+                            break;
+                        }
+                    case PacketType.BALL_SPIN:
+                        {
+                            // The flight goes on from the sample at the spin's time with the spin, as the client's LocalBallSim does.
+                            NetPacketBallSpin spin = (NetPacketBallSpin)packet;
+                            int index = (int)((spin.SimTime - m_flightTime) / Globals.phySampleTime);
+                            if (m_turn != 0 || m_shotsInFlight == 0 || m_flightPath == null || index < 0 || index >= m_flightPath.Count - 1) break;
+                            List<NetPacketBallFlight.BallInfo> rest;
+                            lock (s_simLock)
+                            {
+                                NewHoleSim();
+                                m_flightSim.RestoreBoost(spin.SimTime);
+                                m_flightSim.Spin(spin.SpinValue, m_flightPath[index]);
+                                rest = Run(m_flightSim, spin.SimTime);
+                            }
+                            m_flightPath = m_flightPath.Take(index).Concat(rest).ToList();
+                            Send(new NetPacketBallSpin(m_ids[0], spin.SimTime, spin.SpinValue, spin.Position));
+                            Send(new NetPacketBallFlight { PlayerId = m_ids[0], SimTime = spin.SimTime, Points = rest, IsUpdate = true, FollowDynamicObstacleName = "" });
+                            break;
+                        }
+                    case PacketType.REQ_BOOST:
+                        {
+                            // A boost from the golfer's items rides on the next stroke.
+                            string boostId = ((NetPacketRequestBoost)packet).BoostId;
+                            if (m_turn != 0 || m_shotsInFlight > 0) break;
+                            int left;
+                            bool ok = Use(net.velmevel.proto.GameThing.Boost, boostId, out left);
+                            BallBoost boost = ok ? m_world.Data.Boost(boostId) : null;
+                            if (boost != null) m_boosts[0] = boost;
+                            Send(new NetPacketInstallBoost { PlayerId = m_ids[0], BoostId = boostId, Quantity = left, Activate = boost != null, Error = boost == null });
+                            break;
+                        }
+                    case PacketType.SPELL_REQUEST:
+                        {
+                            string spellId = ((NetPacketSpellRequest)packet).SpellId;
+                            Shared.Golf.SpellType type;
+                            float duration;
+                            int left;
+                            if (m_turn != 0 || m_shotsInFlight > 0 || !m_world.Data.Spell(spellId, out type, out duration) || !Use(net.velmevel.proto.GameThing.Spell, spellId, out left))
+                            {
+                                Send(new NetPacketSpellActivation { PlayerId = m_ids[0], SpellId = spellId, Quantity = Count(spellId), Error = true });
+                                break;
+                            }
+                            Send(new NetPacketSpellActivation { PlayerId = m_ids[0], SpellId = spellId, Quantity = left, Activate = true });
+                            int hole = m_hole;
+                            if (type == Shared.Golf.SpellType.Rewind)
+                            {
+                                // The golfer's last stroke is undone: the ball goes back to where it was struck, and the turn comes again.
+                                m_ball[0] = m_lastShotFrom[0];
+                                m_putting[0] = m_lastPutting[0];
+                                if (m_scores[0][m_hole].ShotCount > 0) m_scores[0][m_hole].ShotCount--;
+                                Send(new NetPacketHoleScoreUpdate { PlayerId = m_ids[0], ScoreCard = new ScoreCardData { ShotCount = m_scores[0][m_hole].ShotCount, TotalShots = m_scores[0].Sum(c => c.ShotCount) }, ShotResult = new ShotResult { Status = ShotResult.ShotStatus.Normal } });
+                                Later(1f, () => { if (m_hole == hole && m_turn == 0 && m_shotsInFlight == 0) AllowStroke(); });
+                            }
+                            else if (type == Shared.Golf.SpellType.Wind)
+                            {
+                                // A gust at the wind's top speed for the spell's duration.
+                                m_gustUntil = DateTime.UtcNow.AddSeconds(duration);
+                                Send(new NetPacketUpdateWind { WindEnabled = true, WindSpeed = 3f, WindDirection = m_windDirection });
+                            }
+                            Later(duration, () =>
+                            {
+                                Send(new NetPacketSpellActivation { PlayerId = m_ids[0], SpellId = spellId, Quantity = Count(spellId), Activate = false });
+                                if (type == Shared.Golf.SpellType.Wind && m_hole == hole)
+                                    Send(new NetPacketUpdateWind { WindEnabled = m_windEnabled, WindSpeed = m_windSpeed, WindDirection = m_windDirection });
+                            });
                             break;
                         }
                     case PacketType.SHOT_COMPLETE:
@@ -399,7 +474,11 @@ namespace GameServer
                         break;
                     case PacketType.DEBUG_SET_PLAYER:
                         if (m_hole >= 0 || m_devHole < 0) break;
-                        m_clubs[0] = m_world.Data.ClubStats(((NetPacketDebugSetPlayer)packet).ClubId);
+                        NetPacketDebugSetPlayer dev = (NetPacketDebugSetPlayer)packet;
+                        m_clubs[0] = m_world.Data.ClubStats(dev.ClubId);
+                        m_devPlayer = new PlayerData { UserId = m_ids[0] };
+                        foreach (var boost in dev.Boosts) m_devPlayer.Give(net.velmevel.proto.GameThing.Boost, boost.item1, boost.item2);
+                        foreach (var spell in dev.Spells) m_devPlayer.Give(net.velmevel.proto.GameThing.Spell, spell.item1, spell.item2);
                         m_hole = m_devHole - 1;
                         NextHole();
                         break;
@@ -437,6 +516,16 @@ namespace GameServer
         private void AllowStroke()
         {
             Send(new NetPacketAllowUserStroke { PlayerId = m_ids[m_turn], BallPosition = m_ball[m_turn], IsPutting = m_putting[m_turn], FollowDynamicObstacleName = "" });
+            if (m_turn == 0 && !m_allBots)
+            {
+                // The player's spells, by their place in the golf bag (GOLFER_INFO's order): the ones left may be cast before the stroke.
+                int map = 0, i = 0;
+                lock (m_world.Lock)
+                    foreach (net.velmevel.proto.GameThingInfo item in Player0.Items.Values.Where(x => x.thing == net.velmevel.proto.GameThing.Spell))
+                        map |= (item.count > 0 ? 1 : 0) << i++;
+                Send(new NetPacketSpellsAllowed { SpellsAllowed = i > 0 });
+                Send(new NetPacketSpellMap { PlayerId = m_ids[0], SpellMap = map });
+            }
             if (m_turn == 1 || m_allBots)
                 Later(1.5f, BotStrike);
         }
@@ -489,62 +578,114 @@ namespace GameServer
         private void Strike(int golfer, Vector2 direction, float power, bool putting, float simTime)
         {
             bool powerShot;
-            List<NetPacketBallFlight.BallInfo> path = Simulate(golfer, m_ball[golfer], direction, power, putting, simTime, out powerShot);
+            List<NetPacketBallFlight.BallInfo> path = Simulate(golfer, m_ball[golfer], direction, power, putting, simTime, out powerShot, out m_flightSim);
             m_scores[golfer][m_hole].ShotCount++;
             m_lastShotFrom[golfer] = m_ball[golfer];
+            m_lastPutting[golfer] = m_putting[golfer];
             m_shotsInFlight = 1;
-            NetPacketBallFlight.BallInfo end = path.Count > 0 ? path[path.Count - 1] : null;
+            m_flightPath = path;
+            m_flightTime = simTime;
+            Send(new NetPacketBallFlight { PlayerId = m_ids[golfer], SimTime = simTime, Points = path, PowerShot = powerShot, FollowDynamicObstacleName = "" });
             if (m_partyCup)
-            {
-            }
-            else if (end != null && Hazard(end))
-            {
+                Send(new NetPacketPartyCupScoreUpdate { PlayerId = m_ids[golfer], Score = new PartyCupScoreCardData { ShotCount = m_scores[golfer][m_hole].ShotCount, Points = TargetPoints(path.Count > 0 ? path[path.Count - 1] : null) } });
+            if (golfer == 1 || m_allBots)
+                Later(path.Count * Globals.phySampleTime + 1.5f, ShotComplete);
+        }
+
+        /// <summary>Where the stroke in flight ends: the ball rests there, or goes back with a penalty stroke from a hazard.</summary>
+        private void Land(int golfer)
+        {
+            NetPacketBallFlight.BallInfo end = m_flightPath != null && m_flightPath.Count > 0 ? m_flightPath[m_flightPath.Count - 1] : null;
+            m_flightPath = null;
+            m_boosts[golfer] = null; // a boost lasts one stroke
+            if (m_partyCup || end == null)
+                return;
+            if (Hazard(end))
                 m_scores[golfer][m_hole].ShotCount++; // penalty stroke; the ball goes back to where it was struck
-            }
-            else if (end != null)
+            else
             {
                 m_ball[golfer] = end.Position;
                 m_holed[golfer] = end.ObstacleType == ObstacleType.Cup;
                 m_putting[golfer] = end.ObstacleType == ObstacleType.Green;
             }
-            Send(new NetPacketBallFlight { PlayerId = m_ids[golfer], SimTime = simTime, Points = path, PowerShot = powerShot, FollowDynamicObstacleName = "" });
-            if (m_partyCup)
-                Send(new NetPacketPartyCupScoreUpdate { PlayerId = m_ids[golfer], Score = new PartyCupScoreCardData { ShotCount = m_scores[golfer][m_hole].ShotCount, Points = TargetPoints(end) } });
-            if (golfer == 1 || m_allBots)
-                Later(path.Count * Globals.phySampleTime + 1.5f, ShotComplete);
         }
 
         private List<NetPacketBallFlight.BallInfo> Simulate(int golfer, Vector2 from, Vector2 direction, float power, bool putting, float simTime)
         {
             bool powerShot;
-            return Simulate(golfer, from, direction, power, putting, simTime, out powerShot);
+            BallSim ball;
+            return Simulate(golfer, from, direction, power, putting, simTime, out powerShot, out ball);
         }
 
         /// <summary>
         /// The ball's flight by the shared simulation, on a PhySim of this hole (this thread's PhySim.Instance).
         /// </summary>
-        private List<NetPacketBallFlight.BallInfo> Simulate(int golfer, Vector2 from, Vector2 direction, float power, bool putting, float simTime, out bool powerShot)
+        private List<NetPacketBallFlight.BallInfo> Simulate(int golfer, Vector2 from, Vector2 direction, float power, bool putting, float simTime, out bool powerShot, out BallSim ball)
         {
             lock (s_simLock)
             {
-                GolfData.Init(m_world.Data.ReadText(GolfData.k_fileName) ?? "");
-                ObstacleDataMgr obstacles = new ObstacleDataMgr();
-                obstacles.LoadFrom(m_world.Data.ReadText(ObstacleDataMgr.k_fileName) ?? "");
-                PhySim sim = new PhySim(new PhysicsEngine(), m_world.Data.ReadText("PhysicsData") ?? "", obstacles);
-                sim.LoadScene(m_scene);
-                if (m_scene.paths != null)
-                    sim.SetDynamicObstacles(m_scene.paths.Select(p => new DynamicObstaclePathSim(p)).ToList());
-                BallSim ball = new BallSim(true);
-                ball.SetClubStats(m_clubs[golfer]);
-                ball.SetWind(m_windEnabled, m_windSpeed, m_windDirection);
-                ball.StartHole(from);
+                ball = NewBall(golfer, from);
                 powerShot = false;
                 if (putting) ball.Putt(from, direction, power);
                 else powerShot = ball.FairwayShot(from, direction, power);
-                float t = simTime;
-                for (int chunk = 0; chunk < 1000 && !ball.RunSim(0.1f, t); chunk++)
-                    t += 0.1f;
-                return new List<NetPacketBallFlight.BallInfo>(ball.BallPath);
+                return Run(ball, simTime);
+            }
+        }
+
+        /// <summary>A ball of the golfer at rest at from, on a new PhySim of this hole.</summary>
+        private BallSim NewBall(int golfer, Vector2 from)
+        {
+            NewHoleSim();
+            BallSim ball = new BallSim(true);
+            ball.SetClubStats(m_clubs[golfer]);
+            bool gust = DateTime.UtcNow < m_gustUntil;
+            ball.SetWind(m_windEnabled || gust, gust ? 3f : m_windSpeed, m_windDirection);
+            if (m_boosts[golfer] != null) ball.SetBoost(m_boosts[golfer]);
+            ball.StartHole(from);
+            return ball;
+        }
+
+        /// <summary>A new PhySim of this hole: the thread's PhySim.Instance, which BallSim steps against.</summary>
+        private void NewHoleSim()
+        {
+            GolfData.Init(m_world.Data.ReadText(GolfData.k_fileName) ?? "");
+            ObstacleDataMgr obstacles = new ObstacleDataMgr();
+            obstacles.LoadFrom(m_world.Data.ReadText(ObstacleDataMgr.k_fileName) ?? "");
+            PhySim sim = new PhySim(new PhysicsEngine(), m_world.Data.ReadText("PhysicsData") ?? "", obstacles);
+            sim.LoadScene(m_scene);
+            if (m_scene.paths != null)
+                sim.SetDynamicObstacles(m_scene.paths.Select(p => new DynamicObstaclePathSim(p)).ToList());
+        }
+
+        private static List<NetPacketBallFlight.BallInfo> Run(BallSim ball, float simTime)
+        {
+            float t = simTime;
+            for (int chunk = 0; chunk < 1000 && !ball.RunSim(0.1f, t); chunk++)
+                t += 0.1f;
+            return new List<NetPacketBallFlight.BallInfo>(ball.BallPath);
+        }
+
+        private PlayerData Player0 { get { return m_devPlayer ?? m_world.Player(m_ids[0]); } }
+
+        /// <summary>Takes one of the player's items of that kind; left is what remains.</summary>
+        private bool Use(net.velmevel.proto.GameThing thing, string key, out int left)
+        {
+            lock (m_world.Lock)
+            {
+                net.velmevel.proto.GameThingInfo item;
+                bool ok = Player0.Items.TryGetValue(key ?? "", out item) && item.thing == thing && item.count > 0;
+                if (ok) item.count--;
+                left = item != null ? item.count : 0;
+                return ok;
+            }
+        }
+
+        private int Count(string key)
+        {
+            lock (m_world.Lock)
+            {
+                net.velmevel.proto.GameThingInfo item;
+                return Player0.Items.TryGetValue(key ?? "", out item) ? item.count : 0;
             }
         }
 
@@ -553,6 +694,7 @@ namespace GameServer
             if (m_shotsInFlight == 0 || m_match.Finished) return;
             m_shotsInFlight = 0;
             int golfer = m_turn;
+            Land(golfer);
             ScoreCardData card = m_scores[golfer][m_hole];
             ScoreCardData total = new ScoreCardData { ShotCount = card.ShotCount, TotalShots = m_scores[golfer].Sum(c => c.ShotCount) };
             ShotResult.ShotStatus status = m_holed[golfer] && card.ShotCount == 1 ? ShotResult.ShotStatus.Swish : ShotResult.ShotStatus.Normal;
