@@ -241,48 +241,45 @@ namespace GameServer
             return text == null ? null : new SpreadsheetReader(name, text);
         }
 
+        /// <summary>The sheet's reader with row at the row whose idColumn holds id (null if there is none).</summary>
+        private SpreadsheetReader Find(string sheet, string idColumn, string id, out int row)
+        {
+            SpreadsheetReader r = Read(sheet);
+            for (row = 0; r != null && row < r.RowsInSheet; row++)
+                if (r.GetString(idColumn, row).Trim() == id) return r;
+            return null;
+        }
+
         /// <summary>A club's stats from the GolfClubs sheet (null if the club is not there).</summary>
         public Shared.Golf.GolfClubStats ClubStats(string clubId)
         {
-            SpreadsheetReader r = Read("GolfClubs");
-            for (int i = 0; r != null && i < r.RowsInSheet; i++)
-            {
-                if (r.GetString("Club Id", i) != clubId) continue;
-                Shared.Golf.GolfClub club = new Shared.Golf.GolfClub();
-                club.LoadFrom(r, r.Sheet, i);
-                return club.Stats;
-            }
-            return null;
+            int row;
+            SpreadsheetReader r = Find("GolfClubs", "Club Id", clubId, out row);
+            if (r == null) return null;
+            Shared.Golf.GolfClub club = new Shared.Golf.GolfClub();
+            club.LoadFrom(r, r.Sheet, row);
+            return club.Stats;
         }
 
         /// <summary>A boost of the BallBoosts sheet (null if the boost is not there).</summary>
         public Shared.Golf.BallBoost Boost(string boostId)
         {
-            SpreadsheetReader r = Read("BallBoosts");
-            for (int i = 0; r != null && i < r.RowsInSheet; i++)
-            {
-                if (r.GetString("Boost Id", i).Trim() != boostId) continue;
-                Shared.Golf.BallBoost boost = new Shared.Golf.BallBoost();
-                boost.LoadFrom(r, r.Sheet, i);
-                return boost;
-            }
-            return null;
+            int row;
+            SpreadsheetReader r = Find("BallBoosts", "Boost Id", boostId, out row);
+            if (r == null) return null;
+            Shared.Golf.BallBoost boost = new Shared.Golf.BallBoost();
+            boost.LoadFrom(r, r.Sheet, row);
+            return boost;
         }
 
         /// <summary>A spell's type and duration from the Spells sheet (false if the spell is not there).</summary>
         public bool Spell(string spellId, out Shared.Golf.SpellType type, out float duration)
         {
-            SpreadsheetReader r = Read("Spells");
-            for (int i = 0; r != null && i < r.RowsInSheet; i++)
-            {
-                if (r.GetString("Spell Id", i).Trim() != spellId) continue;
-                type = r.GetEnum("Spell Type", i, Shared.Golf.SpellType.Unknown);
-                duration = r.GetFloat("Duration", i);
-                return true;
-            }
-            type = Shared.Golf.SpellType.Unknown;
-            duration = 0;
-            return false;
+            int row;
+            SpreadsheetReader r = Find("Spells", "Spell Id", spellId, out row);
+            type = r != null ? r.GetEnum("Spell Type", row, Shared.Golf.SpellType.Unknown) : Shared.Golf.SpellType.Unknown;
+            duration = r != null ? r.GetFloat("Duration", row) : 0;
+            return r != null;
         }
 
         public CourseRow Course(string id)

@@ -204,12 +204,18 @@ namespace GameServer
         private bool m_started;
         private readonly bool m_partyCup;
         private readonly int m_partyCupShots;
+        private readonly ObstacleDataMgr m_obstacles = new ObstacleDataMgr();
+        private readonly string m_physicsData;
 
         public Game(World world, Match match)
         {
             m_world = world;
             m_match = match;
             m_course = world.Data.Course(match.CourseId);
+            // The data every flight simulation of the match uses, read once.
+            GolfData.Init(world.Data.ReadText(GolfData.k_fileName) ?? "");
+            m_obstacles.LoadFrom(world.Data.ReadText(ObstacleDataMgr.k_fileName) ?? "");
+            m_physicsData = world.Data.ReadText("PhysicsData") ?? "";
             m_ids = new[] { match.Player1, string.IsNullOrEmpty(match.Player2) ? null : match.Player2 };
             // A party cup: the player alone, every shot from the tee, scored by the target the ball rests on, for the mini-game's shots.
             m_partyCup = m_course.Type == net.velmevel.proto.CourseType.COURSE_TYPE_MINIGAME_PARTY_CUP;
@@ -564,9 +570,7 @@ namespace GameServer
         private int TargetPoints(NetPacketBallFlight.BallInfo end)
         {
             if (end == null || end.ObstacleType != ObstacleType.Target) return 0;
-            ObstacleDataMgr obstacles = new ObstacleDataMgr();
-            obstacles.LoadFrom(m_world.Data.ReadText(ObstacleDataMgr.k_fileName) ?? "");
-            ObstacleData data = obstacles.GetObstacleData(end.ObstacleName);
+            ObstacleData data = m_obstacles.GetObstacleData(end.ObstacleName);
             return data != null ? data.OptData.GetInt(0) : 0;
         }
 
@@ -648,10 +652,7 @@ namespace GameServer
         /// <summary>A new PhySim of this hole: the thread's PhySim.Instance, which BallSim steps against.</summary>
         private void NewHoleSim()
         {
-            GolfData.Init(m_world.Data.ReadText(GolfData.k_fileName) ?? "");
-            ObstacleDataMgr obstacles = new ObstacleDataMgr();
-            obstacles.LoadFrom(m_world.Data.ReadText(ObstacleDataMgr.k_fileName) ?? "");
-            PhySim sim = new PhySim(new PhysicsEngine(), m_world.Data.ReadText("PhysicsData") ?? "", obstacles);
+            PhySim sim = new PhySim(new PhysicsEngine(), m_physicsData, m_obstacles);
             sim.LoadScene(m_scene);
             if (m_scene.paths != null)
                 sim.SetDynamicObstacles(m_scene.paths.Select(p => new DynamicObstaclePathSim(p)).ToList());
