@@ -286,11 +286,7 @@ public static class HostScenes
         skillTree.scrollRect = Parts<ScrollRect>(skillTree, "scrollRect", 1)[0];
         Parts<Mask>(skillTree.scrollRect, "mask", 1);
 
-        // The mastery reward dialog's list, whose cells are UIRewardGeneric instances of its item prefab (inactive).
-        GameDialogMasteryReward masteryReward = objects.Find("MasteryReward").GetComponent<GameDialogMasteryReward>();
-        masteryReward.rewardList = Parts<UIItemListView>(masteryReward, "rewardList", 1)[0];
-        masteryReward.rewardList.itemPrefab = Parts<UIRewardGeneric>(masteryReward.rewardList, "itemPrefab", 1)[0].gameObject;
-        masteryReward.rewardList.itemPrefab.SetActive(false);
+        BuildLists(objects);
         // The mastery dialog's list: one UIMasteryItem instance of its item prefab (inactive) per mastery level.
         GameDialogMastery mastery = objects.Find("Mastery").GetComponent<GameDialogMastery>();
         mastery.scrollList = Parts<UIScrollList>(mastery, "scrollList", 1)[0];
@@ -298,22 +294,100 @@ public static class HostScenes
         mastery.scrollList.itemPrefab.SetActive(false);
         mastery.scrollList.content = mastery.scrollList.transform;
 
-        // The level-up dialog's reward list, the same kind of list.
-        GameDialogPlayerLevelUp levelUp = objects.Find("PlayerLevelUp").GetComponent<GameDialogPlayerLevelUp>();
-        levelUp.rewardList = Parts<UIItemListView>(levelUp, "rewardList", 1)[0];
-        levelUp.rewardList.itemPrefab = Parts<UIRewardGeneric>(levelUp.rewardList, "itemPrefab", 1)[0].gameObject;
-        levelUp.rewardList.itemPrefab.SetActive(false);
         // The cheer options' list: one UICheerSelectItem instance of its item prefab (inactive) per cheer.
         GameDialogCheerOptions cheerOptions = objects.Find("CheerOptions").GetComponent<GameDialogCheerOptions>();
         cheerOptions.cheerList = Parts<UIScrollList>(cheerOptions, "cheerList", 1)[0];
         cheerOptions.cheerList.itemPrefab = Parts<UICheerSelectItem>(cheerOptions.cheerList, "itemPrefab", 1)[0].gameObject;
         cheerOptions.cheerList.itemPrefab.SetActive(false);
         cheerOptions.cheerList.content = cheerOptions.cheerList.transform;
-        // The reward dialog's list (a won bet's coins), the same kind of list.
-        GameDialogRewardReceive rewardReceive = objects.Find("RewardReceive").GetComponent<GameDialogRewardReceive>();
-        rewardReceive.rewardList = Parts<UIItemListView>(rewardReceive, "rewardList", 1)[0];
-        rewardReceive.rewardList.itemPrefab = Parts<UIRewardGeneric>(rewardReceive.rewardList, "itemPrefab", 1)[0].gameObject;
-        rewardReceive.rewardList.itemPrefab.SetActive(false);
+    }
+
+    // The lists the dialogs and screens fill, each with its cell prefab carrying the item class the list's code reads.
+    // Reward lists (UIItemListView) make UIRewardGeneric cells.
+    private static void BuildLists(Transform objects)
+    {
+        UIFriendSubBase[] friends = Find<GameDialogFriend>(objects, "Friends").friendSubView;
+        friends[0].scrollViewContent = Cells(friends[0], typeof(UIFriendsListItem));
+        friends[1].scrollViewContent = Cells(friends[1], typeof(UIFriendsRequestItem));
+        friends[2].scrollViewContent = Cells(friends[2], typeof(UIFriendsSearchItem));
+        GameDialogFollowing followings = Find<GameDialogFollowing>(objects, "Followings");
+        followings.scrollViewContent = Cells(followings, typeof(UIFollowingItem));
+        GameDialogFollower followers = Find<GameDialogFollower>(objects, "Followers");
+        followers.scrollViewContent = Cells(followers, typeof(UIFollowerItem));
+        GameDialogFollowSuggest suggest = Find<GameDialogFollowSuggest>(objects, "FollowSuggest");
+        suggest.scrollViewContent = Cells(suggest, typeof(UIFollowSuggestItem));
+        GameDialogOnCall onCall = Find<GameDialogOnCall>(objects, "OnCallList");
+        onCall.scrollViewContent = Cells(onCall, typeof(UIOnCallItem));
+        GameDialogFollowingChannel channels = Find<GameDialogFollowingChannel>(objects, "FollowingChannel");
+        channels.scrollViewContent = Cells(channels, typeof(UIFollowingChannelItem));
+        GameDialogEditAvatar avatars = Find<GameDialogEditAvatar>(objects, "EditAvatar");
+        avatars.scrollViewContent = Cells(avatars, typeof(UIAvatarItem));
+
+        GameDialogLeaderboard leaderboard = Find<GameDialogLeaderboard>(objects, "Leaderboard");
+        leaderboard.scrollList = Rows(leaderboard, typeof(UILeaderboardItem));
+        GameScreenCourseSelect courseSelect = Find<GameScreenCourseSelect>(objects, "CourseSelect");
+        courseSelect.scrollList = Rows(courseSelect, typeof(UICourseScrollItem));
+        // The news view's private chat: its friends (UIPrivateChatPlayer) and its messages (an Image with a Text).
+        GameScreenMain main = Find<GameScreenMain>(objects, "GameMain");
+        main.privateChat = Parts<UIPrivateChat>(main.viewList[(int)UIMainViewType.view_news], "privateChat", 1)[0];
+        main.privateChat.friendList = Rows(main.privateChat, typeof(UIPrivateChatPlayer));
+        main.privateChat.msgList = Rows(main.privateChat, typeof(Image), typeof(Text));
+
+        Find<GameDialogMasteryReward>(objects, "MasteryReward").rewardList = Rewards(objects.Find("MasteryReward"));
+        Find<GameDialogPlayerLevelUp>(objects, "PlayerLevelUp").rewardList = Rewards(objects.Find("PlayerLevelUp"));
+        Find<GameDialogRewardReceive>(objects, "RewardReceive").rewardList = Rewards(objects.Find("RewardReceive"));
+        Find<GameDialogChestRewardReceive>(objects, "ChestRewardReceive").summaryRewards = Rewards(objects.Find("ChestRewardReceive"));
+        Find<GameDialogSpectatorReward>(objects, "SpectatorRewards").listView = Rewards(objects.Find("SpectatorRewards"));
+        // The betting lobby's result view: a result group (its root, labels and reward list) for each side.
+        GameScreenBetting betting = Find<GameScreenBetting>(objects, "BettingLobby");
+        betting.resultView = Parts<UIBetResultView>(betting, "resultView", 1)[0];
+        betting.resultView.BlueResult = Widgets<UIBetResultView.UIBetResultCfg>(betting.resultView, "BlueResult");
+        betting.resultView.RedResult = Widgets<UIBetResultView.UIBetResultCfg>(betting.resultView, "RedResult");
+        foreach (UIBetResultView.UIBetResultCfg result in new[] { betting.resultView.BlueResult, betting.resultView.RedResult })
+        {
+            result.mainRoot = result.rewardRoot.transform.parent.gameObject;
+            result.rewardRoot.itemPrefab = Cell(typeof(UIRewardGeneric));
+        }
+    }
+
+    // A list's cell: a prefab as Resources holds it (never live itself; its copies are), carrying the given classes; the
+    // placeholder filler gives it the widgets they use.
+    private static GameObject Cell(params Type[] components)
+    {
+        string path = "Cells/" + string.Join("+", Array.ConvertAll(components, type => type.Name));
+        PlayerLoopRunner.RegisterPrefab(path, root =>
+        {
+            root.AddComponent<RectTransform>();
+            Array.ForEach(components, type => root.AddComponent(type));
+        });
+        return Resources.Load<GameObject>(path);
+    }
+
+    private static UIScrollViewContent Cells(Component owner, Type item)
+    {
+        UIScrollViewContent list = Parts<UIScrollViewContent>(owner, "scrollViewContent", 1)[0];
+        list.m_cellItemPrefab = Cell(item);
+        return list;
+    }
+
+    private static UIScrollList Rows(Component owner, params Type[] item)
+    {
+        UIScrollList list = Parts<UIScrollList>(owner, "list", 1)[0];
+        list.itemPrefab = Cell(item);
+        list.content = list.transform;
+        return list;
+    }
+
+    private static UIItemListView Rewards(Component owner)
+    {
+        UIItemListView list = Parts<UIItemListView>(owner, "rewardList", 1)[0];
+        list.itemPrefab = Cell(typeof(UIRewardGeneric));
+        return list;
+    }
+
+    private static T Find<T>(Transform objects, string name) where T : Component
+    {
+        return objects.Find(name).GetComponent<T>();
     }
 
     // The shop's tabs, indexed by UIShopSubViewType (None has none), all hidden until GameDialogShop.ShowSubView: each a

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using net.velmevel.proto;
 using UnityEngine;
 using Xunit;
@@ -52,7 +53,11 @@ public class ProfileJobsTests
 
             MainUI.ProfileMe.btnEditName.onClick.Invoke();
             MainUI.EditProfile.btnIcon.onClick.Invoke();
-            MainUI.EditAvatar.SelectAvatar = "avatar_2";
+            // The avatar list's row of avatar_2 (its AvatarInfo row), tapped.
+            UIAvatarItem avatar = MainUI.EditAvatar.scrollViewContent.m_content.GetComponentsInChildren<UIAvatarItem>()
+                .First(row => GameEngine.AvatarMgr.m_avatarInfo[row.Index].Name == "avatar_2");
+            Assert.Equal(GameEngine.AvatarMgr.m_avatarInfo.Count, MainUI.EditAvatar.scrollViewContent.m_content.GetComponentsInChildren<UIAvatarItem>().Length);
+            avatar.btnSelect.onClick.Invoke();
             MainUI.EditAvatar.btnOK.onClick.Invoke();
             Assert.True(TestGame.RunUntil(() => Me.Info.AvatarName == "avatar_2"));
 

@@ -41,6 +41,12 @@ public class SocialJobsTests
         return (T)MainUI.Friends.friendSubView.First(v => v is T);
     }
 
+    // The row of a list the dialog built that shows the data at index.
+    private static T Row<T>(UIScrollViewContent list, int index) where T : UIScrollViewItemBase
+    {
+        return list.m_content.GetComponentsInChildren<T>().First(row => row.Index == index);
+    }
+
     // The dialog's tab toggles: one sub-view shown at a time.
     private static void ShowTab<T>() where T : UIFriendSubBase
     {
@@ -64,14 +70,17 @@ public class SocialJobsTests
             Wait(game, () => GameEngine.FriendMgr.GetSearchResultList().Count > 0);
             Assert.Equal(bot, GameEngine.FriendMgr.GetSearchResulByIndex(0).UserId);
 
-            GameEngine.FriendMgr.SendApplyFriendReq(bot);
+            Row<UIFriendsSearchItem>(SubView<UIFriendSubSearch>().scrollViewContent, 0).btnSendRequest.onClick.Invoke();
             Wait(game, () => GameEngine.FriendMgr.HasFriend(bot));
             Assert.Contains(bot, Me(game).Friends);
 
             ShowTab<UIFriendSubFriendList>();
             Wait(game, () => GameEngine.FriendMgr.GetFriendCount() == 1 && !SubView<UIFriendSubFriendList>().lblNotice.gameObject.activeSelf);
+            UIFriendsListItem friend = Row<UIFriendsListItem>(SubView<UIFriendSubFriendList>().scrollViewContent, 0);
+            Assert.Equal(WorldOf(game).Bot.Name, friend.lblName.text);
 
-            GameEngine.FriendMgr.SendRemoveFriendReq(bot);
+            friend.btn_remove.onClick.Invoke();
+            MainUI.MessageBoxYesNo.btnYes.onClick.Invoke();
             Assert.False(GameEngine.FriendMgr.HasFriend(bot));
             Wait(game, () => !Me(game).Friends.Contains(bot));
             PlayerLoopRunner.RunFrames(5);
@@ -96,9 +105,11 @@ public class SocialJobsTests
             MainUI.GameMain.btnFriends.onClick.Invoke();
             ShowTab<UIFriendSubRequests>();
             Wait(game, () => GameEngine.FriendMgr.GetApplyFriendCount() == 2);
+            UIFriendsRequestItem[] rows = SubView<UIFriendSubRequests>().scrollViewContent.m_content.GetComponentsInChildren<UIFriendsRequestItem>();
+            Assert.Equal(new[] { "Ann", "Bob" }, rows.Select(row => row.lblName.text).OrderBy(name => name));
 
-            GameEngine.FriendMgr.SendApplyFriendReplyReq("ann", true);
-            GameEngine.FriendMgr.SendApplyFriendReplyReq("bob", false);
+            rows.First(row => row.lblName.text == "Ann").btnAccept.onClick.Invoke();
+            rows.First(row => row.lblName.text == "Bob").btnDecline.onClick.Invoke();
             Wait(game, () => GameEngine.FriendMgr.HasFriend("ann"));
             Assert.False(GameEngine.FriendMgr.HasFriend("bob"));
             Assert.Equal(0, GameEngine.FriendMgr.GetApplyFriendCount());
@@ -152,7 +163,8 @@ public class SocialJobsTests
             MainUI.ProfileMe.btnFollowing.onClick.Invoke();
             Wait(game, () => GameEngine.FollowMgr.GetFollowingList().Count == 1);
 
-            GameEngine.FollowMgr.SendUnfollowReq(bot);
+            Row<UIFollowingItem>(MainUI.Followings.scrollViewContent, 0).btnUnFollow.onClick.Invoke();
+            MainUI.MessageBoxYesNo.btnYes.onClick.Invoke();
             Wait(game, () => GameEngine.PlayerMgr.LocalPlayer.FollowingQuantity == 0);
             Assert.Null(GameEngine.FollowMgr.GetFollowing(bot));
             Assert.Empty(Me(game).Following);
@@ -188,6 +200,7 @@ public class SocialJobsTests
             string bot = WorldOf(game).Bot.UserId;
             Wait(game, () => MainUI.FollowSuggest.gameObject.activeSelf);
             Assert.Equal(bot, GameEngine.FollowMgr.GetSuggest(0).UserId);
+            Assert.True(Row<UIFollowSuggestItem>(MainUI.FollowSuggest.scrollViewContent, 0).toggle.isOn);
             int coins = GameEngine.PlayerMgr.LocalPlayer.Currency.BetCoin;
 
             MainUI.FollowSuggest.btnDone.onClick.Invoke();
@@ -237,6 +250,13 @@ public class SocialJobsTests
             MemOnCallServicePlayerInfo waiting = GameEngine.OnCallMgr.GetWaitingPlayer(0);
             Assert.Equal(WorldOf(game).Bot.UserId, waiting.playerId);
             Assert.NotNull(GameEngine.CourseMgr.GetCourseInfo(waiting.courseId));
+
+            // Answering the call from the bot's row plays its course.
+            UIOnCallItem row = Row<UIOnCallItem>(MainUI.OnCallList.scrollViewContent, 0);
+            Assert.Equal(WorldOf(game).Bot.Name, row.lblName.text);
+            Assert.True(row.btnAnswer.interactable);
+            row.btnAnswer.onClick.Invoke();
+            Wait(game, () => GameEngine.CourseMgr.CourseId == waiting.courseId && GameEngine.GolferMgr.Golfers.Count == 2);
             PlayerLoopRunner.RunFrames(5);
             Assert.Empty(game.Exceptions);
         }
@@ -366,10 +386,21 @@ public class SocialJobsTests
         {
             Start(game);
 
-            MainUI.GameMain.btnLeaderboard.onClick.Invoke();
-            Wait(game, () => MainUI.Leaderboard.gameObject.activeSelf);
+            System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
+            Application.LogCallback onLog = (text, stack, type) => { if (type == LogType.Error) errors.Add(text); };
+            Application.logMessageReceived += onLog;
+            try
+            {
+                MainUI.GameMain.btnLeaderboard.onClick.Invoke();
+                Wait(game, () => MainUI.Leaderboard.gameObject.activeSelf);
+                PlayerLoopRunner.RunFrames(5);
+            }
+            finally { Application.logMessageReceived -= onLog; }
             Assert.Equal(WorldOf(game).Players.Count, MainUI.Leaderboard.scrollList.ChildCount);
-            PlayerLoopRunner.RunFrames(5);
+            UILeaderboardItem[] rows = MainUI.Leaderboard.scrollList.GetComponentsInChildren<UILeaderboardItem>();
+            Assert.Equal(WorldOf(game).Players.Count, rows.Length);
+            Assert.Contains(rows, row => row.playerName.text == WorldOf(game).Bot.Name && row.labelRank.text != "");
+            Assert.Empty(errors);
             Assert.Empty(game.Exceptions);
         }
     }
