@@ -149,25 +149,32 @@ public class SkillJobsTests
             int coins = Me.Currency.BetCoin;
             lock (world.Lock)
             {
-                // The server's record of a lost match on course_1, one point short of mastery level 1.
+                // The server's record of a lost match on course_1, one point short of mastery level 2.
                 PlayerData p = ServerMe(game);
                 p.LastMatch = new Match { SessionId = "s", Token = "t", CourseId = "course_1", Player1 = p.UserId, Player2 = world.Bot.UserId, Finished = true, WinnerId = world.Bot.UserId };
-                p.Masteries["course_1"] = new MemMastery { courseId = "course_1", level = 0, point = 4 };
+                p.Masteries["course_1"] = new MemMastery { courseId = "course_1", level = 1, point = 4 };
             }
 
             GameEngine.SendMainServer(new HttpPlayerGolfRewardsReq());
 
             Assert.True(TestGame.RunUntil(() => U2G.GetReportInfo() != null && Me.GetMastery("course_1").Point == 5));
-            Assert.Equal(1, Me.GetMastery("course_1").Level);
+            Assert.Equal(2, Me.GetMastery("course_1").Level);
             UIMasteryRewardInfo reward = U2G.GetReportInfo().masteryRewards.Single();
-            Assert.Equal(1, reward.masteryLevel);
+            Assert.Equal(2, reward.masteryLevel);
             Assert.Equal("course_1_icon", U2G.GetReportInfo().courseIcon);
             Assert.Equal(100, reward.rewards.Single().count);
             Assert.True(TestGame.RunUntil(() => Me.Currency.BetCoin == coins + 100));
             // As the report screen opens it once its entry animation is over (GameScreenReport, state chest).
             MainUI.MasteryReward.OpenDialog(reward, string.Empty);
-            Assert.Equal("COURSE/COURSE_1 mastery level 1", MainUI.MasteryReward.labelTitle.text);
+            Assert.Equal("COURSE/COURSE_1 mastery level 2", MainUI.MasteryReward.labelTitle.text);
             Assert.Single(MainUI.MasteryReward.rewardList.content.GetComponentsInChildren<UIRewardGeneric>(true));
+
+            // The course card as the course list asked again after the rewards hands it to the course-select screen (G2U.UpdateCourses):
+            // level 2, its row's points as the need.
+            Assert.True(TestGame.RunUntil(() => GameEngine.CourseMgr.HasCourses()));
+            UICourseItemInfo card = U2G.GetCourses().Single(c => c.courseId == "course_1");
+            Assert.Equal(new[] { 2, 5, 15 }, new[] { card.masteryLevel, card.masteryPoint, card.masteryNeedPoints });
+            Assert.False(card.masteryMax);
 
             // The course's mastery levels, as the course card's mastery button opens them.
             MainUI.Mastery.OpenDialog(new UIMasteryInfo { masteryId = "course_1", res = GameEngine.MasteryMgr.GetMasteries("course_1") });

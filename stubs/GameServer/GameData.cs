@@ -53,9 +53,9 @@ namespace GameServer
         public readonly List<int> XpToNextLevel = new List<int>();
         /// <summary>VIP level by the VIP points it needs.</summary>
         public readonly SortedDictionary<int, int> VipLevels = new SortedDictionary<int, int>();
-        /// <summary>Per mastery id: the rewards of each level, by level.</summary>
+        /// <summary>Per mastery id: the rewards given as each level is completed, by level.</summary>
         public readonly Dictionary<string, Dictionary<int, List<GameThingInfo>>> MasteryRewards = new Dictionary<string, Dictionary<int, List<GameThingInfo>>>();
-        /// <summary>Per course: the points each mastery level needs, by level.</summary>
+        /// <summary>Per course: the points (all told) that complete each mastery level, by level; the last level has no row.</summary>
         public readonly Dictionary<string, SortedDictionary<int, int>> Mastery = new Dictionary<string, SortedDictionary<int, int>>();
         public readonly List<CourseType> MiniGameTypes = new List<CourseType>();
         public readonly Dictionary<CourseType, int> MiniGameFreePlays = new Dictionary<CourseType, int>();

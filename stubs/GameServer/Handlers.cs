@@ -762,17 +762,18 @@ namespace GameServer
                 if (course != null && rsp.ownerScore < course.Pars.Sum()) p.GamesUnderPar++;
                 MemMastery mastery;
                 if (!p.Masteries.TryGetValue(match.CourseId, out mastery))
-                    p.Masteries[match.CourseId] = mastery = new MemMastery { courseId = match.CourseId, level = 0, point = 0 };
+                    p.Masteries[match.CourseId] = mastery = new MemMastery { courseId = match.CourseId, level = 1, point = 0 };
                 mastery.point += win ? 2 : 1;
+                // A course's mastery starts at level 1 (Player.GetMastery); its level's row's points (the course card's need) reach the next level and give the row's rewards.
                 SortedDictionary<int, int> levels;
                 int oldLevel = mastery.level;
                 if (m_data.Mastery.TryGetValue(match.CourseId, out levels))
-                    mastery.level = levels.Where(l => l.Value <= mastery.point).Select(l => l.Key).DefaultIfEmpty(0).Max();
+                    mastery.level = levels.Where(l => l.Value <= mastery.point).Select(l => l.Key + 1).DefaultIfEmpty(1).Max();
                 Dictionary<int, List<GameThingInfo>> levelRewards;
                 for (int level = oldLevel + 1; level <= mastery.level && m_data.MasteryRewards.TryGetValue(match.CourseId, out levelRewards); level++)
                 {
                     MasteryReward reward = new MasteryReward { mastertyId = match.CourseId, masteryLevel = level };
-                    foreach (GameThingInfo thing in levelRewards.ContainsKey(level) ? levelRewards[level] : new List<GameThingInfo>())
+                    foreach (GameThingInfo thing in levelRewards.ContainsKey(level - 1) ? levelRewards[level - 1] : new List<GameThingInfo>())
                     {
                         reward.rewards.Add(new GameThingInfo { thing = thing.thing, key = thing.key, count = thing.count });
                         p.Give(thing.thing, thing.key, thing.count);
