@@ -90,7 +90,8 @@ public class GolfWatchJobsTests
     }
 
     // A party cup (a mini-game course): played alone, each shot from the tee is scored by the server for the target it
-    // rests on (PARTY_CUP_HOLE_UPDATE), and selecting it used one of the day's free plays.
+    // rests on (PARTY_CUP_HOLE_UPDATE), the report after the last shot shows the points scored, and selecting it used one
+    // of the day's free plays.
     [Fact]
     public void PartyCupShotIsScoredAndUsesAFreePlay()
     {
@@ -107,6 +108,16 @@ public class GolfWatchJobsTests
             golfer.SwingCtrl.LaunchBall(0.3f);
             Assert.True(TestGame.RunUntil(() => golfer.PartyCupScores.Count == 1));
             Assert.Equal(1, golfer.PartyCupScores.GetScore(0).ShotCount);
+            for (int shot = 2; shot <= 3; shot++)
+            {
+                Assert.True(TestGame.RunUntil(() => golfer.SwingCtrl != null && golfer.GolfSim.IsUserReady), "no stroke " + shot + ". " + string.Join(" | ", game.Exceptions));
+                golfer.SwingCtrl.LaunchBall(0.4f);
+                Assert.True(TestGame.RunUntil(() => golfer.PartyCupScores.Count == shot));
+            }
+            int points = golfer.PartyCupScores.GetTotalPoints();
+            Assert.True(points > 0);
+            Assert.True(TestGame.RunUntil(() => MainUI.CurrentScreen == MainUI.PartyCupReport.screenName), "no report. " + string.Join(" | ", game.Exceptions));
+            Assert.Equal(string.Format("{0:N0}", points), MainUI.PartyCupReport.rewardBetCoins.text);
 
             GameEngine.MiniGameMgr.SendMiniGameListReq();
             Assert.True(TestGame.RunUntil(() => GameEngine.MiniGameMgr.MiniGamePlays.Exists(play => play.CourseType == net.velmevel.proto.CourseType.PARTY_CUP && play.FreePlayTimes == 2)));

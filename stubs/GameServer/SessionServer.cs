@@ -717,7 +717,8 @@ namespace GameServer
                 if (courseComplete)
                 {
                     int s1 = m_scores[0].Sum(c => c.ShotCount), s2 = m_scores[1].Sum(c => c.ShotCount);
-                    Later(3f, () => { Send(new NetPacketCourseComplete()); Finish(s1 < s2 ? m_ids[0] : s2 < s1 ? m_ids[1] : ""); });
+                    // Before the client unloads the hole, 2 s after HOLE_COMPLETE (HoleMgr): on COURSE_COMPLETE it takes the party cup's report from the hole's card.
+                    Later(1f, () => { Send(new NetPacketCourseComplete()); Finish(s1 < s2 ? m_ids[0] : s2 < s1 ? m_ids[1] : ""); });
                 }
                 else
                     Later(3f, NextHole);
