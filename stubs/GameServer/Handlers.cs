@@ -363,7 +363,7 @@ namespace GameServer
                         {
                             string course = o.SearchCourse ?? m_data.Courses.Where(c => c.RequireLevel <= p.Level).Select(c => c.CourseId).FirstOrDefault();
                             if (course != null)
-                                rsp.players.Add(new MemOnCallServicePlayerInfo { playerId = o.UserId, courseId = course, isLive = false, waitSeconds = (float)(DateTime.UtcNow - m_world.Started).TotalSeconds, playerName = o.Name, playerAvatar = o.Avatar, updateTimestamp = World.NowMs() });
+                                rsp.players.Add(new MemOnCallServicePlayerInfo { playerId = o.UserId, courseId = course, isLive = false, waitSeconds = (float)(DateTime.UtcNow - o.SearchStarted).TotalSeconds, playerName = o.Name, playerAvatar = o.Avatar, updateTimestamp = World.NowMs() });
                         }
                         Reply(replies, MessageId.ON_CALL_LIST_WAITING_RSP).body.onCallListWaitingRsp = rsp;
                         break;
@@ -687,6 +687,7 @@ namespace GameServer
             {
                 // The first request opens a search; the next poll finds the bot.
                 p.SearchCourse = course.CourseId;
+                p.SearchStarted = DateTime.UtcNow;
                 rsp.noMatch = true;
                 Reply(replies, MessageId.PLAYER_SELECT_COURSE_RSP).body.playerSelectCourseRsp = rsp;
                 return;

@@ -25,6 +25,7 @@ namespace GameServer
         public Dictionary<string, int> AutoBets = new Dictionary<string, int>();
         public Dictionary<CourseType, int> MiniGamePlays = new Dictionary<CourseType, int>();
         public string SearchCourse;
+        public DateTime SearchStarted = DateTime.UtcNow; // when the search for SearchCourse opened; a bot, always waiting, waits from its start
         public int SearchPolls;
         public Match LastMatch;
         public bool RewardsTaken;
