@@ -210,6 +210,7 @@ namespace GameServer
                         else if (p.Following.Count >= ConfigInt("Follow Max", 100)) result = FollowStatus.COUNT_LIMIT;
                         else { p.Following.Add(other.UserId); result = FollowStatus.OK; }
                         Reply(replies, MessageId.FOLLOW_RSP).body.followRsp = new MsgFollowRsp { result = result, follow = other != null ? Follow(p, other) : null };
+                        if (result == FollowStatus.OK) FollowTags(new[] { other.UserId }, replies);
                         break;
                     }
                 case MessageId.UnfollowReq:
@@ -248,6 +249,7 @@ namespace GameServer
                         if (rsp.following.Count > 0) p.Coins += ConfigInt("FollowRecommendReward", 1);
                         rsp.softCurrency = p.Coins;
                         Reply(replies, MessageId.FOLLOW_POPUP_RSP).body.followPopupRsp = rsp;
+                        FollowTags(rsp.following.Select(f => f.userId), replies);
                         break;
                     }
                 case MessageId.BetAutoBetReq:
@@ -486,6 +488,16 @@ namespace GameServer
         private bool InGame(PlayerData o)
         {
             return m_world.Matches.Values.Any(m => !m.Finished && (m.Player1 == o.UserId || m.Player2 == o.UserId));
+        }
+
+        /// <summary>ONE_SIGNAL_TAG_NTY adding the push tag of each player now followed (OneSignalTagFollowing + id), which the client deletes on an unfollow (FollowMgr).</summary>
+        private void FollowTags(IEnumerable<string> userIds, List<MsgProto> replies)
+        {
+            string prefix;
+            m_data.Config.TryGetValue("OneSignalTagFollowing", out prefix);
+            MsgOneSignalTagNty nty = new MsgOneSignalTagNty();
+            nty.tags.AddRange(userIds.Select(id => new OneSignalTag { tagName = prefix + id, tagValue = "1" }));
+            if (nty.tags.Count > 0) Reply(replies, MessageId.ONE_SIGNAL_TAG_NTY).body.oneSignalTagNty = nty;
         }
 
         private FollowInfo Follow(PlayerData me, PlayerData o)
