@@ -210,6 +210,7 @@ namespace GameServer
                         else if (p.Following.Count >= ConfigInt("Follow Max", 100)) result = FollowStatus.COUNT_LIMIT;
                         else { p.Following.Add(other.UserId); result = FollowStatus.OK; }
                         Reply(replies, MessageId.FOLLOW_RSP).body.followRsp = new MsgFollowRsp { result = result, follow = other != null ? Follow(p, other) : null };
+                        if (result == FollowStatus.OK) FollowTags(new[] { other.UserId }, replies);
                         break;
                     }
                 case MessageId.UnfollowReq:
@@ -248,6 +249,7 @@ namespace GameServer
                         if (rsp.following.Count > 0) p.Coins += ConfigInt("FollowRecommendReward", 1);
                         rsp.softCurrency = p.Coins;
                         Reply(replies, MessageId.FOLLOW_POPUP_RSP).body.followPopupRsp = rsp;
+                        FollowTags(rsp.following.Select(f => f.userId), replies);
                         break;
                     }
                 case MessageId.BetAutoBetReq:
@@ -363,7 +365,7 @@ namespace GameServer
                         {
                             string course = o.SearchCourse ?? m_data.Courses.Where(c => c.RequireLevel <= p.Level).Select(c => c.CourseId).FirstOrDefault();
                             if (course != null)
-                                rsp.players.Add(new MemOnCallServicePlayerInfo { playerId = o.UserId, courseId = course, isLive = false, waitSeconds = (float)(DateTime.UtcNow - m_world.Started).TotalSeconds, playerName = o.Name, playerAvatar = o.Avatar, updateTimestamp = World.NowMs() });
+                                rsp.players.Add(new MemOnCallServicePlayerInfo { playerId = o.UserId, courseId = course, isLive = false, waitSeconds = (float)(DateTime.UtcNow - o.SearchStarted).TotalSeconds, playerName = o.Name, playerAvatar = o.Avatar, updateTimestamp = World.NowMs() });
                         }
                         Reply(replies, MessageId.ON_CALL_LIST_WAITING_RSP).body.onCallListWaitingRsp = rsp;
                         break;
@@ -486,6 +488,16 @@ namespace GameServer
         private bool InGame(PlayerData o)
         {
             return m_world.Matches.Values.Any(m => !m.Finished && (m.Player1 == o.UserId || m.Player2 == o.UserId));
+        }
+
+        /// <summary>ONE_SIGNAL_TAG_NTY adding the push tag of each player now followed (OneSignalTagFollowing + id), which the client deletes on an unfollow (FollowMgr).</summary>
+        private void FollowTags(IEnumerable<string> userIds, List<MsgProto> replies)
+        {
+            string prefix;
+            m_data.Config.TryGetValue("OneSignalTagFollowing", out prefix);
+            MsgOneSignalTagNty nty = new MsgOneSignalTagNty();
+            nty.tags.AddRange(userIds.Select(id => new OneSignalTag { tagName = prefix + id, tagValue = "1" }));
+            if (nty.tags.Count > 0) Reply(replies, MessageId.ONE_SIGNAL_TAG_NTY).body.oneSignalTagNty = nty;
         }
 
         private FollowInfo Follow(PlayerData me, PlayerData o)
@@ -687,6 +699,7 @@ namespace GameServer
             {
                 // The first request opens a search; the next poll finds the bot.
                 p.SearchCourse = course.CourseId;
+                p.SearchStarted = DateTime.UtcNow;
                 rsp.noMatch = true;
                 Reply(replies, MessageId.PLAYER_SELECT_COURSE_RSP).body.playerSelectCourseRsp = rsp;
                 return;
@@ -762,17 +775,18 @@ namespace GameServer
                 if (course != null && rsp.ownerScore < course.Pars.Sum()) p.GamesUnderPar++;
                 MemMastery mastery;
                 if (!p.Masteries.TryGetValue(match.CourseId, out mastery))
-                    p.Masteries[match.CourseId] = mastery = new MemMastery { courseId = match.CourseId, level = 0, point = 0 };
+                    p.Masteries[match.CourseId] = mastery = new MemMastery { courseId = match.CourseId, level = 1, point = 0 };
                 mastery.point += win ? 2 : 1;
+                // A course's mastery starts at level 1 (Player.GetMastery); its level's row's points (the course card's need) reach the next level and give the row's rewards.
                 SortedDictionary<int, int> levels;
                 int oldLevel = mastery.level;
                 if (m_data.Mastery.TryGetValue(match.CourseId, out levels))
-                    mastery.level = levels.Where(l => l.Value <= mastery.point).Select(l => l.Key).DefaultIfEmpty(0).Max();
+                    mastery.level = levels.Where(l => l.Value <= mastery.point).Select(l => l.Key + 1).DefaultIfEmpty(1).Max();
                 Dictionary<int, List<GameThingInfo>> levelRewards;
                 for (int level = oldLevel + 1; level <= mastery.level && m_data.MasteryRewards.TryGetValue(match.CourseId, out levelRewards); level++)
                 {
                     MasteryReward reward = new MasteryReward { mastertyId = match.CourseId, masteryLevel = level };
-                    foreach (GameThingInfo thing in levelRewards.ContainsKey(level) ? levelRewards[level] : new List<GameThingInfo>())
+                    foreach (GameThingInfo thing in levelRewards.ContainsKey(level - 1) ? levelRewards[level - 1] : new List<GameThingInfo>())
                     {
                         reward.rewards.Add(new GameThingInfo { thing = thing.thing, key = thing.key, count = thing.count });
                         p.Give(thing.thing, thing.key, thing.count);
