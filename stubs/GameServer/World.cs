@@ -90,7 +90,6 @@ namespace GameServer
         public readonly Dictionary<string, LoginSession> Logins = new Dictionary<string, LoginSession>();
         public readonly Dictionary<string, Match> Matches = new Dictionary<string, Match>();
         public readonly Dictionary<string, Dictionary<string, KeyValuePair<string, int>>> Bets = new Dictionary<string, Dictionary<string, KeyValuePair<string, int>>>();
-        public readonly DateTime Started = DateTime.UtcNow;
         public int SessionPort;
         private int m_counter;
 
