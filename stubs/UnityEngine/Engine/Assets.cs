@@ -1,5 +1,6 @@
-// Stand-in for the Unity engine (UnityEngine): asset types (sprites, textures, materials, shaders, fonts, audio clips, text, asset bundles); they hold what code sets, nothing is drawn or played.
+// Stand-in for the Unity engine (UnityEngine): asset types (sprites, textures, materials, shaders, fonts, audio clips, animator controllers, text, asset bundles); they hold what code sets, nothing is drawn or played.
 using System;
+using System.Collections.Generic;
 using System.Text;
 
 namespace UnityEngine
@@ -102,8 +103,19 @@ namespace UnityEngine
     {
     }
 
+    // The states of an animator controller that code waits on, held as the host sets them (Animator plays them): the
+    // state an Animator starts in, the transitions a condition takes (from a state, or from any when from is null; the
+    // condition is a trigger, a bool set true by its name, or set false as "!" + name), the state a state's animation
+    // ends in, and the animation events a state's clip sends (method names, each at its time in seconds, in order).
     public class RuntimeAnimatorController : Object
     {
+        public string defaultState;
+
+        public readonly List<(string from, string condition, string to)> transitions = new List<(string, string, string)>();
+
+        public readonly Dictionary<string, string> endsIn = new Dictionary<string, string>();
+
+        public readonly Dictionary<string, (float time, string method)[]> events = new Dictionary<string, (float, string)[]>();
     }
 
     public class TextAsset : Object

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): built-in components (camera, canvas, renderers, particles, animator, audio source, 2D colliders, text mesh) and Physics (no colliders); they hold what code sets.
+// Stand-in for the Unity engine (UnityEngine): built-in components (camera, canvas, renderers, particles, animator, audio source, 2D colliders, text mesh) and Physics (no colliders); they hold what code sets, and the animator plays the states its controller holds.
 using System;
 
 namespace UnityEngine
@@ -66,27 +66,92 @@ namespace UnityEngine
         public bool IsName(string name) { return m_Name != null && (m_Name == name || m_Name.EndsWith("." + name, StringComparison.Ordinal)); }
     }
 
-    // Keeps the state last played (or triggered) and reports it finished; parameters are held.
+    // Keeps the state last played (or triggered) and reports it finished; parameters are held. With a controller
+    // (RuntimeAnimatorController) it starts in its default state when enabled, a trigger or bool takes the controller's
+    // transition at once, and as frames pass a state's clip sends its events at their times to the scripts on this
+    // GameObject, then the state goes on to the one its animation ends in.
     public class Animator : Behaviour
     {
+        private static readonly System.Collections.Generic.List<Animator> s_Playing = new System.Collections.Generic.List<Animator>();
         private string m_State;
+        private int m_Frame;
+        private float m_Time;
+        private int m_Events;
+        private RuntimeAnimatorController m_Controller;
         private readonly System.Collections.Generic.Dictionary<string, bool> m_Bools = new System.Collections.Generic.Dictionary<string, bool>();
 
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        public RuntimeAnimatorController runtimeAnimatorController { get { return m_Controller; } set { m_Controller = value; Restart(); } }
 
-        public void Play(string stateName) { m_State = stateName; }
+        public void Play(string stateName) { Enter(stateName); }
 
-        public void Play(string stateName, int layer, float normalizedTime) { m_State = stateName; }
+        public void Play(string stateName, int layer, float normalizedTime) { Enter(stateName); }
 
-        public void Play(int stateNameHash) { m_State = stateNameHash.ToString(); }
+        public void Play(int stateNameHash) { Enter(stateNameHash.ToString()); }
 
-        public void SetTrigger(string name) { m_State = name; }
+        public void SetTrigger(string name)
+        {
+            if (m_Controller == null) m_State = name;
+            else Take(name);
+        }
 
-        public void SetBool(string name, bool value) { m_Bools[name] = value; }
+        public void SetBool(string name, bool value)
+        {
+            m_Bools[name] = value;
+            if (m_Controller != null) Take(value ? name : "!" + name);
+        }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { m_Name = m_State }; }
 
         public void Update(float deltaTime) { }
+
+        // Enabled (its GameObject activated, or the controller set): the controller's default state.
+        internal void Restart()
+        {
+            if (m_Controller != null) Enter(m_Controller.defaultState);
+        }
+
+        private void Take(string condition)
+        {
+            foreach (var t in m_Controller.transitions)
+            {
+                if (t.condition != condition || (t.from != null && t.from != m_State)) continue;
+                Enter(t.to);
+                return;
+            }
+        }
+
+        private void Enter(string state)
+        {
+            m_State = state;
+            m_Frame = Time.frameCount;
+            m_Time = Time.time;
+            m_Events = 0;
+            if (m_Controller != null && !s_Playing.Contains(this)) s_Playing.Add(this);
+        }
+
+        // Once a frame (PlayerLoopRunner): each enabled Animator whose state began in an earlier frame sends its next
+        // event once its time has come, or, all sent, goes on to the state its animation ends in.
+        internal static void PlayAll()
+        {
+            foreach (Animator a in s_Playing.ToArray())
+            {
+                if (a.m_Destroyed || a.m_Controller == null)
+                {
+                    s_Playing.Remove(a);
+                    continue;
+                }
+                if (!a.isActiveAndEnabled || a.m_Frame >= Time.frameCount) continue;
+                (float time, string method)[] events;
+                string next;
+                if (a.m_Controller.events.TryGetValue(a.m_State ?? "", out events) && a.m_Events < events.Length)
+                {
+                    if (events[a.m_Events].time <= Time.time - a.m_Time)
+                        a.m_GameObject.SendMessage(events[a.m_Events++].method, SendMessageOptions.DontRequireReceiver);
+                }
+                else if (a.m_Controller.endsIn.TryGetValue(a.m_State ?? "", out next)) a.Enter(next);
+                else s_Playing.Remove(a);
+            }
+        }
     }
 
     public enum AudioRolloffMode

@@ -23,7 +23,7 @@ namespace UnityEngine
     ///   Reset()                     destroys everything; forgets scenes, timers and the PlayerPrefs read so far (for tests).
     ///
     /// A frame: log messages from other threads to Application.logMessageReceived; pending scene loads; Start of new
-    /// scripts; Update; coroutines; Invoke; LateUpdate; Destroy.
+    /// scripts; Update; coroutines; Invoke; animators; LateUpdate; Destroy.
     /// A scene load first builds the scene with the life cycle held back, fills placeholders, then sends Awake and OnEnable.
     /// An exception thrown by a script callback or coroutine is logged (Debug.LogException) and the frame goes on.
     /// </summary>
@@ -135,6 +135,7 @@ namespace UnityEngine
             }
             RunCoroutines();
             RunInvokes();
+            Animator.PlayAll();
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
             {
                 if (mb.m_Started && mb.isActiveAndEnabled) Call(mb, For(mb).LateUpdate);
@@ -451,7 +452,8 @@ namespace UnityEngine
             else Deactivate(mb);
         }
 
-        // go's activeInHierarchy just changed to active: wake/enable or disable the scripts below it (and stop their coroutines).
+        // go's activeInHierarchy just changed to active: wake/enable or disable the scripts below it (and stop their coroutines);
+        // an animator that becomes active starts in its default state.
         internal static void PropagateActivation(GameObject go, bool active)
         {
             if (s_Building > 0) return;
@@ -463,6 +465,7 @@ namespace UnityEngine
             if (go.m_Destroyed || (!isRoot && !go.m_ActiveSelf)) return;
             foreach (Component c in go.m_Components.ToArray())
             {
+                if (active && c is Animator) ((Animator)c).Restart();
                 MonoBehaviour mb = c as MonoBehaviour;
                 if (mb == null || mb.m_Destroyed) continue;
                 if (active)
