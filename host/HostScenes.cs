@@ -112,7 +112,9 @@ public static class HostScenes
         // A golfer's rig: its Animator and animation events on the model below it, and the "Head" GolferModel scales.
         Loader("CharacterGolferLoader", new[] { "RIG_CFA001_ChineseSkirtShort", "RIG_Golfer01", "RIG_Golfer02" }, rig =>
         {
-            new GameObject("Model", typeof(Animator), typeof(GolferEvents)).transform.SetParent(rig.transform, false);
+            GameObject model = new GameObject("Model", typeof(Animator), typeof(GolferEvents));
+            model.transform.SetParent(rig.transform, false);
+            model.GetComponent<Animator>().runtimeAnimatorController = GolferController();
             new GameObject("Head").transform.SetParent(rig.transform, false);
         });
         Loader("BallLoader", new[] { "DefaultBallRed", "DefaultBallBlue", "DefaultBallTracker", "Ball_Power", "Ball_Sticky" },
@@ -196,6 +198,59 @@ public static class HostScenes
         BuildScreenParts(objects.transform);
         BuildTutorialPanel(mainUI);
         BuildPartyCupScores(objects.transform);
+        BuildAnimators(objects.transform, mainUI);
+    }
+
+    // The golfer rig's controller: the swing and putt triggers lead to their clips, whose events reach GolferEvents: the
+    // club going down, then its contact with the ball at the time GolfData gives from a swing's or putt's start to its
+    // strike. Reset leads back to the idle state.
+    private static RuntimeAnimatorController GolferController()
+    {
+        float shot = Shared.Golf.GolfData.ShotAnimTime, putt = Shared.Golf.GolfData.PuttAnimTime;
+        return new RuntimeAnimatorController
+        {
+            defaultState = "IdleBase",
+            transitions = { (null, "Swing", "Swing"), (null, "Putt", "Putt"), (null, "Reset", "IdleBase") },
+            events = { ["Swing"] = new[] { (shot / 2, "DownSwing"), (shot, "SwingContact") }, ["Putt"] = new[] { (putt / 2, "DownSwing"), (putt, "SwingContact") } },
+        };
+    }
+
+    // The animators whose states the screens, dialogs and the sudden-death transition wait on, each with as much of its
+    // controller as the code needs: the state its entry animation ends in, the state a trigger or bool leads to.
+    private static void BuildAnimators(Transform objects, MainUI mainUI)
+    {
+        GameScreenGamePlay play = objects.Find("GameMain").GetComponent<GameScreenMain>().playView;
+        play.PlayRootAnim = Animated(play, "PlayRootAnim", new RuntimeAnimatorController { defaultState = "Base", transitions = { (null, "btn_Play_Tap", "ANM_MainGamePlay"), (null, "btn_Back", "Base") } });
+        play.SelectRootAnim = Animated(play, "SelectRootAnim", new RuntimeAnimatorController { defaultState = "Base", transitions = { (null, "btn_Play_Tap", "ANM_GameSelect"), (null, "btn_Back", "Base") } });
+        GameScreenCourseSelect courseSelect = objects.Find("CourseSelect").GetComponent<GameScreenCourseSelect>();
+        courseSelect.courseSelectControl = Animated(courseSelect, "courseSelectControl", new RuntimeAnimatorController { defaultState = "On", endsIn = { ["On"] = "course_idle" }, transitions = { (null, "exit", "Exit") } });
+        GameScreenReport report = objects.Find("Report").GetComponent<GameScreenReport>();
+        report.entryAnimatorControl = Animated(report, "entryAnimatorControl", new RuntimeAnimatorController { defaultState = "Entry", endsIn = { ["Entry"] = "Idle" }, transitions = { (null, "Options", "Options") } });
+        GameDialogSearchMatch searchMatch = objects.Find("SearchMatch").GetComponent<GameDialogSearchMatch>();
+        searchMatch.entryAnimatorControl = Animated(searchMatch, "entryAnimatorControl", new RuntimeAnimatorController { defaultState = "Entry", endsIn = { ["Entry"] = "Idle" }, transitions = { (null, "Exit", "Exit") } });
+        // The chest's controller, which the dialog also gives a chest it loads.
+        GameDialogChestRewardReceive chestReward = objects.Find("ChestRewardReceive").GetComponent<GameDialogChestRewardReceive>();
+        chestReward.openChestAnimationControl = new RuntimeAnimatorController { defaultState = "Entry", endsIn = { ["Entry"] = "Idle" } };
+        chestReward.openChestAnimation = Animated(chestReward, "openChestAnimation", chestReward.openChestAnimationControl);
+        GameScreenPlayerLobby lobby = objects.Find("PlayerLobby").GetComponent<GameScreenPlayerLobby>();
+        lobby.animatorControl = Animated(lobby, "animatorControl", new RuntimeAnimatorController { transitions = { (null, "Exit", "ANM_PlayerLobby_Exit") } });
+        GameScreenBetting betting = objects.Find("BettingLobby").GetComponent<GameScreenBetting>();
+        betting.animatorControl = Animated(betting, "animatorControl", new RuntimeAnimatorController { transitions = { (null, "Exit", "Exit") } });
+        mainUI.m_transitionSuddenDeath.GetComponentInChildren<Animator>().runtimeAnimatorController = new RuntimeAnimatorController
+        {
+            defaultState = "Idle",
+            transitions = { (null, "TransitionInOut", "Active"), (null, "!TransitionInOut", "Idle") },
+        };
+    }
+
+    // A child of owner named name with an Animator playing controller.
+    private static Animator Animated(Component owner, string name, RuntimeAnimatorController controller)
+    {
+        GameObject go = new GameObject(name, typeof(RectTransform), typeof(Animator));
+        go.transform.SetParent(owner.transform, false);
+        Animator animator = go.GetComponent<Animator>();
+        animator.runtimeAnimatorController = controller;
+        return animator;
     }
 
     // The party cup's score rows, the HUD's and the party-cup report's: UIPartyCupScores.Init copies one of its three item
