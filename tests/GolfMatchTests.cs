@@ -22,7 +22,8 @@ public class GolfMatchTests
         return Me != null && Me.GolfSim != null && Me.SwingCtrl != null && Me.GolfSim.IsUserReady;
     }
 
-    // The player's eye: at the control's angle, the power whose flight by the shared simulation ends nearest the cup.
+    // The player's eye: at the control's angle, in the hole's wind, the power whose flight by the shared simulation ends
+    // nearest the cup.
     static float Aim(Golfer me)
     {
         XnaVector2 from = new XnaVector2(me.BallHelper.Position.x, me.BallHelper.Position.y);
@@ -36,6 +37,7 @@ public class GolfMatchTests
         {
             BallSim sim = new BallSim(false);
             sim.StartHole(from);
+            sim.SetWind(GameEngine.HoleMgr.EnableWind, GameEngine.HoleMgr.WindSpeed, new XnaVector2(GameEngine.HoleMgr.WindDirection.x, GameEngine.HoleMgr.WindDirection.y));
             if (putting) sim.Putt(from, direction, power);
             else sim.FairwayShot(from, direction, power);
             float t = 0;
@@ -54,39 +56,73 @@ public class GolfMatchTests
         return name == "Liquid" || name == "WaterHazard" || name == "OutOfBounds" || name == "Pit" || name == "Bomb" || name == "HeatedAir";
     }
 
+    // The HUD's swing button as the player taps it: the meter shows, a tap starts it, a tap stops it at the power (the
+    // meter's fill, read in frames short enough to stop near it), a tap swings.
+    static void Swing(float power)
+    {
+        SwingMeter meter = MainUI.HUD.swingMeter;
+        UnityEngine.EventSystems.EventTrigger button = meter.m_swingButton.GetComponent<UnityEngine.EventSystems.EventTrigger>();
+        Func<float> shown = () => (meter.m_meterFill.fillAmount - meter.fillMeterMin) / (meter.fillMeterMax - meter.fillMeterMin);
+        button.OnPointerDown(null);
+        for (int frames = 0; frames < 300 && shown() < power - 0.02f; frames++) PlayerLoopRunner.RunFrame(0.01f);
+        for (int frames = 0; frames < 100 && shown() < power; frames++) PlayerLoopRunner.RunFrame(0.001f);
+        button.OnPointerDown(null);
+        button.OnPointerDown(null);
+    }
+
+    // From the main screen's Play button: one against one, the course select's play button (its first course, course_1,
+    // three holes), the match against the bot swung with the HUD's button, a spin from the spin meter once the club
+    // meets the ball, the report, and its Exit button back to the main screen.
     [Fact]
-    public void HolePlayedToTheCupThenRewardsAndBackToTheMainScreen()
+    public void CoursePlayedFromThePlayButtonThenTheReportsExitBackToTheMainScreen()
     {
         using (TestGame game = new TestGame())
         {
             Assert.True(game.StartToGameRunning());
-            U2G.SelectCourse(Course, true, false);
+            GameScreenGamePlay play = MainUI.GameMain.playView;
+            // The main screen settles on its play view before the player taps Play.
+            Assert.True(TestGame.RunUntil(() => !MainUI.GameMain.IsInOtherUIAction));
+            play.btnPlay.onClick.Invoke();
+            Assert.True(TestGame.RunUntil(() => !play.IsPlayIdle && !play.IsInPlayAnimation), "no game-type select");
+            play.gameTypeSelect.btnOneVsOne.onClick.Invoke();
+            Assert.True(TestGame.RunUntil(() => MainUI.CurrentScreen == MainUI.CourseSelect.screenName && MainUI.CourseSelect.scrollList.gameObject.activeSelf), "no course select");
+            MainUI.CourseSelect.btnPlayCourse.onClick.Invoke();
             Assert.True(TestGame.RunUntil(MyTurn, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
-            Assert.Equal(Course, GameEngine.CourseMgr.CourseId);
-            Assert.Equal("COURSE1_HOLE1", GameEngine.HoleMgr.SceneName);
+            Assert.Equal("course_1", GameEngine.CourseMgr.CourseId);
             Assert.Equal(2, GameEngine.GolferMgr.Golfers.Count);
-            int par = GameEngine.HoleMgr.HolePar;
+            List<NetPacketBallFlight> spun = new List<NetPacketBallFlight>();
+            GameEngine.SessionMgr.m_onReceivePacket += p => { if (p is NetPacketBallFlight && ((NetPacketBallFlight)p).IsUpdate && ((NetPacketBallFlight)p).PlayerId == Me.PlayerId) spun.Add((NetPacketBallFlight)p); };
 
             int strokes = 0;
+            UISpinCtrl spin = MainUI.HUD.swingMeter.spinCtrl;
             Assert.True(TestGame.RunUntil(() =>
             {
-                if (MyTurn() && strokes < 10)
+                if (MyTurn() && strokes < 30)
                 {
-                    Me.SwingCtrl.LaunchBall(Aim(Me));
+                    Swing(Aim(Me));
                     strokes++;
+                    if (strokes == 1)
+                    {
+                        Assert.True(TestGame.RunUntil(() => spin.gameObject.activeInHierarchy), "no spin meter");
+                        spin.slider.value = 0.6f;
+                    }
                 }
                 return MainUI.CurrentScreen == MainUI.Report.screenName;
-            }, TimeSpan.FromSeconds(120)), "no report; screen " + MainUI.CurrentScreen + ", strokes " + strokes);
+            }, TimeSpan.FromSeconds(240)), "no report; screen " + MainUI.CurrentScreen + ", strokes " + strokes);
+            Assert.Single(spun);
 
-            // Every stroke counted and none a penalty; under par + 4, where the server picks the ball up, so holed.
+            // Every stroke counted and none a penalty.
             UIReportInfo report = U2G.GetReportInfo();
             Assert.Equal(strokes, report.owner.Par);
-            Assert.InRange(strokes, 1, par + 3);
             Assert.True(report.opponent.Par > 0);
             Assert.Equal(report.owner.Par < report.opponent.Par, report.isWinner);
 
-            U2G.HandleResultContinue();
-            Assert.True(TestGame.RunUntil(() => MainUI.CurrentScreen == MainUI.GameMain.screenName));
+            // The player taps Exit until the report's steps are over and it answers.
+            Assert.True(TestGame.RunUntil(() =>
+            {
+                MainUI.Report.btnExit.onClick.Invoke();
+                return MainUI.CurrentScreen == MainUI.GameMain.screenName;
+            }), "still on " + MainUI.CurrentScreen);
             PlayerLoopRunner.RunFrames(5);
             Assert.Empty(game.Exceptions);
         }

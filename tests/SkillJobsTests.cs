@@ -164,8 +164,9 @@ public class SkillJobsTests
             Assert.Equal("course_1_icon", U2G.GetReportInfo().courseIcon);
             Assert.Equal(100, reward.rewards.Single().count);
             Assert.True(TestGame.RunUntil(() => Me.Currency.BetCoin == coins + 100));
-            // As the report screen opens it once its entry animation is over (GameScreenReport, state chest).
-            MainUI.MasteryReward.OpenDialog(reward, string.Empty);
+            // The report screen, switched in as the golf manager does with these rewards, opens it after its entry animation.
+            MainUI.Report.SwitchIn();
+            Assert.True(TestGame.RunUntil(() => MainUI.MasteryReward.IsDialogInDisplaying()), "no mastery reward dialog");
             Assert.Equal("COURSE/COURSE_1 mastery level 1", MainUI.MasteryReward.labelTitle.text);
             Assert.Single(MainUI.MasteryReward.rewardList.content.GetComponentsInChildren<UIRewardGeneric>(true));
 
