@@ -170,15 +170,22 @@ public class SkillJobsTests
             Assert.Equal("COURSE/COURSE_1 mastery level 2", MainUI.MasteryReward.labelTitle.text);
             Assert.Single(MainUI.MasteryReward.rewardList.content.GetComponentsInChildren<UIRewardGeneric>(true));
 
-            // The course card as the course list asked again after the rewards hands it to the course-select screen (G2U.UpdateCourses):
-            // level 2, its row's points as the need.
-            Assert.True(TestGame.RunUntil(() => GameEngine.CourseMgr.HasCourses()));
-            UICourseItemInfo card = U2G.GetCourses().Single(c => c.courseId == "course_1");
-            Assert.Equal(new[] { 2, 5, 15 }, new[] { card.masteryLevel, card.masteryPoint, card.masteryNeedPoints });
-            Assert.False(card.masteryMax);
-
-            // The course's mastery levels, as the course card's mastery button opens them.
-            MainUI.Mastery.OpenDialog(new UIMasteryInfo { masteryId = "course_1", res = GameEngine.MasteryMgr.GetMasteries("course_1") });
+            // The report's Exit back to the main screen; Play, one against one: the course select's card of course_1 shows
+            // level 2 and its row's points as the need, and its mastery button opens the course's levels.
+            Assert.True(TestGame.RunUntil(() =>
+            {
+                MainUI.Report.btnExit.onClick.Invoke();
+                return MainUI.CurrentScreen == MainUI.GameMain.screenName && !MainUI.GameMain.IsInOtherUIAction;
+            }), "still on " + MainUI.CurrentScreen);
+            MainUI.GameMain.playView.btnPlay.onClick.Invoke();
+            Assert.True(TestGame.RunUntil(() => !MainUI.GameMain.playView.IsPlayIdle && !MainUI.GameMain.playView.IsInPlayAnimation), "no game-type select");
+            MainUI.GameMain.playView.gameTypeSelect.btnOneVsOne.onClick.Invoke();
+            UICourseScrollItem card = null;
+            Assert.True(TestGame.RunUntil(() => (card = MainUI.CourseSelect.scrollList.GetComponentsInChildren<UICourseScrollItem>().FirstOrDefault(c => c.labelName.text == "COURSE/COURSE_1")) != null), "no course card");
+            Assert.Equal("Level 2", card.labelMasteryLevel.text);
+            Assert.Equal("5/15", card.labelMasteryPoint.text);
+            card.btnMastery.onClick.Invoke();
+            Assert.True(MainUI.Mastery.IsDialogInDisplaying());
             Assert.Equal(new[] { "1", "2" }, MainUI.Mastery.scrollList.GetComponentsInChildren<UIMasteryItem>().Select(i => i.labelLevel.text));
             Assert.True(game.Exceptions.Count == 0, string.Join(" || ", game.Exceptions));
         }
