@@ -219,22 +219,22 @@ public static class HostScenes
     // controller as the code needs: the state its entry animation ends in, the state a trigger or bool leads to.
     private static void BuildAnimators(Transform objects, MainUI mainUI)
     {
-        GameScreenGamePlay play = objects.Find("GameMain").GetComponent<GameScreenMain>().playView;
+        GameScreenGamePlay play = Find<GameScreenMain>(objects, "GameMain").playView;
         play.PlayRootAnim = Animated(play, "PlayRootAnim", new RuntimeAnimatorController { defaultState = "Base", transitions = { (null, "btn_Play_Tap", "ANM_MainGamePlay"), (null, "btn_Back", "Base") } });
         play.SelectRootAnim = Animated(play, "SelectRootAnim", new RuntimeAnimatorController { defaultState = "Base", transitions = { (null, "btn_Play_Tap", "ANM_GameSelect"), (null, "btn_Back", "Base") } });
-        GameScreenCourseSelect courseSelect = objects.Find("CourseSelect").GetComponent<GameScreenCourseSelect>();
+        GameScreenCourseSelect courseSelect = Find<GameScreenCourseSelect>(objects, "CourseSelect");
         courseSelect.courseSelectControl = Animated(courseSelect, "courseSelectControl", new RuntimeAnimatorController { defaultState = "On", endsIn = { ["On"] = "course_idle" }, transitions = { (null, "exit", "Exit") } });
-        GameScreenReport report = objects.Find("Report").GetComponent<GameScreenReport>();
+        GameScreenReport report = Find<GameScreenReport>(objects, "Report");
         report.entryAnimatorControl = Animated(report, "entryAnimatorControl", new RuntimeAnimatorController { defaultState = "Entry", endsIn = { ["Entry"] = "Idle" }, transitions = { (null, "Options", "Options") } });
-        GameDialogSearchMatch searchMatch = objects.Find("SearchMatch").GetComponent<GameDialogSearchMatch>();
+        GameDialogSearchMatch searchMatch = Find<GameDialogSearchMatch>(objects, "SearchMatch");
         searchMatch.entryAnimatorControl = Animated(searchMatch, "entryAnimatorControl", new RuntimeAnimatorController { defaultState = "Entry", endsIn = { ["Entry"] = "Idle" }, transitions = { (null, "Exit", "Exit") } });
         // The chest's controller, which the dialog also gives a chest it loads.
-        GameDialogChestRewardReceive chestReward = objects.Find("ChestRewardReceive").GetComponent<GameDialogChestRewardReceive>();
+        GameDialogChestRewardReceive chestReward = Find<GameDialogChestRewardReceive>(objects, "ChestRewardReceive");
         chestReward.openChestAnimationControl = new RuntimeAnimatorController { defaultState = "Entry", endsIn = { ["Entry"] = "Idle" } };
         chestReward.openChestAnimation = Animated(chestReward, "openChestAnimation", chestReward.openChestAnimationControl);
-        GameScreenPlayerLobby lobby = objects.Find("PlayerLobby").GetComponent<GameScreenPlayerLobby>();
+        GameScreenPlayerLobby lobby = Find<GameScreenPlayerLobby>(objects, "PlayerLobby");
         lobby.animatorControl = Animated(lobby, "animatorControl", new RuntimeAnimatorController { transitions = { (null, "Exit", "ANM_PlayerLobby_Exit") } });
-        GameScreenBetting betting = objects.Find("BettingLobby").GetComponent<GameScreenBetting>();
+        GameScreenBetting betting = Find<GameScreenBetting>(objects, "BettingLobby");
         betting.animatorControl = Animated(betting, "animatorControl", new RuntimeAnimatorController { transitions = { (null, "Exit", "Exit") } });
         mainUI.m_transitionSuddenDeath.GetComponentInChildren<Animator>().runtimeAnimatorController = new RuntimeAnimatorController
         {

@@ -79,17 +79,13 @@ public class GolfMatchTests
         using (TestGame game = new TestGame())
         {
             Assert.True(game.StartToGameRunning());
-            GameScreenGamePlay play = MainUI.GameMain.playView;
-            // The main screen settles on its play view before the player taps Play.
-            Assert.True(TestGame.RunUntil(() => !MainUI.GameMain.IsInOtherUIAction));
-            play.btnPlay.onClick.Invoke();
-            Assert.True(TestGame.RunUntil(() => !play.IsPlayIdle && !play.IsInPlayAnimation), "no game-type select");
-            play.gameTypeSelect.btnOneVsOne.onClick.Invoke();
-            Assert.True(TestGame.RunUntil(() => MainUI.CurrentScreen == MainUI.CourseSelect.screenName && MainUI.CourseSelect.scrollList.gameObject.activeSelf), "no course select");
+            Assert.True(TestGame.OpenCourseSelect(), "no course select; screen " + MainUI.CurrentScreen);
             MainUI.CourseSelect.btnPlayCourse.onClick.Invoke();
             Assert.True(TestGame.RunUntil(MyTurn, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
             Assert.Equal("course_1", GameEngine.CourseMgr.CourseId);
+            Assert.Equal("COURSE1_HOLE1", GameEngine.HoleMgr.SceneName);
             Assert.Equal(2, GameEngine.GolferMgr.Golfers.Count);
+            List<int> pars = new List<int>(GameEngine.CourseMgr.Pars);
             List<NetPacketBallFlight> spun = new List<NetPacketBallFlight>();
             GameEngine.SessionMgr.m_onReceivePacket += p => { if (p is NetPacketBallFlight && ((NetPacketBallFlight)p).IsUpdate && ((NetPacketBallFlight)p).PlayerId == Me.PlayerId) spun.Add((NetPacketBallFlight)p); };
 
@@ -111,18 +107,14 @@ public class GolfMatchTests
             }, TimeSpan.FromSeconds(240)), "no report; screen " + MainUI.CurrentScreen + ", strokes " + strokes);
             Assert.Single(spun);
 
-            // Every stroke counted and none a penalty.
+            // Every stroke counted and none a penalty; under par + 4 a hole, where the server picks the ball up, so holed.
             UIReportInfo report = U2G.GetReportInfo();
             Assert.Equal(strokes, report.owner.Par);
+            Assert.InRange(strokes, pars.Count, pars.Sum() + 3 * pars.Count);
             Assert.True(report.opponent.Par > 0);
             Assert.Equal(report.owner.Par < report.opponent.Par, report.isWinner);
 
-            // The player taps Exit until the report's steps are over and it answers.
-            Assert.True(TestGame.RunUntil(() =>
-            {
-                MainUI.Report.btnExit.onClick.Invoke();
-                return MainUI.CurrentScreen == MainUI.GameMain.screenName;
-            }), "still on " + MainUI.CurrentScreen);
+            Assert.True(TestGame.ExitReport(), "still on " + MainUI.CurrentScreen);
             PlayerLoopRunner.RunFrames(5);
             Assert.Empty(game.Exceptions);
         }

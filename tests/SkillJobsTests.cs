@@ -172,14 +172,8 @@ public class SkillJobsTests
 
             // The report's Exit back to the main screen; Play, one against one: the course select's card of course_1 shows
             // level 2 and its row's points as the need, and its mastery button opens the course's levels.
-            Assert.True(TestGame.RunUntil(() =>
-            {
-                MainUI.Report.btnExit.onClick.Invoke();
-                return MainUI.CurrentScreen == MainUI.GameMain.screenName && !MainUI.GameMain.IsInOtherUIAction;
-            }), "still on " + MainUI.CurrentScreen);
-            MainUI.GameMain.playView.btnPlay.onClick.Invoke();
-            Assert.True(TestGame.RunUntil(() => !MainUI.GameMain.playView.IsPlayIdle && !MainUI.GameMain.playView.IsInPlayAnimation), "no game-type select");
-            MainUI.GameMain.playView.gameTypeSelect.btnOneVsOne.onClick.Invoke();
+            Assert.True(TestGame.ExitReport(), "still on " + MainUI.CurrentScreen);
+            Assert.True(TestGame.OpenCourseSelect(), "no course select; screen " + MainUI.CurrentScreen);
             UICourseScrollItem card = null;
             Assert.True(TestGame.RunUntil(() => (card = MainUI.CourseSelect.scrollList.GetComponentsInChildren<UICourseScrollItem>().FirstOrDefault(c => c.labelName.text == "COURSE/COURSE_1")) != null), "no course card");
             Assert.Equal("Level 2", card.labelMasteryLevel.text);

@@ -84,6 +84,28 @@ public sealed class TestGame : IDisposable
         if (type == LogType.Exception) Exceptions.Add(condition + " " + stackTrace);
     }
 
+    // From the main screen, as the player taps: Play, then one against one; returns whether the course select opened.
+    public static bool OpenCourseSelect()
+    {
+        GameScreenGamePlay play = MainUI.GameMain.playView;
+        // The main screen settles on its play view before the player taps Play.
+        if (!RunUntil(() => !MainUI.GameMain.IsInOtherUIAction)) return false;
+        play.btnPlay.onClick.Invoke();
+        if (!RunUntil(() => !play.IsPlayIdle && !play.IsInPlayAnimation)) return false;
+        play.gameTypeSelect.btnOneVsOne.onClick.Invoke();
+        return RunUntil(() => MainUI.CurrentScreen == MainUI.CourseSelect.screenName && MainUI.CourseSelect.scrollList.gameObject.activeSelf);
+    }
+
+    // The player taps the report's Exit until its steps are over and it answers; returns whether the main screen is back.
+    public static bool ExitReport()
+    {
+        return RunUntil(() =>
+        {
+            MainUI.Report.btnExit.onClick.Invoke();
+            return MainUI.CurrentScreen == MainUI.GameMain.screenName;
+        });
+    }
+
     // Runs frames until done() holds or the limit passes; returns done().
     public static bool RunUntil(Func<bool> done, TimeSpan limit)
     {
