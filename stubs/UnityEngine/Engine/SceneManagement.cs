@@ -114,9 +114,10 @@ namespace UnityEngine.SceneManagement
                 PlayerLoopRunner.s_Building--;
             }
 
+            // Only the loaded scene's objects wake; those already live (DontDestroyOnLoad, other scenes) keep their state.
             foreach (GameObject root in Roots())
             {
-                if (!root.m_Destroyed && root.activeInHierarchy) PlayerLoopRunner.PropagateActivation(root, true);
+                if (!root.m_Destroyed && root.m_Scene == handle && root.activeInHierarchy) PlayerLoopRunner.PropagateActivation(root, true);
             }
             load.operation.isDone = true;
         }
