@@ -58,7 +58,7 @@ public class GolfMatchTests
 
     // The HUD's swing button as the player taps it: the meter shows, a tap starts it, a tap stops it at the power (the
     // meter's fill, read in frames short enough to stop near it), a tap swings.
-    static void Swing(float power)
+    internal static void Swing(float power)
     {
         SwingMeter meter = MainUI.HUD.swingMeter;
         UnityEngine.EventSystems.EventTrigger button = meter.m_swingButton.GetComponent<UnityEngine.EventSystems.EventTrigger>();

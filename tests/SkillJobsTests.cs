@@ -139,6 +139,29 @@ public class SkillJobsTests
         }
     }
 
+    // A match on course_1 from the course select's play button, which the player loses by letting the shot clock run
+    // out three times in a row after strokes swung with the HUD's button; returns when the report is on screen.
+    static void LoseMatchOnTheShotClock(int strokes)
+    {
+        MainUI.CourseSelect.btnPlayCourse.onClick.Invoke();
+        Func<bool> myTurn = () => GameEngine.GolferMgr.LocalPlayer != null && GameEngine.GolferMgr.LocalPlayer.SwingCtrl != null && GameEngine.GolferMgr.LocalPlayer.GolfSim.IsUserReady;
+        Assert.True(TestGame.RunUntil(myTurn, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
+        Assert.Equal("course_1", GameEngine.CourseMgr.CourseId);
+        for (int stroke = 0; stroke < strokes; stroke++)
+        {
+            GolfMatchTests.Swing(0.3f);
+            Assert.True(TestGame.RunUntil(() => { PlayerLoopRunner.RunFrame(0.1f); return myTurn(); }, TimeSpan.FromSeconds(60)), "no turn after the stroke");
+        }
+        Assert.True(TestGame.RunUntil(() =>
+        {
+            PlayerLoopRunner.RunFrame(0.5f);
+            return MainUI.CurrentScreen == MainUI.Report.screenName;
+        }, TimeSpan.FromSeconds(60)), "no report; screen " + MainUI.CurrentScreen);
+    }
+
+    // Two matches on course_1 from the main screen, both lost: the first's report left by Rematch, back on the course
+    // select; the second, which brings the course to mastery level 2, shows its own strokes, opens the mastery reward by
+    // itself and is left by Exit.
     [Fact]
     public void CourseMasteryRisesAfterAMatchAndItsRewardIsGiven()
     {
@@ -146,27 +169,30 @@ public class SkillJobsTests
         {
             Assert.True(game.StartToGameRunning(), string.Join(" | ", game.Exceptions));
             World world = ((global::GameServer.GameServer)game.Server).World;
-            int coins = Me.Currency.BetCoin;
-            lock (world.Lock)
+            // Two points short of mastery level 2 (5 points) on the server: a lost match gives one.
+            lock (world.Lock) ServerMe(game).Masteries["course_1"] = new MemMastery { courseId = "course_1", level = 1, point = 3 };
+
+            Assert.True(TestGame.OpenCourseSelect(), "no course select; screen " + MainUI.CurrentScreen);
+            LoseMatchOnTheShotClock(1);
+            string firstStrokes = MainUI.Report.owner.labelPar.text;
+            Assert.Equal(U2G.GetReportInfo().owner.Par.ToString(), firstStrokes);
+            Assert.True(TestGame.RunUntil(() =>
             {
-                // The server's record of a lost match on course_1, one point short of mastery level 2.
-                PlayerData p = ServerMe(game);
-                p.LastMatch = new Match { SessionId = "s", Token = "t", CourseId = "course_1", Player1 = p.UserId, Player2 = world.Bot.UserId, Finished = true, WinnerId = world.Bot.UserId };
-                p.Masteries["course_1"] = new MemMastery { courseId = "course_1", level = 1, point = 4 };
-            }
+                MainUI.Report.btnReMatch.onClick.Invoke();
+                return MainUI.CurrentScreen == MainUI.CourseSelect.screenName && MainUI.CourseSelect.scrollList.gameObject.activeSelf;
+            }), "no course select after Rematch; screen " + MainUI.CurrentScreen);
+            Assert.Equal(4, Me.GetMastery("course_1").Point);
 
-            GameEngine.SendMainServer(new HttpPlayerGolfRewardsReq());
-
-            Assert.True(TestGame.RunUntil(() => U2G.GetReportInfo() != null && Me.GetMastery("course_1").Point == 5));
+            LoseMatchOnTheShotClock(0);
+            Assert.Equal(U2G.GetReportInfo().owner.Par.ToString(), MainUI.Report.owner.labelPar.text);
+            Assert.NotEqual(firstStrokes, MainUI.Report.owner.labelPar.text);
+            Assert.True(TestGame.RunUntil(() => MainUI.MasteryReward.IsDialogInDisplaying()), "no mastery reward dialog");
+            Assert.Equal(5, Me.GetMastery("course_1").Point);
             Assert.Equal(2, Me.GetMastery("course_1").Level);
             UIMasteryRewardInfo reward = U2G.GetReportInfo().masteryRewards.Single();
             Assert.Equal(2, reward.masteryLevel);
             Assert.Equal("course_1_icon", U2G.GetReportInfo().courseIcon);
             Assert.Equal(100, reward.rewards.Single().count);
-            Assert.True(TestGame.RunUntil(() => Me.Currency.BetCoin == coins + 100));
-            // The report screen, switched in as the golf manager does with these rewards, opens it after its entry animation.
-            MainUI.Report.SwitchIn();
-            Assert.True(TestGame.RunUntil(() => MainUI.MasteryReward.IsDialogInDisplaying()), "no mastery reward dialog");
             Assert.Equal("COURSE/COURSE_1 mastery level 2", MainUI.MasteryReward.labelTitle.text);
             Assert.Single(MainUI.MasteryReward.rewardList.content.GetComponentsInChildren<UIRewardGeneric>(true));
 

@@ -138,7 +138,7 @@ public class GameScreenReport : GameScreenBase
 
         m_sm.Transition(k_on);
 
-        MainUI.GameMain.SwitchIn();
+        MainUI.GameMain.SwitchIn(true);
     }
 
     void OnBtnReMatch()
@@ -150,7 +150,7 @@ public class GameScreenReport : GameScreenBase
 
         m_sm.Transition(k_on);
         m_goToReMatch = true;
-        MainUI.CourseSelect.SwitchIn();
+        MainUI.CourseSelect.SwitchIn(true);
     }
 
 
