@@ -382,6 +382,8 @@ public static class HostScenes
         leaderboard.scrollList = Rows(leaderboard, typeof(UILeaderboardItem));
         GameScreenCourseSelect courseSelect = Find<GameScreenCourseSelect>(objects, "CourseSelect");
         courseSelect.scrollList = Rows(courseSelect, typeof(UICourseScrollItem));
+        // A course card's width: the carousel's step from one course to the next.
+        courseSelect.scrollList.itemPrefab.GetComponent<RectTransform>().sizeDelta = new Vector2(600f, 400f);
         // The news view's private chat: its friends (UIPrivateChatPlayer) and its messages (an Image with a Text).
         GameScreenMain main = Find<GameScreenMain>(objects, "GameMain");
         main.privateChat = Parts<UIPrivateChat>(main.viewList[(int)UIMainViewType.view_news], "privateChat", 1)[0];

@@ -6,6 +6,7 @@ using net.velmevel.proto;
 using Shared;
 using Shared.Golf;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 using XnaVector2 = Microsoft.Xna.Framework.Vector2;
 
@@ -70,9 +71,22 @@ public class GolfMatchTests
         button.OnPointerDown(null);
     }
 
-    // From the main screen's Play button: one against one, the course select's play button (its first course, course_1,
-    // three holes), the match against the bot swung with the HUD's button, a spin from the spin meter once the club
-    // meets the ball, the report, and its Exit button back to the main screen.
+    // A drag on the course select's carousel as the event system sends it: one card's width to the left, which brings
+    // the next course to the centre.
+    static void DragToNextCourse()
+    {
+        UIScrollList carousel = MainUI.CourseSelect.scrollList;
+        float width = carousel.itemPrefab.GetComponent<RectTransform>().rect.width;
+        carousel.OnBeginDrag(new PointerEventData(EventSystem.current) { position = new UnityEngine.Vector2(900f, 300f) });
+        PlayerLoopRunner.RunFrame();
+        carousel.OnEndDrag(new PointerEventData(EventSystem.current) { position = new UnityEngine.Vector2(900f - width, 300f) });
+        PlayerLoopRunner.RunFrame();
+    }
+
+    // From the main screen's Play button: one against one, the course select's carousel dragged from its first course
+    // (course_1) to course_2, locked, and on to course_quick, its play button, the match against the bot swung with the
+    // HUD's button, a spin from the spin meter once the club meets the ball, the report, and its Exit button back to the
+    // main screen.
     [Fact]
     public void CoursePlayedFromThePlayButtonThenTheReportsExitBackToTheMainScreen()
     {
@@ -80,9 +94,14 @@ public class GolfMatchTests
         {
             Assert.True(game.StartToGameRunning());
             Assert.True(TestGame.OpenCourseSelect(), "no course select; screen " + MainUI.CurrentScreen);
+            Assert.Equal(UIUtility.GetLocal("COURSE/PLAY"), MainUI.CourseSelect.labelPlay.text);
+            DragToNextCourse();
+            Assert.Equal(UIUtility.GetLocal("COURSE/LOCKED"), MainUI.CourseSelect.labelPlay.text);
+            DragToNextCourse();
+            Assert.Equal(UIUtility.GetLocal("COURSE/PLAY"), MainUI.CourseSelect.labelPlay.text);
             MainUI.CourseSelect.btnPlayCourse.onClick.Invoke();
             Assert.True(TestGame.RunUntil(MyTurn, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
-            Assert.Equal("course_1", GameEngine.CourseMgr.CourseId);
+            Assert.Equal(Course, GameEngine.CourseMgr.CourseId);
             Assert.Equal("COURSE1_HOLE1", GameEngine.HoleMgr.SceneName);
             Assert.Equal(2, GameEngine.GolferMgr.Golfers.Count);
             List<int> pars = new List<int>(GameEngine.CourseMgr.Pars);

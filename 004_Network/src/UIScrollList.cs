@@ -4,8 +4,9 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 
 // A list of ChildCount items made from itemPrefab under content; onItemRender fills item i. As a carousel
-// (AutoCenterItem) it centres an item and reports the item a drag stops on. Nothing is laid out: positions and
-// margins are only held, so a drag stops on the item it began on.
+// (AutoCenterItem) it lays its items in a row, one item's width apart (the item prefab's RectTransform width), the
+// centred one at the content's origin; a drag centres the item nearest the centre after its horizontal travel and
+// reports it. Other lists lay nothing out: positions and margins are only held.
 public class UIScrollList : MonoBehaviour, IBeginDragHandler, IEndDragHandler
 {
     public enum VerticalAlign
@@ -29,6 +30,7 @@ public class UIScrollList : MonoBehaviour, IBeginDragHandler, IEndDragHandler
     List<Transform> m_items = new List<Transform>();
     int m_childCount;
     int m_centerIndex;
+    float m_dragStartX;
 
     public int ChildCount
     {
@@ -51,6 +53,7 @@ public class UIScrollList : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         {
             m_items[i].gameObject.SetActive(i < m_childCount);
         }
+        LayOut();
         RefreshViewItem();
     }
 
@@ -69,15 +72,40 @@ public class UIScrollList : MonoBehaviour, IBeginDragHandler, IEndDragHandler
     public void BackTop()
     {
         m_centerIndex = 0;
+        LayOut();
     }
 
     public void ForceCenterIndexPos(int index)
     {
         m_centerIndex = Mathf.Clamp(index, 0, Mathf.Max(0, m_childCount - 1));
+        LayOut();
+    }
+
+    // A carousel's items in a row, item i (i - centre) widths from the content's origin.
+    void LayOut()
+    {
+        if (!AutoCenterItem)
+        {
+            return;
+        }
+        for (int i = 0; i < m_items.Count; ++i)
+        {
+            m_items[i].localPosition = new Vector3((i - m_centerIndex) * ItemWidth, 0f, 0f);
+        }
+    }
+
+    float ItemWidth
+    {
+        get
+        {
+            RectTransform rect = itemPrefab != null ? itemPrefab.GetComponent<RectTransform>() : null;
+            return rect != null ? rect.rect.width : 0f;
+        }
     }
 
     public void OnBeginDrag(PointerEventData eventData)
     {
+        m_dragStartX = eventData.position.x;
         if (onItemBeginMove != null)
         {
             onItemBeginMove();
@@ -86,6 +114,11 @@ public class UIScrollList : MonoBehaviour, IBeginDragHandler, IEndDragHandler
 
     public void OnEndDrag(PointerEventData eventData)
     {
+        if (AutoCenterItem && ItemWidth > 0f)
+        {
+            int travelled = Mathf.RoundToInt((eventData.position.x - m_dragStartX) / ItemWidth);
+            ForceCenterIndexPos(m_centerIndex - travelled);
+        }
         if (onItemEndDrag != null)
         {
             onItemEndDrag(m_centerIndex);
