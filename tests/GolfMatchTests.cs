@@ -185,6 +185,35 @@ public class GolfMatchTests
         }
     }
 
+    // Too few coins for a course's entry, brought there with the GM url's addcoins from the debug console: the course
+    // select's play button opens GameDialogBuyCoinForMatch, and its Buy starts the match; the server takes the gems for
+    // the missing coins (CashToCoinExchangeRate 10, rounded up) and the whole entry: 40 coins and 50 gems for course_1's
+    // entry of 100 leave 0 coins and 44 gems.
+    [Fact]
+    public void TooFewCoinsForTheEntryAreBoughtWithGemsFromTheBuyCoinsDialog()
+    {
+        using (TestGame game = new TestGame())
+        {
+            Assert.True(game.StartToGameRunning());
+            Currency currency = GameEngine.PlayerMgr.LocalPlayer.Currency;
+            ProfileJobsTests.ConsoleEnter("addcoins " + (40 - currency.BetCoin));
+            Assert.True(TestGame.RunUntil(() => currency.BetCoin == 40), "coins " + currency.BetCoin);
+            Assert.Equal(50, currency.Cash);
+            Assert.True(TestGame.OpenCourseSelect(), "no course select; screen " + MainUI.CurrentScreen);
+            MainUI.CourseSelect.btnPlayCourse.onClick.Invoke();
+            Assert.True(MainUI.BuyCoinForMatch.IsDialogInDisplaying());
+            Assert.Equal("60", MainUI.BuyCoinForMatch.labelCoin.text);
+            Assert.Equal("6", MainUI.BuyCoinForMatch.labelCash.text);
+
+            MainUI.BuyCoinForMatch.btnBuy.onClick.Invoke();
+            Assert.True(TestGame.RunUntil(MyTurn, TimeSpan.FromSeconds(30)), "no match; screen " + MainUI.CurrentScreen);
+            Assert.Equal("course_1", GameEngine.CourseMgr.CourseId);
+            Assert.Equal(0, currency.BetCoin);
+            Assert.Equal(44, currency.Cash);
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
     [Fact]
     public void ShotClockRunsOutCostsAStrokeAndThreeInARowForfeit()
     {

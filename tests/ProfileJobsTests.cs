@@ -73,7 +73,7 @@ public class ProfileJobsTests
     }
 
     // The debug console as its Enter button submits a line.
-    static void ConsoleEnter(string line)
+    internal static void ConsoleEnter(string line)
     {
         GameDialogConsole console = MainUI.DebugMenu.m_debugConsole;
         console.gameObject.SetActive(true);

@@ -693,7 +693,9 @@ namespace GameServer
         {
             CourseRow course = m_data.Course(req.courseId);
             if (course == null || course.Holes.Count == 0 || course.RequireLevel > p.Level) { Reply(replies, MessageId.PLAYER_SELECT_COURSE_RSP, ErrorCode.INVALID_PARAM); return; }
-            if (p.Coins < course.Cost) { p.SearchCourse = null; Reply(replies, MessageId.PLAYER_SELECT_COURSE_RSP, ErrorCode.NOT_ENOUGH_CURRENCY); return; }
+            // Coins short of the entry are bought with gems at CashToCoinExchangeRate, rounded up (GameDialogBuyCoinForMatch).
+            int rate = ConfigInt("CashToCoinExchangeRate", 10), gemsForCoins = p.Coins < course.Cost ? (course.Cost - p.Coins + rate - 1) / rate : 0;
+            if (gemsForCoins > p.Gems) { p.SearchCourse = null; Reply(replies, MessageId.PLAYER_SELECT_COURSE_RSP, ErrorCode.NOT_ENOUGH_CURRENCY); return; }
             MsgPlayerSelectCourseRsp rsp = new MsgPlayerSelectCourseRsp { courseId = course.CourseId, isPvp = req.isPvP, isLive = req.isLive, error = CourseSelectError.Success };
             if (req.initialReq || p.SearchCourse != course.CourseId)
             {
@@ -715,7 +717,8 @@ namespace GameServer
                 p.Gems -= cost;
                 p.MiniGamePlays[course.Type] = played + 1;
             }
-            p.Coins -= course.Cost;
+            p.Gems -= gemsForCoins;
+            p.Coins = Math.Max(0, p.Coins - course.Cost);
             int n = m_world.Next();
             // A party cup is played alone; a mini-game (the party cup among them) uses up one of the day's plays.
             bool partyCup = course.Type == CourseType.COURSE_TYPE_MINIGAME_PARTY_CUP;
