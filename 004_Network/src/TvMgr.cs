@@ -382,6 +382,7 @@ public class TvMgr : IManager
         {
             GameEngine.ChatMgr.EnterChannel(info.ChannelId.ToLower());
         }
+        MainUI.CheckOverlays();
     }
 
     void OnUpdateLive()
