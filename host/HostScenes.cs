@@ -4,6 +4,7 @@
 // leaves empty with blank placeholders of their declared types. Used by Program.cs and by tests/StartTests.cs.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -179,6 +180,12 @@ public static class HostScenes
         mainUI.m_panelMessge.messagePrefab = new GameObject("messagePrefab", typeof(RectTransform), typeof(Text), typeof(UIMessageItem));
         mainUI.m_panelMessge.messagePrefab.transform.SetParent(mainUI.m_panelMessge.transform, false);
         mainUI.m_panelMessge.messagePrefab.SetActive(false);
+        // The chat panel (MainUI.ChatPanel, shown in a TV channel): its content appends a copy of its message prefab, a
+        // UIChatMessageItem, for each message sent.
+        mainUI.m_chatPanel = new GameObject("ChatPanel", typeof(RectTransform), typeof(UIChatPanel)).GetComponent<UIChatPanel>();
+        mainUI.m_chatPanel.transform.SetParent(root.transform, false);
+        mainUI.m_chatPanel.chatContent = Parts<UIChatContent>(mainUI.m_chatPanel, "chatContent", 1)[0];
+        mainUI.m_chatPanel.chatContent.chatMessagePrefab = Cell(typeof(UIChatMessageItem));
         // The scene's EventSystem: the selected object the UI sets (GameDialogConsole's Enter).
         new GameObject("EventSystem", typeof(UnityEngine.EventSystems.EventSystem)).transform.SetParent(root.transform, false);
         GameObject objects = new GameObject("UIObjects", typeof(RectTransform));
@@ -301,7 +308,8 @@ public static class HostScenes
 
     // The parts of screens the code reaches by a fixed index, which a scene holds and the filler can't know: the main
     // screen's three views, the play view's four chest slots (ChestMgr.IsChestSlotFull), the HUD's golfer panels (local,
-    // opponent, party cup), the spectator HUD's two, the report's two bonus labels (recent, previous).
+    // opponent, party cup) and its boost and spell slots, the spectator HUD's two panels, the score card's columns, the
+    // betting lobby's amount toggles, the report's two bonus labels (recent, previous); and the HUDs' reaction chat prefab.
     private static void BuildScreenParts(Transform objects)
     {
         GameScreenMain main = objects.Find("GameMain").GetComponent<GameScreenMain>();
@@ -312,13 +320,45 @@ public static class HostScenes
         main.playView.chestItems = Parts<UIChestItem>(main.playView, "chestItem", 4);
 
         HUD hud = objects.Find("HUD").GetComponent<HUD>();
-        hud.prefabReactionChat = new GameObject("prefabReactionChat", typeof(RectTransform), typeof(UIReactionChat));
-        hud.prefabReactionChat.transform.SetParent(hud.transform, false);
         hud.golferInfo = new List<UIGolferInfo> { Widgets<UIGolferInfo>(hud, "golferInfo0"), Widgets<UIGolferInfo>(hud, "golferInfo1"), Widgets<UIGolferInfo>(hud, "golferInfo2") };
         HudSpectator spectatorHud = objects.Find("SpectatorHud").GetComponent<HudSpectator>();
         spectatorHud.golferInfo = new List<UIGolferInfo> { Widgets<UIGolferInfo>(spectatorHud, "golferInfo0"), Widgets<UIGolferInfo>(spectatorHud, "golferInfo1") };
-        spectatorHud.prefabReactionChat = new GameObject("prefabReactionChat", typeof(RectTransform), typeof(UIReactionChat));
-        spectatorHud.prefabReactionChat.transform.SetParent(spectatorHud.transform, false);
+        // The reaction chat both HUDs copy (UIUtility.AddChild) from their prefabReactionChat: its Awake fills its chat window
+        // (a grid, whose width ChatSwitch reads) with a copy of prefabEmoji (a button with its image) or prefabText (a button
+        // with its text) for each reaction the player owns.
+        GameObject emoji = Cell(typeof(Button), typeof(Image)), text = Cell(typeof(Button), typeof(Text));
+        hud.prefabReactionChat = spectatorHud.prefabReactionChat = Cell(new[] { typeof(UIReactionChat) }, root =>
+        {
+            UIReactionChat chat = root.GetComponent<UIReactionChat>();
+            chat.chatWindow = new GameObject("chatWindow", typeof(RectTransform), typeof(GridLayoutGroup));
+            chat.chatWindow.transform.SetParent(root.transform, false);
+            chat.prefabEmoji = emoji;
+            chat.prefabText = text;
+        });
+        // The HUD's boost and spell menus: a slot for each boost and spell of the golf bag (GolfBag.txt: two of each) in the
+        // menu their open button shows, a button with its icon and its count, which AddBoost/AddSpell fill and a tap picks.
+        hud.boostSelect = Parts<UIBoostSelect>(hud, "boostSelect", 1)[0];
+        Button[] boosts = Slots(hud.boostSelect, "boost", 2);
+        hud.boostSelect.m_selectObj = boosts[0].transform.parent.gameObject;
+        hud.boostSelect.m_boostDisplayList = boosts.Select(slot => new UIBoostSelect.BoostDisplayInfo { m_boostButton = slot, m_boostImage = slot.GetComponent<Image>(), m_boostCount = slot.gameObject.GetComponentInChildren<Text>(true) }).ToList();
+        hud.spellSelect = Parts<UISpellSelect>(hud, "spellSelect", 1)[0];
+        Button[] spells = Slots(hud.spellSelect, "spell", 2);
+        hud.spellSelect.m_selectObj = spells[0].transform.parent.gameObject;
+        hud.spellSelect.m_spellDisplayList = spells.Select(slot => new UISpellSelect.SpellDisplayInfo { m_spellButton = slot, m_spellImage = slot.GetComponent<Image>(), m_spellCount = slot.gameObject.GetComponentInChildren<Text>(true) }).ToList();
+        // The score card between holes: each golfer's name, level and avatar, and a column per hole of the longest course
+        // (CourseInfo) with its par and both golfers' shots.
+        ScoreCard scoreCard = objects.Find("ScoreCard").GetComponent<ScoreCard>();
+        Shared.SpreadsheetReader courses = new Shared.SpreadsheetReader("CourseInfo", Common.SpreadsheetLoader.LoadData("CourseInfo"));
+        int holes = courses.Sheets.Max(sheet => courses.GetNumRows(sheet));
+        scoreCard.labelPars = Parts<Text>(scoreCard, "labelPar", holes);
+        scoreCard.labelScores1 = Parts<Text>(scoreCard, "labelScore1_", holes);
+        scoreCard.labelScores2 = Parts<Text>(scoreCard, "labelScore2_", holes);
+        scoreCard.labelNames = Parts<Text>(scoreCard, "labelName", 2);
+        scoreCard.labelLevels = Parts<Text>(scoreCard, "labelLevel", 2);
+        scoreCard.imageAvatars = Parts<Image>(scoreCard, "imageAvatar", 2);
+        // The betting lobby's amount toggles, a share of the player's coins each (GetBetPercent: 10, 30, 50, 80, 100 %).
+        GameScreenBetting betting = objects.Find("BettingLobby").GetComponent<GameScreenBetting>();
+        betting.betValueList = Parts<Toggle>(betting, "betValue", 5);
 
         GameScreenReport report = objects.Find("Report").GetComponent<GameScreenReport>();
         report.labelBonus = Array.ConvertAll(Parts<Text>(report, "labelBonus", 2), label => label.gameObject);
@@ -358,7 +398,7 @@ public static class HostScenes
     }
 
     // The lists the dialogs and screens fill, each with its cell prefab carrying the item class the list's code reads.
-    // Reward lists (UIItemListView) make UIRewardGeneric cells.
+    // Reward lists (UIItemListView) make reward cells (RewardCell).
     private static void BuildLists(Transform objects)
     {
         UIFriendSubBase[] friends = Find<GameDialogFriend>(objects, "Friends").friendSubView;
@@ -401,21 +441,41 @@ public static class HostScenes
         foreach (UIBetResultView.UIBetResultCfg result in new[] { betting.resultView.BlueResult, betting.resultView.RedResult })
         {
             result.mainRoot = result.rewardRoot.transform.parent.gameObject;
-            result.rewardRoot.itemPrefab = Cell(typeof(UIRewardGeneric));
+            result.rewardRoot.itemPrefab = RewardCell();
         }
     }
 
-    // A list's cell: a prefab as Resources holds it (never live itself; its copies are), carrying the given classes; the
-    // placeholder filler gives it the widgets they use.
+    // A list's cell: a prefab as Resources holds it (never live itself; its copies are), carrying the given classes and the
+    // parts given to it; the placeholder filler gives it the other widgets they use.
     private static GameObject Cell(params Type[] components)
+    {
+        return Cell(components, null);
+    }
+
+    private static GameObject Cell(Type[] components, Action<GameObject> parts)
     {
         string path = "Cells/" + string.Join("+", Array.ConvertAll(components, type => type.Name));
         PlayerLoopRunner.RegisterPrefab(path, root =>
         {
             root.AddComponent<RectTransform>();
             Array.ForEach(components, type => root.AddComponent(type));
+            if (parts != null) parts(root);
         });
         return Resources.Load<GameObject>(path);
+    }
+
+    // A reward cell: a layout for each reward type (its root, name, icon and count), of which SetContent shows its reward's;
+    // the avatar's and club's model stages stay blank.
+    private static GameObject RewardCell()
+    {
+        return Cell(new[] { typeof(UIRewardGeneric) }, cell => cell.GetComponent<UIRewardGeneric>().rewardItemList =
+            Array.ConvertAll((UIRewardType[])Enum.GetValues(typeof(UIRewardType)), type =>
+            {
+                UIRewardGeneric.UIRewardBase layout = Widgets<UIRewardGeneric.UIRewardBase>(cell.transform, type.ToString());
+                layout.type = type;
+                layout.root = layout.labelName.transform.parent.gameObject;
+                return layout;
+            }));
     }
 
     private static UIScrollViewContent Cells(Component owner, Type item)
@@ -436,7 +496,7 @@ public static class HostScenes
     private static UIItemListView Rewards(Component owner)
     {
         UIItemListView list = Parts<UIItemListView>(owner, "rewardList", 1)[0];
-        list.itemPrefab = Cell(typeof(UIRewardGeneric));
+        list.itemPrefab = RewardCell();
         return list;
     }
 
@@ -471,6 +531,8 @@ public static class HostScenes
             subView.itemPrefab = prefab;
             shop.subViews[(int)type] = subView;
         }
+        // Its tab toggles, one for each sub view, which open it when turned on.
+        shop.tabs = Array.ConvertAll(shop.subViews, view => view == null ? null : Parts<Toggle>(shop, view.name + "Tab", 1)[0]);
     }
 
     // The main screen swipes its scroll view (viewport, content) between three views below the content, indexed by
@@ -526,6 +588,21 @@ public static class HostScenes
             parts[i] = go.GetComponent<T>();
         }
         return parts;
+    }
+
+    // A menu below owner (the select object its open button shows) with count slots named name0, name1, ...: each a
+    // button with its icon image and a count label below it.
+    private static Button[] Slots(Component owner, string name, int count)
+    {
+        GameObject menu = new GameObject("m_selectObj", typeof(RectTransform));
+        menu.transform.SetParent(owner.transform, false);
+        Button[] slots = Parts<Button>(menu.transform, name, count);
+        foreach (Button slot in slots)
+        {
+            slot.gameObject.AddComponent<Image>();
+            Parts<Text>(slot, "count", 1);
+        }
+        return slots;
     }
 
     // MainHUDSceneMgr (MainLoad waits for MainHUDSceneMgr.IsReady) with its HUD camera, and the main camera with

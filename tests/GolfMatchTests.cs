@@ -120,8 +120,9 @@ public class GolfMatchTests
         }
     }
 
-    // What the golf bag holds, in the player's turns: a sticky boost rides on the stroke (the ball stops where it first
-    // lands), a spin in flight goes on from its sample, and the rewind spell puts the ball back where it was struck.
+    // What the golf bag holds, picked from the HUD's menus in the player's turns: a sticky boost rides on the stroke (the
+    // ball stops where it first lands), a spin in flight goes on from its sample, and the rewind spell puts the ball back
+    // where it was struck. A reaction bought in the shop is sent from the HUD's reaction window, and its bubble shows.
     [Fact]
     public void BoostSpinAndRewindSpellInThePlayersTurns()
     {
@@ -135,13 +136,40 @@ public class GolfMatchTests
                 player.Give(GameThing.Boost, "boost_sticky", 1);
                 player.Give(GameThing.Spell, "spell_rewind", 1);
             }
+            // rc_hello from the shop's Social tab, opened from the play view's store button.
+            Assert.True(TestGame.RunUntil(() => !MainUI.GameMain.IsInOtherUIAction));
+            MainUI.GameMain.playView.btnStore.onClick.Invoke();
+            MainUI.Shop.tabs[(int)UIShopSubViewType.Social].isOn = true;
+            Func<UIShopItemBase> hello = () => MainUI.Shop.subViews[(int)UIShopSubViewType.Social].scrollList.content.GetComponentsInChildren<UIShopItemBase>().FirstOrDefault(card => card.storeId == "store_social_hello");
+            Assert.True(TestGame.RunUntil(() => hello() != null));
+            hello().btnBuy.onClick.Invoke();
+            Assert.True(TestGame.RunUntil(() => GameEngine.PlayerMgr.LocalPlayer.ReactionChats.Contains("rc_hello")));
+            MainUI.Shop.btnClose.onClick.Invoke();
+
             U2G.SelectCourse(Course, true, false);
             Assert.True(TestGame.RunUntil(MyTurn, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
             List<NetPacketBallFlight> flights = new List<NetPacketBallFlight>();
-            GameEngine.SessionMgr.m_onReceivePacket += p => { if (p is NetPacketBallFlight && ((NetPacketBallFlight)p).PlayerId == Me.PlayerId) flights.Add((NetPacketBallFlight)p); };
+            string reaction = null;
+            GameEngine.SessionMgr.m_onReceivePacket += p =>
+            {
+                if (p is NetPacketBallFlight && ((NetPacketBallFlight)p).PlayerId == Me.PlayerId) flights.Add((NetPacketBallFlight)p);
+                if (p is NetPacketReactionChatNotify) reaction = ((NetPacketReactionChatNotify)p).ChatId;
+            };
             Assert.True(((Spell)Me.GolfBag.GetSpell("spell_rewind")).Enabled);
 
-            Assert.Equal(0, Me.RequestBoost("boost_sticky"));
+            UIReactionChat chat = MainUI.HUD.GetComponentInChildren<UIReactionChat>();
+            chat.btnChat.onClick.Invoke();
+            TestGame.Tap(chat.chatWindow.GetComponentsInChildren<UnityEngine.UI.Button>().Single(button => button.name == "rc_hello"));
+            Assert.True(chat.bubbleLeft.activeSelf);
+            Assert.Equal("REACTION/HELLO", chat.textLeft.text);
+            Assert.True(TestGame.RunUntil(() => reaction == "rc_hello"));
+
+            UIBoostSelect boosts = MainUI.HUD.boostSelect;
+            Assert.True(boosts.m_openButton.gameObject.activeInHierarchy);
+            TestGame.Tap(boosts.m_openButton);
+            UIBoostSelect.BoostDisplayInfo stickySlot = boosts.m_boostDisplayList[boosts.m_boostInfo.FindIndex(boost => boost.id == "boost_sticky")];
+            TestGame.Tap(stickySlot.m_boostButton);
+            Assert.Equal("0", stickySlot.m_boostCount.text);
             Me.SwingCtrl.LaunchBall(0.5f);
             Assert.True(TestGame.RunUntil(() => flights.Count == 1));
             List<NetPacketBallFlight.BallInfo> sticky = flights[0].Points;
@@ -159,7 +187,12 @@ public class GolfMatchTests
             Assert.True(TestGame.RunUntil(MyTurn, TimeSpan.FromSeconds(60)), "no third stroke; screen " + MainUI.CurrentScreen);
             UIGolferInfo mine = MainUI.HUD.golferInfo[(Me.PlayerIndex == UIRoleColorType.Role_Blue) == U2G.RedIsLocalPlayer ? 1 : 0];
             string strokes = mine.score.text;
-            Assert.Equal(0, Me.RequestSpell("spell_rewind"));
+            UISpellSelect spells = MainUI.HUD.spellSelect;
+            Assert.True(TestGame.RunUntil(() => spells.m_openButton.gameObject.activeInHierarchy));
+            TestGame.Tap(spells.m_openButton);
+            UISpellSelect.SpellDisplayInfo rewind = spells.m_spellDisplayList[spells.m_spellInfo.FindIndex(spell => spell.id == "spell_rewind")];
+            TestGame.Tap(rewind.m_spellButton);
+            Assert.Equal("0", rewind.m_spellCount.text);
             Assert.True(TestGame.RunUntil(() => MyTurn() && mine.score.text == (int.Parse(strokes) - 1).ToString()), "score " + strokes + " then " + mine.score.text);
             Assert.Equal(struckFrom.x, Me.BallHelper.Position.x, 2);
             Assert.Empty(game.Exceptions);

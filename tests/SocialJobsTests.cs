@@ -5,7 +5,7 @@ using net.velmevel.proto;
 using UnityEngine;
 using Xunit;
 
-// Social jobs (issue 13): friends, follows, leaderboard, mini-games, on-call, TV channel, betting, cheers and reactions,
+// Social jobs (issue 13): friends, follows, leaderboard, mini-games, on-call, TV channel and its chat, betting, cheers,
 // each from the main screen through the project's managers and network code to the servers' stand-in and back.
 public class SocialJobsTests
 {
@@ -272,6 +272,16 @@ public class SocialJobsTests
             Wait(game, () => GameEngine.TvMgr.IsLive && GameEngine.TvMgr.ContentType == Shared.NetPacketTVChannelInit.ContentType.TextScreen);
             Assert.Equal("ScreenText", MainUI.CurrentScreen);
 
+            // A message typed in the chat panel and sent with its button shows in the panel.
+            UIChatPanel chat = MainUI.ChatPanel;
+            Assert.True(chat.gameObject.activeInHierarchy);
+            chat.inputField.text = "hello tv";
+            TestGame.Tap(chat.btnSend);
+            Assert.Equal("", chat.inputField.text);
+            UIChatMessageItem message = chat.chatContent.root.GetComponentInChildren<UIChatMessageItem>();
+            Assert.Equal(GameEngine.PlayerMgr.LocalPlayer.Info.UserName, message.labelPlayerName.text);
+            Assert.EndsWith(" hello tv", message.content.text);
+
             GameEngine.TvMgr.StopTv();
             Wait(game, () => MainUI.CurrentScreen == "GameMain" && !GameEngine.TvMgr.IsLive);
             PlayerLoopRunner.RunFrames(5);
@@ -343,38 +353,25 @@ public class SocialJobsTests
         }
     }
 
+    // A watcher's cheer for the blue golfer costs its coins and earns its social points. A watcher sends no reaction (the
+    // spectator HUD's reaction window has CanChat false); GolfMatchTests sends one from the HUD's.
     [Fact]
-    public void CheerAndReactionInAWatchedMatchGoOverTheSessionLink()
+    public void CheerInAWatchedMatchGoesOverTheSessionLink()
     {
         using (TestGame game = new TestGame())
         {
             Start(game);
-            string reaction = null;
-            Shared.NetworkClient.PacketHandler onPacket = packet =>
-            {
-                Shared.NetPacketReactionChatNotify notify = packet as Shared.NetPacketReactionChatNotify;
-                if (notify != null) reaction = notify.UserId + "/" + notify.ChatId;
-            };
-            GameEngine.SessionMgr.m_onReceivePacket += onPacket;
-            try
-            {
-                U2G.EnterChannel(null);
-                Wait(game, () => MainUI.BettingLobby.gameObject.activeSelf && GameEngine.GolfMgr.Golfer1Id != "");
-                int coins = Me(game).Coins;
+            U2G.EnterChannel(null);
+            Wait(game, () => MainUI.BettingLobby.gameObject.activeSelf && GameEngine.GolfMgr.Golfer1Id != "");
+            int coins = Me(game).Coins;
 
-                MainUI.CheerOptions.OpenDialog(null, string.Empty);
-                MainUI.CheerOptions.GolferBlue.onClick.Invoke();
-                U2G.SendBetCheer();
-                Wait(game, () => GameEngine.CheerMgr.player1CheerCount == 10);
-                Assert.Equal(coins - 10, Me(game).Coins);
-                Assert.Equal(1, Me(game).SocialPoint);
-
-                GameEngine.ReactionChatMgr.SendReactionChatReq("rc_hello");
-                Wait(game, () => reaction != null);
-                Assert.Equal(Me(game).UserId + "/rc_hello", reaction);
-                PlayerLoopRunner.RunFrames(5);
-            }
-            finally { GameEngine.SessionMgr.m_onReceivePacket -= onPacket; }
+            MainUI.CheerOptions.OpenDialog(null, string.Empty);
+            MainUI.CheerOptions.GolferBlue.onClick.Invoke();
+            U2G.SendBetCheer();
+            Wait(game, () => GameEngine.CheerMgr.player1CheerCount == 10);
+            Assert.Equal(coins - 10, Me(game).Coins);
+            Assert.Equal(1, Me(game).SocialPoint);
+            PlayerLoopRunner.RunFrames(5);
             Assert.Empty(game.Exceptions);
         }
     }

@@ -106,6 +106,13 @@ public sealed class TestGame : IDisposable
         });
     }
 
+    // A tap on a widget whose script listens through an EventTrigger (EventUtil.AddTrigger): the tap selects it, then clicks.
+    public static void Tap(Component widget)
+    {
+        UnityEngine.EventSystems.PointerEventData tap = new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current) { selectedObject = widget.gameObject };
+        widget.GetComponent<UnityEngine.EventSystems.EventTrigger>().OnPointerClick(tap);
+    }
+
     // Runs frames until done() holds or the limit passes; returns done().
     public static bool RunUntil(Func<bool> done, TimeSpan limit)
     {
