@@ -309,7 +309,8 @@ public static class HostScenes
     // The parts of screens the code reaches by a fixed index, which a scene holds and the filler can't know: the main
     // screen's three views, the play view's four chest slots (ChestMgr.IsChestSlotFull), the HUD's golfer panels (local,
     // opponent, party cup) and its boost and spell slots, the spectator HUD's two panels, the score card's columns, the
-    // betting lobby's amount toggles, the report's two bonus labels (recent, previous); and the HUDs' reaction chat prefab.
+    // betting lobby's amount toggles, the report's two bonus labels (recent, previous); and the channel view's items, the
+    // HUDs' reaction chat prefab and the spectator HUD's cheer buttons.
     private static void BuildScreenParts(Transform objects)
     {
         GameScreenMain main = objects.Find("GameMain").GetComponent<GameScreenMain>();
@@ -318,11 +319,28 @@ public static class HostScenes
         RectTransform newsView = main.viewList[(int)UIMainViewType.view_news];
         main.newsCell = new[] { Widgets<GameScreenMain.NewsCell>(newsView, "newsCell0"), Widgets<GameScreenMain.NewsCell>(newsView, "newsCell1") };
         main.playView.chestItems = Parts<UIChestItem>(main.playView, "chestItem", 4);
+        // The channel view's items as the scene holds them (GameScreenChannel.CreateListItem is never called): one for each
+        // TV channel of TvChannelDisplay and one with no id, which watches a live match; each enters its channel
+        // (U2G.EnterChannel(m_channelId)) from its btnTarget, and the filler gives it the labels SetContent would fill.
+        Shared.SpreadsheetReader tv = new Shared.SpreadsheetReader("TvChannelDisplay", Common.SpreadsheetLoader.LoadData("TvChannelDisplay"));
+        tv.Sheet = tv.Sheets[0];
+        foreach (string id in Enumerable.Range(0, tv.RowsInSheet).Select(row => tv.GetString("Tv Id", row)).Append(string.Empty))
+        {
+            UIChannelItem item = new GameObject("channelItem_" + id, typeof(RectTransform), typeof(UIChannelItem)).GetComponent<UIChannelItem>();
+            item.transform.SetParent(main.channelView.transform, false);
+            item.m_channelId = id;
+            item.btnTarget = Parts<Button>(item, "btnTarget", 1)[0];
+        }
 
         HUD hud = objects.Find("HUD").GetComponent<HUD>();
         hud.golferInfo = new List<UIGolferInfo> { Widgets<UIGolferInfo>(hud, "golferInfo0"), Widgets<UIGolferInfo>(hud, "golferInfo1"), Widgets<UIGolferInfo>(hud, "golferInfo2") };
         HudSpectator spectatorHud = objects.Find("SpectatorHud").GetComponent<HudSpectator>();
         spectatorHud.golferInfo = new List<UIGolferInfo> { Widgets<UIGolferInfo>(spectatorHud, "golferInfo0"), Widgets<UIGolferInfo>(spectatorHud, "golferInfo1") };
+        // The spectator HUD's cheers (UICheerFxMgr): its cheer button, which opens the cheer options while no golfer is
+        // chosen, and its cheer-options button; the effects' roots stay blank.
+        UICheerFxMgr cheer = Parts<UICheerFxMgr>(spectatorHud, "cheerFxMgr", 1)[0];
+        cheer.btnCheer = Parts<Button>(cheer, "btnCheer", 1)[0];
+        cheer.btnCheerOptions = Parts<Button>(cheer, "btnCheerOptions", 1)[0];
         // The reaction chat both HUDs copy (UIUtility.AddChild) from their prefabReactionChat: its Awake fills its chat window
         // (a grid, whose width ChatSwitch reads) with a copy of prefabEmoji (a button with its image) or prefabText (a button
         // with its text) for each reaction the player owns.

@@ -28,8 +28,9 @@ public class GolfWatchJobsTests
         }
     }
 
-    // Watch live (U2G.EnterChannel(null)): the main server names a live match (two bots when no one is playing), the
-    // client connects as a watcher, and what the match sends reaches it through the spectator delay (NetworkDelayTube).
+    // Watch live (the channel view's item with no id): the main server names a live match (two bots when no one is
+    // playing), the client connects as a watcher, and what the match sends reaches it through the spectator delay
+    // (NetworkDelayTube).
     [Fact]
     public void WatchingALiveMatchFollowsItsHolesBehindTheSpectatorDelay()
     {
@@ -45,7 +46,7 @@ public class GolfWatchJobsTests
             GameEngine.SessionMgr.m_onReceivePacket += onPacket;
             try
             {
-                U2G.EnterChannel(null);
+                Assert.True(TestGame.EnterChannel(""));
                 Assert.True(TestGame.RunUntil(() => GameEngine.GolfMgr.IsInWatchingState && GameEngine.HoleMgr.HoleNumber == 1));
                 Assert.True(GameEngine.GolfMgr.IsWatcher);
                 Assert.Equal(2, GameEngine.GolferMgr.Golfers.Count);

@@ -268,7 +268,7 @@ public class SocialJobsTests
         using (TestGame game = new TestGame())
         {
             Start(game);
-            U2G.EnterChannel("tv_1");
+            Assert.True(TestGame.EnterChannel("tv_1"));
             Wait(game, () => GameEngine.TvMgr.IsLive && GameEngine.TvMgr.ContentType == Shared.NetPacketTVChannelInit.ContentType.TextScreen);
             Assert.Equal("ScreenText", MainUI.CurrentScreen);
 
@@ -324,7 +324,7 @@ public class SocialJobsTests
             Application.logMessageReceived += onLog;
             try
             {
-                U2G.EnterChannel(null);
+                Assert.True(TestGame.EnterChannel(""));
                 Wait(game, () => MainUI.BettingLobby.gameObject.activeSelf && GameEngine.BetMgr.CurrentBetData.SessionId == GameEngine.GolfMgr.SessionToken && GameEngine.GolfMgr.SessionToken != "");
                 string token = GameEngine.GolfMgr.SessionToken;
                 int coins = Me(game).Coins;
@@ -353,21 +353,27 @@ public class SocialJobsTests
         }
     }
 
-    // A watcher's cheer for the blue golfer costs its coins and earns its social points. A watcher sends no reaction (the
-    // spectator HUD's reaction window has CanChat false); GolfMatchTests sends one from the HUD's.
+    // A watcher's cheer for the blue golfer, from the spectator HUD's cheer button: with no golfer chosen yet it opens the
+    // cheer options, where the blue golfer and the first cheer (Basic) are picked; then it cheers, which costs the cheer's
+    // coins and earns its social points. A watcher sends no reaction (the spectator HUD's reaction window has CanChat
+    // false); GolfMatchTests sends one from the HUD's.
     [Fact]
     public void CheerInAWatchedMatchGoesOverTheSessionLink()
     {
         using (TestGame game = new TestGame())
         {
             Start(game);
-            U2G.EnterChannel(null);
-            Wait(game, () => MainUI.BettingLobby.gameObject.activeSelf && GameEngine.GolfMgr.Golfer1Id != "");
+            Assert.True(TestGame.EnterChannel(""));
+            Wait(game, () => { PlayerLoopRunner.RunFrame(0.1f); return MainUI.CurrentScreen == MainUI.SpectatorHUD.screenName; });
             int coins = Me(game).Coins;
 
-            MainUI.CheerOptions.OpenDialog(null, string.Empty);
+            UICheerFxMgr cheer = MainUI.SpectatorHUD.GetComponentInChildren<UICheerFxMgr>();
+            cheer.btnCheer.onClick.Invoke();
+            Assert.True(MainUI.CheerOptions.gameObject.activeSelf);
             MainUI.CheerOptions.GolferBlue.onClick.Invoke();
-            U2G.SendBetCheer();
+            MainUI.CheerOptions.cheerList.GetComponentsInChildren<UICheerSelectItem>()[0].cheerButton.onClick.Invoke();
+            Assert.False(MainUI.CheerOptions.gameObject.activeSelf);
+            cheer.btnCheer.onClick.Invoke();
             Wait(game, () => GameEngine.CheerMgr.player1CheerCount == 10);
             Assert.Equal(coins - 10, Me(game).Coins);
             Assert.Equal(1, Me(game).SocialPoint);

@@ -96,6 +96,19 @@ public sealed class TestGame : IDisposable
         return RunUntil(() => MainUI.CurrentScreen == MainUI.CourseSelect.screenName && MainUI.CourseSelect.scrollList.gameObject.activeSelf);
     }
 
+    // From the main screen, as the player taps: the Channel button, then the channel view's item of channelId (empty: a
+    // live match); returns whether the item was there.
+    public static bool EnterChannel(string channelId)
+    {
+        if (!RunUntil(() => !MainUI.GameMain.IsInOtherUIAction)) return false;
+        MainUI.GameMain.btnChannel.onClick.Invoke();
+        if (!RunUntil(() => !MainUI.GameMain.IsInOtherUIAction)) return false;
+        UIChannelItem item = Array.Find(MainUI.GameMain.channelView.GetComponentsInChildren<UIChannelItem>(), channel => channel.m_channelId == channelId);
+        if (item == null) return false;
+        item.btnTarget.onClick.Invoke();
+        return true;
+    }
+
     // The player taps the report's Exit until its steps are over and it answers; returns whether the main screen is back.
     public static bool ExitReport()
     {
