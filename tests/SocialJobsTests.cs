@@ -5,7 +5,7 @@ using net.velmevel.proto;
 using UnityEngine;
 using Xunit;
 
-// Social jobs (issue 13): friends, follows, leaderboard, mini-games, on-call, TV channel, betting, cheers and reactions,
+// Social jobs (issue 13): friends, follows, leaderboard, mini-games, on-call, TV channel and its chat, betting, cheers,
 // each from the main screen through the project's managers and network code to the servers' stand-in and back.
 public class SocialJobsTests
 {
@@ -268,9 +268,19 @@ public class SocialJobsTests
         using (TestGame game = new TestGame())
         {
             Start(game);
-            U2G.EnterChannel("tv_1");
+            Assert.True(TestGame.EnterChannel("tv_1"));
             Wait(game, () => GameEngine.TvMgr.IsLive && GameEngine.TvMgr.ContentType == Shared.NetPacketTVChannelInit.ContentType.TextScreen);
             Assert.Equal("ScreenText", MainUI.CurrentScreen);
+
+            // A message typed in the chat panel and sent with its button shows in the panel.
+            UIChatPanel chat = MainUI.ChatPanel;
+            Assert.True(chat.gameObject.activeInHierarchy);
+            chat.inputField.text = "hello tv";
+            TestGame.Tap(chat.btnSend);
+            Assert.Equal("", chat.inputField.text);
+            UIChatMessageItem message = chat.chatContent.root.GetComponentInChildren<UIChatMessageItem>();
+            Assert.Equal(GameEngine.PlayerMgr.LocalPlayer.Info.UserName, message.labelPlayerName.text);
+            Assert.EndsWith(" hello tv", message.content.text);
 
             GameEngine.TvMgr.StopTv();
             Wait(game, () => MainUI.CurrentScreen == "GameMain" && !GameEngine.TvMgr.IsLive);
@@ -314,7 +324,7 @@ public class SocialJobsTests
             Application.logMessageReceived += onLog;
             try
             {
-                U2G.EnterChannel(null);
+                Assert.True(TestGame.EnterChannel(""));
                 Wait(game, () => MainUI.BettingLobby.gameObject.activeSelf && GameEngine.BetMgr.CurrentBetData.SessionId == GameEngine.GolfMgr.SessionToken && GameEngine.GolfMgr.SessionToken != "");
                 string token = GameEngine.GolfMgr.SessionToken;
                 int coins = Me(game).Coins;
@@ -343,38 +353,31 @@ public class SocialJobsTests
         }
     }
 
+    // A watcher's cheer for the blue golfer, from the spectator HUD's cheer button: with no golfer chosen yet it opens the
+    // cheer options, where the blue golfer and the first cheer (Basic) are picked; then it cheers, which costs the cheer's
+    // coins and earns its social points. A watcher sends no reaction (the spectator HUD's reaction window has CanChat
+    // false); GolfMatchTests sends one from the HUD's.
     [Fact]
-    public void CheerAndReactionInAWatchedMatchGoOverTheSessionLink()
+    public void CheerInAWatchedMatchGoesOverTheSessionLink()
     {
         using (TestGame game = new TestGame())
         {
             Start(game);
-            string reaction = null;
-            Shared.NetworkClient.PacketHandler onPacket = packet =>
-            {
-                Shared.NetPacketReactionChatNotify notify = packet as Shared.NetPacketReactionChatNotify;
-                if (notify != null) reaction = notify.UserId + "/" + notify.ChatId;
-            };
-            GameEngine.SessionMgr.m_onReceivePacket += onPacket;
-            try
-            {
-                U2G.EnterChannel(null);
-                Wait(game, () => MainUI.BettingLobby.gameObject.activeSelf && GameEngine.GolfMgr.Golfer1Id != "");
-                int coins = Me(game).Coins;
+            Assert.True(TestGame.EnterChannel(""));
+            Wait(game, () => { PlayerLoopRunner.RunFrame(0.1f); return MainUI.CurrentScreen == MainUI.SpectatorHUD.screenName; });
+            int coins = Me(game).Coins;
 
-                MainUI.CheerOptions.OpenDialog(null, string.Empty);
-                MainUI.CheerOptions.GolferBlue.onClick.Invoke();
-                U2G.SendBetCheer();
-                Wait(game, () => GameEngine.CheerMgr.player1CheerCount == 10);
-                Assert.Equal(coins - 10, Me(game).Coins);
-                Assert.Equal(1, Me(game).SocialPoint);
-
-                GameEngine.ReactionChatMgr.SendReactionChatReq("rc_hello");
-                Wait(game, () => reaction != null);
-                Assert.Equal(Me(game).UserId + "/rc_hello", reaction);
-                PlayerLoopRunner.RunFrames(5);
-            }
-            finally { GameEngine.SessionMgr.m_onReceivePacket -= onPacket; }
+            UICheerFxMgr cheer = MainUI.SpectatorHUD.GetComponentInChildren<UICheerFxMgr>();
+            cheer.btnCheer.onClick.Invoke();
+            Assert.True(MainUI.CheerOptions.gameObject.activeSelf);
+            MainUI.CheerOptions.GolferBlue.onClick.Invoke();
+            MainUI.CheerOptions.cheerList.GetComponentsInChildren<UICheerSelectItem>()[0].cheerButton.onClick.Invoke();
+            Assert.False(MainUI.CheerOptions.gameObject.activeSelf);
+            cheer.btnCheer.onClick.Invoke();
+            Wait(game, () => GameEngine.CheerMgr.player1CheerCount == 10);
+            Assert.Equal(coins - 10, Me(game).Coins);
+            Assert.Equal(1, Me(game).SocialPoint);
+            PlayerLoopRunner.RunFrames(5);
             Assert.Empty(game.Exceptions);
         }
     }
