@@ -333,13 +333,16 @@ namespace GameServer
             NextHole();
         }
 
+        /// <summary>The course's hole being played: a sudden-death hole, past the course's end, is its last hole again.</summary>
+        private int CourseHole { get { return Math.Min(m_hole, m_course.Holes.Count - 1); } }
+
         private void NextHole()
         {
             m_hole++;
-            m_scene = JsonSerializer.Deserialize<SceneData>(m_world.Data.ReadText(m_course.Holes[m_hole].ToUpperInvariant()) ?? "{}", new JsonSerializerOptions { IncludeFields = true });
+            m_scene = JsonSerializer.Deserialize<SceneData>(m_world.Data.ReadText(m_course.Holes[CourseHole].ToUpperInvariant()) ?? "{}", new JsonSerializerOptions { IncludeFields = true });
             SceneDataObstacle cup = m_scene.obstacles != null ? m_scene.obstacles.FirstOrDefault(o => (o.obstacleName ?? "").StartsWith("Cup")) : null;
             m_cup = cup != null && cup.position != null ? cup.position.Vector : m_scene.FlyoverEndLocation;
-            Vector2 tee = new Vector2(m_course.TeeX[m_hole], m_course.TeeY[m_hole]);
+            Vector2 tee = new Vector2(m_course.TeeX[CourseHole], m_course.TeeY[CourseHole]);
             for (int i = 0; i < 2; i++)
             {
                 m_ball[i] = m_lastShotFrom[i] = tee;
@@ -347,7 +350,7 @@ namespace GameServer
                 m_putting[i] = false;
                 m_scores[i].Add(new ScoreCardData());
             }
-            m_windEnabled = m_hole > 0;
+            m_windEnabled = CourseHole > 0;
             m_windSpeed = m_windEnabled ? (float)Math.Round(m_random.NextDouble() * 3, 1) : 0f;
             m_windDirection = new Vector2(m_random.Next(2) == 0 ? -1 : 1, 0);
             m_turn = 0;
@@ -355,7 +358,7 @@ namespace GameServer
             m_holeStart = DateTime.UtcNow;
             Send(m_loadHole = new NetPacketLoadHole
             {
-                HoleName = m_course.Holes[m_hole], HoleNumber = m_hole + 1, HolePar = m_course.Pars[m_hole], TeeLocation = tee, TeeRight = m_cup.X >= tee.X,
+                HoleName = m_course.Holes[CourseHole], HoleNumber = m_hole + 1, HolePar = m_course.Pars[CourseHole], TeeLocation = tee, TeeRight = m_cup.X >= tee.X,
                 HoleLocation = m_cup, EnableWind = m_windEnabled, WindSpeed = m_windSpeed, WindDirection = m_windDirection
             });
             if (m_allBots)
@@ -702,21 +705,23 @@ namespace GameServer
             Send(new NetPacketHoleScoreUpdate { PlayerId = m_ids[golfer], ScoreCard = total, ShotResult = new ShotResult { Status = status } });
 
             // A golfer who reaches par + 4 without holing picks up.
-            int limit = m_partyCup ? m_partyCupShots : m_course.Pars[m_hole] + 4;
+            int limit = m_partyCup ? m_partyCupShots : m_course.Pars[CourseHole] + 4;
             for (int i = 0; i < 2; i++)
                 if (!m_holed[i] && m_scores[i][m_hole].ShotCount >= limit) m_holed[i] = true;
 
             if (m_holed[0] && m_holed[1])
             {
-                bool courseComplete = m_hole + 1 >= m_course.Holes.Count;
+                int s1 = m_scores[0].Sum(c => c.ShotCount), s2 = m_scores[1].Sum(c => c.ShotCount);
+                // Golfers level at the course's end go to sudden death: its last hole again, until one has fewer strokes on it. A mini-game (the party cup among them) ends as it is.
+                bool suddenDeath = m_hole + 1 >= m_course.Holes.Count && s1 == s2 && !m_world.Data.MiniGameTypes.Contains(m_course.Type);
+                bool courseComplete = m_hole + 1 >= m_course.Holes.Count && !suddenDeath;
                 Send(new NetPacketHoleComplete
                 {
                     PlayerId1 = m_ids[0], ScoresPlayer1 = m_scores[0].Select(c => new ScoreCardData(c)).ToList(), ScoresPlayer2 = m_scores[1].Select(c => new ScoreCardData(c)).ToList(),
-                    CourseComplete = courseComplete, SuddenDeath = false
+                    CourseComplete = courseComplete, SuddenDeath = suddenDeath
                 });
                 if (courseComplete)
                 {
-                    int s1 = m_scores[0].Sum(c => c.ShotCount), s2 = m_scores[1].Sum(c => c.ShotCount);
                     // Before the client unloads the hole, 2 s after HOLE_COMPLETE (HoleMgr): on COURSE_COMPLETE it takes the party cup's report from the hole's card.
                     Later(1f, () => { Send(new NetPacketCourseComplete()); Finish(s1 < s2 ? m_ids[0] : s2 < s1 ? m_ids[1] : ""); });
                 }
