@@ -564,8 +564,8 @@ namespace GameServer
                     if (distance < bestDistance) { bestDistance = distance; bestDirection = direction; bestPower = power; }
                 }
             }
-            // A little human error on the best shot.
-            bestPower = Math.Min(1f, Math.Max(0.02f, bestPower + (float)(m_random.NextDouble() - 0.5) * 0.08f));
+            // A little human error on the best shot (World.BotError).
+            bestPower = Math.Min(1f, Math.Max(0.02f, bestPower + (float)(m_random.NextDouble() - 0.5) * m_world.BotError));
             Send(new NetPacketBallStrike(m_ids[b], simTime, bestDirection, bestPower, m_putting[b], side > 0));
             Strike(b, bestDirection, bestPower, m_putting[b], simTime);
         }

@@ -91,6 +91,7 @@ namespace GameServer
         public readonly Dictionary<string, Match> Matches = new Dictionary<string, Match>();
         public readonly Dictionary<string, Dictionary<string, KeyValuePair<string, int>>> Bets = new Dictionary<string, Dictionary<string, KeyValuePair<string, int>>>();
         public int SessionPort;
+        public float BotError = 0.08f; // the spread of the bot's power about its best shot; at 0 it plays its best shot
         private int m_counter;
 
         public World(GameData data)
