@@ -203,4 +203,71 @@ public class GolfMatchTests
             Assert.Empty(game.Exceptions);
         }
     }
+
+    // Golfers level after the course's last hole play it again until one has fewer strokes on it. The bot, set to play its
+    // best shot, holes course_quick's hole in one; the player holes out from the debug console (the session server's GM
+    // holeout): level at 1. The sudden-death transition plays and the hole comes again as hole 2, where the player swings
+    // short, the bot holes in one, and the player holes out: 2 to 1, the report gives the bot the match.
+    [Fact]
+    public void TieAtTheCoursesEndGoesToSuddenDeathThenTheReportHasAWinner()
+    {
+        using (TestGame game = new TestGame())
+        {
+            Assert.True(game.StartToGameRunning());
+            World world = ((global::GameServer.GameServer)game.Server).World;
+            // With no error the bot plays its best shot: on course_quick's calm hole a hole in one, wherever its moving platform is.
+            lock (world.Lock) world.BotError = 0;
+            List<NetPacketHoleComplete> holes = new List<NetPacketHoleComplete>();
+            int botStrokes = 0;
+            bool transition = false;
+            // Waits in game time (the hole's loading, flyover and popups), looking at the sudden-death transition after each frame.
+            Func<Func<bool>, bool> until = done => TestGame.RunUntil(() =>
+            {
+                transition |= MainUI.TransSuddenDeath.IsActive();
+                PlayerLoopRunner.RunFrame(0.1f);
+                transition |= MainUI.TransSuddenDeath.IsActive();
+                return done();
+            }, TimeSpan.FromSeconds(30));
+            // The debug console as its Enter button submits a line.
+            Action<string> consoleEnter = line =>
+            {
+                GameDialogConsole console = MainUI.DebugMenu.m_debugConsole;
+                console.gameObject.SetActive(true);
+                console.inputField.text = line;
+                console.btnEnter.GetComponent<UnityEngine.EventSystems.EventTrigger>().OnSubmit(new UnityEngine.EventSystems.BaseEventData(UnityEngine.EventSystems.EventSystem.current));
+            };
+
+            U2G.SelectCourse(Course, true, false);
+            Assert.True(until(MyTurn), "no stroke allowed; screen " + MainUI.CurrentScreen);
+            GameEngine.SessionMgr.m_onReceivePacket += p =>
+            {
+                if (p is NetPacketHoleComplete) holes.Add((NetPacketHoleComplete)p);
+                if (p is NetPacketBallStrike && ((NetPacketBallStrike)p).PlayerId != Me.PlayerId) botStrokes++;
+            };
+            consoleEnter("ss/holeout");
+            Assert.True(until(() => GameEngine.HoleMgr.HoleNumber == 2 && MyTurn()), "no second hole; holes " + holes.Count + ", screen " + MainUI.CurrentScreen);
+            Assert.True(transition);
+            Assert.Contains("holed out", MainUI.DebugMenu.m_debugConsole.labelConsole.text);
+            NetPacketHoleComplete tie = Assert.Single(holes);
+            Assert.True(tie.SuddenDeath);
+            Assert.False(tie.CourseComplete);
+            Assert.Equal(1, botStrokes);
+            Assert.Equal("COURSE1_HOLE1", GameEngine.HoleMgr.SceneName);
+
+            Swing(0.1f);
+            Assert.True(until(() => botStrokes == 2 && MyTurn()), "no turn after the bot's; screen " + MainUI.CurrentScreen);
+            consoleEnter("ss/holeout");
+            Assert.True(until(() => MainUI.CurrentScreen == MainUI.Report.screenName), "no report; screen " + MainUI.CurrentScreen);
+            // The score cards hold one more hole: the player's 1 and 2, the bot's 1 and 1.
+            Assert.Equal(2, holes.Count);
+            Assert.True(holes[1].CourseComplete);
+            Assert.Equal(new[] { 1, 2 }, holes[1].ScoresPlayer1.Select(c => c.ShotCount));
+            Assert.Equal(new[] { 1, 1 }, holes[1].ScoresPlayer2.Select(c => c.ShotCount));
+            UIReportInfo report = U2G.GetReportInfo();
+            Assert.Equal(3, report.owner.Par);
+            Assert.Equal(2, report.opponent.Par);
+            Assert.False(report.isWinner);
+            Assert.Empty(game.Exceptions);
+        }
+    }
 }
