@@ -309,15 +309,6 @@ public class GolfMatchTests
                 transition |= MainUI.TransSuddenDeath.IsActive();
                 return done();
             }, TimeSpan.FromSeconds(30));
-            // The debug console as its Enter button submits a line.
-            Action<string> consoleEnter = line =>
-            {
-                GameDialogConsole console = MainUI.DebugMenu.m_debugConsole;
-                console.gameObject.SetActive(true);
-                console.inputField.text = line;
-                console.btnEnter.GetComponent<UnityEngine.EventSystems.EventTrigger>().OnSubmit(new UnityEngine.EventSystems.BaseEventData(UnityEngine.EventSystems.EventSystem.current));
-            };
-
             U2G.SelectCourse(Course, true, false);
             Assert.True(until(MyTurn), "no stroke allowed; screen " + MainUI.CurrentScreen);
             GameEngine.SessionMgr.m_onReceivePacket += p =>
@@ -325,7 +316,7 @@ public class GolfMatchTests
                 if (p is NetPacketHoleComplete) holes.Add((NetPacketHoleComplete)p);
                 if (p is NetPacketBallStrike && ((NetPacketBallStrike)p).PlayerId != Me.PlayerId) botStrokes++;
             };
-            consoleEnter("ss/holeout");
+            ProfileJobsTests.ConsoleEnter("ss/holeout");
             Assert.True(until(() => GameEngine.HoleMgr.HoleNumber == 2 && MyTurn()), "no second hole; holes " + holes.Count + ", screen " + MainUI.CurrentScreen);
             Assert.True(transition);
             Assert.Contains("holed out", MainUI.DebugMenu.m_debugConsole.labelConsole.text);
@@ -337,7 +328,7 @@ public class GolfMatchTests
 
             Swing(0.1f);
             Assert.True(until(() => botStrokes == 2 && MyTurn()), "no turn after the bot's; screen " + MainUI.CurrentScreen);
-            consoleEnter("ss/holeout");
+            ProfileJobsTests.ConsoleEnter("ss/holeout");
             Assert.True(until(() => MainUI.CurrentScreen == MainUI.Report.screenName), "no report; screen " + MainUI.CurrentScreen);
             // The score cards hold one more hole: the player's 1 and 2, the bot's 1 and 1.
             Assert.Equal(2, holes.Count);
