@@ -145,7 +145,7 @@ public class SkillJobsTests
     {
         MainUI.CourseSelect.btnPlayCourse.onClick.Invoke();
         Func<bool> myTurn = () => GameEngine.GolferMgr.LocalPlayer != null && GameEngine.GolferMgr.LocalPlayer.SwingCtrl != null && GameEngine.GolferMgr.LocalPlayer.GolfSim.IsUserReady;
-        Assert.True(TestGame.RunUntil(myTurn, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
+        Assert.True(TestGame.RunUntil(() => { PlayerLoopRunner.RunFrame(0.1f); return myTurn(); }, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
         Assert.Equal("course_1", GameEngine.CourseMgr.CourseId);
         for (int stroke = 0; stroke < strokes; stroke++)
         {
@@ -178,6 +178,7 @@ public class SkillJobsTests
             Assert.Equal(U2G.GetReportInfo().owner.Par.ToString(), firstStrokes);
             Assert.True(TestGame.RunUntil(() =>
             {
+                PlayerLoopRunner.RunFrame(0.1f);
                 MainUI.Report.btnReMatch.onClick.Invoke();
                 return MainUI.CurrentScreen == MainUI.CourseSelect.screenName && MainUI.CourseSelect.scrollList.gameObject.activeSelf;
             }), "no course select after Rematch; screen " + MainUI.CurrentScreen);
