@@ -18,7 +18,7 @@ public class GolfMatchTests
 
     static Golfer Me { get { return GameEngine.GolferMgr.LocalPlayer; } }
 
-    static bool MyTurn()
+    internal static bool MyTurn()
     {
         return Me != null && Me.GolfSim != null && Me.SwingCtrl != null && Me.GolfSim.IsUserReady;
     }

@@ -144,13 +144,12 @@ public class SkillJobsTests
     static void LoseMatchOnTheShotClock(int strokes)
     {
         MainUI.CourseSelect.btnPlayCourse.onClick.Invoke();
-        Func<bool> myTurn = () => GameEngine.GolferMgr.LocalPlayer != null && GameEngine.GolferMgr.LocalPlayer.SwingCtrl != null && GameEngine.GolferMgr.LocalPlayer.GolfSim.IsUserReady;
-        Assert.True(TestGame.RunUntil(() => { PlayerLoopRunner.RunFrame(0.1f); return myTurn(); }, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
+        Assert.True(TestGame.RunUntil(() => { PlayerLoopRunner.RunFrame(0.1f); return GolfMatchTests.MyTurn(); }, TimeSpan.FromSeconds(30)), "no stroke allowed; screen " + MainUI.CurrentScreen);
         Assert.Equal("course_1", GameEngine.CourseMgr.CourseId);
         for (int stroke = 0; stroke < strokes; stroke++)
         {
             GolfMatchTests.Swing(0.3f);
-            Assert.True(TestGame.RunUntil(() => { PlayerLoopRunner.RunFrame(0.1f); return myTurn(); }, TimeSpan.FromSeconds(60)), "no turn after the stroke");
+            Assert.True(TestGame.RunUntil(() => { PlayerLoopRunner.RunFrame(0.1f); return GolfMatchTests.MyTurn(); }, TimeSpan.FromSeconds(60)), "no turn after the stroke");
         }
         Assert.True(TestGame.RunUntil(() =>
         {
