@@ -269,7 +269,7 @@ public class GolfMatchTests
             }, TimeSpan.FromSeconds(30)), "score " + mine.score.text + " after " + frames + " frames");
             Assert.InRange(frames * 0.5f, GameConfigData.GetFloat("ShotTime", 0), 60f);
             Assert.Equal(UIUtility.GetLocal("POPUP/TIMER_EXPIRE", useDefaultLanguage: false), MainUI.GolfPopups.labelTitle.text);
-            Assert.Equal(1, GameEngine.HoleMgr.HoleNumber);
+            Assert.Equal(0, GameEngine.HoleMgr.HoleNumber);
 
             // Two more run out: the player forfeits (GOLFER_FORFEIT), the course ends and the report shows the loss.
             Assert.True(TestGame.RunUntil(() =>
@@ -317,7 +317,7 @@ public class GolfMatchTests
                 if (p is NetPacketBallStrike && ((NetPacketBallStrike)p).PlayerId != Me.PlayerId) botStrokes++;
             };
             ProfileJobsTests.ConsoleEnter("ss/holeout");
-            Assert.True(until(() => GameEngine.HoleMgr.HoleNumber == 2 && MyTurn()), "no second hole; holes " + holes.Count + ", screen " + MainUI.CurrentScreen);
+            Assert.True(until(() => GameEngine.HoleMgr.HoleNumber == 1 && MyTurn()), "no second hole; holes " + holes.Count + ", screen " + MainUI.CurrentScreen);
             Assert.True(transition);
             Assert.Contains("holed out", MainUI.DebugMenu.m_debugConsole.labelConsole.text);
             NetPacketHoleComplete tie = Assert.Single(holes);

@@ -41,19 +41,19 @@ public class GolfWatchJobsTests
             Shared.NetworkClient.PacketHandler onPacket = packet =>
             {
                 Shared.NetPacketLoadHole load = packet as Shared.NetPacketLoadHole;
-                if (load != null && load.HoleNumber == 2 && secondHoleArrived == DateTime.MaxValue) secondHoleArrived = DateTime.Now;
+                if (load != null && load.HoleNumber == 1 && secondHoleArrived == DateTime.MaxValue) secondHoleArrived = DateTime.Now;
             };
             GameEngine.SessionMgr.m_onReceivePacket += onPacket;
             try
             {
                 Assert.True(TestGame.EnterChannel(""));
-                Assert.True(TestGame.RunUntil(() => GameEngine.GolfMgr.IsInWatchingState && GameEngine.HoleMgr.HoleNumber == 1));
+                Assert.True(TestGame.RunUntil(() => GameEngine.GolfMgr.IsInWatchingState && GameEngine.HoleMgr.HoleNumber == 0));
                 Assert.True(GameEngine.GolfMgr.IsWatcher);
                 Assert.Equal(2, GameEngine.GolferMgr.Golfers.Count);
                 Assert.Null(GameEngine.GolferMgr.LocalPlayer);
 
                 // The first hole is played to the cup by both; the next hole shows up on the watcher's screen later than it arrived.
-                bool next = TestGame.RunUntil(() => GameEngine.HoleMgr.HoleNumber == 2, TimeSpan.FromSeconds(90));
+                bool next = TestGame.RunUntil(() => GameEngine.HoleMgr.HoleNumber == 1, TimeSpan.FromSeconds(90));
                 secondHoleShown = DateTime.Now;
                 Assert.True(next, "hole 2 not reached. " + string.Join(" | ", game.Exceptions));
                 Assert.True((secondHoleShown - secondHoleArrived).TotalSeconds >= 1.9, "delay " + (secondHoleShown - secondHoleArrived).TotalSeconds);

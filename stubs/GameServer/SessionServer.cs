@@ -358,7 +358,7 @@ namespace GameServer
             m_holeStart = DateTime.UtcNow;
             Send(m_loadHole = new NetPacketLoadHole
             {
-                HoleName = m_course.Holes[CourseHole], HoleNumber = m_hole + 1, HolePar = m_course.Pars[CourseHole], TeeLocation = tee, TeeRight = m_cup.X >= tee.X,
+                HoleName = m_course.Holes[CourseHole], HoleNumber = m_hole, HolePar = m_course.Pars[CourseHole], TeeLocation = tee, TeeRight = m_cup.X >= tee.X,
                 HoleLocation = m_cup, EnableWind = m_windEnabled, WindSpeed = m_windSpeed, WindDirection = m_windDirection
             });
             if (m_allBots)
