@@ -172,7 +172,6 @@ namespace GameServer
         private readonly CourseRow m_course;
         private readonly object m_lock = new object();
         private readonly List<SessionServer.Connection> m_watchers = new List<SessionServer.Connection>();
-        private readonly HashSet<string> m_tvInitialised = new HashSet<string>();
         private readonly string[] m_ids;
         private readonly Vector2[] m_ball = new Vector2[2];
         private readonly Vector2[] m_lastShotFrom = new Vector2[2];
@@ -250,29 +249,23 @@ namespace GameServer
 
         public void Watch(SessionServer.Connection connection, bool tv)
         {
-            bool init, start;
+            bool start;
             lock (m_lock)
             {
                 m_watchers.Add(connection);
                 start = m_allBots && !m_started;
                 m_started = true;
-                // A TV channel's first connection gets the channel's init; the client then connects again to watch the match.
-                init = tv && m_tvInitialised.Add(connection.PlayerId ?? "");
-            }
-            if (init)
-                connection.Send(new NetPacketTVChannelInit
-                {
-                    m_type = NetPacketTVChannelInit.ContentType.Matchmaking, m_player1Id = m_match.Player1, m_player2Id = m_match.Player2, m_isPvP = true,
-                    m_courseId = m_match.CourseId, m_sessionToken = m_match.Token, m_botInUse = true
-                });
-            else
-            {
-                // A watcher who comes in late gets the course, the golfers and the hole being played.
-                NetPacket[] catchUp;
-                lock (m_lock) catchUp = new[] { m_startCourse, m_golferInfo, m_loadHole };
-                if (catchUp[0] == null && !start)
+                // A TV channel's connection gets the channel's init, and the client watches the match on it.
+                if (tv)
+                    connection.Send(new NetPacketTVChannelInit
+                    {
+                        m_type = NetPacketTVChannelInit.ContentType.Matchmaking, m_player1Id = m_match.Player1, m_player2Id = m_match.Player2, m_isPvP = true,
+                        m_courseId = m_match.CourseId, m_sessionToken = m_match.Token, m_botInUse = true
+                    });
+                // A watcher who comes in late gets the course, the golfers and the hole being played, before the match's next packet.
+                if (m_startCourse == null && !start)
                     connection.Send(new NetPacketStartBetting { BettingSecondsLeft = 0 });
-                foreach (NetPacket packet in catchUp.Where(x => x != null))
+                foreach (NetPacket packet in new[] { m_startCourse, m_golferInfo, m_loadHole }.Where(x => x != null))
                     connection.Send(packet);
             }
             if (start)
