@@ -569,6 +569,7 @@ namespace GameServer
             rsp.masteries.AddRange(p.Masteries.Values);
             rsp.skillInvenotry.AddRange(Skills(p).skillInvenotry);
             rsp.miniGamePlays.AddRange(MiniGames(p).miniGamePlays);
+            rsp.reactionChatInventory.AddRange(p.Items.Values.Where(i => i.thing == GameThing.ReactionChat).Select(i => i.key));
             return rsp;
         }
 
