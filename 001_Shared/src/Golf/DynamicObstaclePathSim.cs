@@ -273,6 +273,9 @@ namespace Shared.Golf
             m_pauseRotateDelayCountdown = 0;
             m_totalSimTime = 0;
             m_pauseRotateLimit = false;
+            m_currentEaseInfo = null;
+            m_easeCountdown = 0;
+            m_easedTimeLeft = 0;
             this.obstacle = obstacle;
             this.surfaces = surfaces;
             moveSpeed = pathData.speed;
@@ -609,7 +612,7 @@ namespace Shared.Golf
                     }
                 }
             }
-            if (loopCount > loopMaxCount)
+            if (loopCount >= loopMaxCount && delta > 0)
             {
                 OLog.LogWarning("DynamicObstaclePathSim loop count is too large, Please take a look! loopCount=" + loopCount);
             }
