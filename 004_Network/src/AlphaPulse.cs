@@ -40,7 +40,7 @@ public class AlphaPulse : MonoBehaviour {
         return;
       }
       cycleTimer -= Time.deltaTime;
-      float percent = Mathf.Clamp01(cycleTimer / halfCycle);
+      float percent = Mathf.Clamp01(1.0f - cycleTimer / halfCycle);
       Color c = myImage.color;
       if (dirIn) {
         c.a = Mathf.Lerp(alphaOut, alphaIn, percent);
