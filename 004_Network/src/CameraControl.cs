@@ -72,8 +72,9 @@ public partial class CameraControl : MonoBehaviour
         if ((verticalSize * 2) > Bounds.size.y)
         {
             verticalSize = Bounds.size.y / 2.0f;
+            horizontalSize = verticalSize * Screen.width / Screen.height;
         }
-        else if ((horizontalSize * 2) > Bounds.size.x)
+        if ((horizontalSize * 2) > Bounds.size.x)
         {
             horizontalSize = Bounds.size.x / 2.0f;
             verticalSize = horizontalSize * Screen.height / Screen.width;
