@@ -202,7 +202,6 @@ public class CameraModuleGolferDelta : CameraModule
 
             m_followDelta = Vector2.SmoothDamp( m_followDelta, Vector2.zero, ref m_followVelocity, k_followSmoothTime,
                                                 k_followMax, Time.deltaTime );
-            m_followDelta = Vector2.zero;
         }
     }
     #endregion
