@@ -114,8 +114,8 @@ public class CharacterMgr : IManager
 
     public GameObject GetViewerRig(string characterId)
     {
-        string golferModel = GetGolferModel(characterId);
-        return GetViewerRigByName(golferModel);
+        string viewerModel = GetViewerModel(characterId);
+        return GetViewerRigByName(viewerModel);
     }
 
     public GameObject GetViewerRigByName(string rigName)
