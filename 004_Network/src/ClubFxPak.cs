@@ -53,9 +53,10 @@ public class ClubFxPak : MonoBehaviour
                 newTrail = newObj.GetComponent<ClubTrail>();
                 if (newTrail != null)
                 {
+                    Vector3 trailScale = newTrail.transform.localScale;
                     newTrail.transform.parent = this.gameObject.transform;
                     newTrail.transform.localPosition = Vector3.zero;
-                    newTrail.transform.localScale = Vector3.one;
+                    newTrail.transform.localScale = new Vector3(Mathf.Sign(trailScale.x), Mathf.Sign(trailScale.y), Mathf.Sign(trailScale.z));
 
                     newTrail.transform.eulerAngles = Vector3.zero;
                 }
