@@ -69,7 +69,7 @@ public class Currency
             if (typeIndex == (int)CurrencyType.CurrencyType_Trophy && m_currencies[typeIndex] > val)
             {
                 // 扣除的情况下
-                OBi.TraceEvent("credit_spend", OBi.BuildDict(new string[] { "credits", (val - m_currencies[typeIndex]).ToString() }));
+                OBi.TraceEvent("credit_spend", OBi.BuildDict(new string[] { "credits", (m_currencies[typeIndex] - val).ToString() }));
             }
         }
         catch (Exception e)
