@@ -35,6 +35,7 @@ public class DebugConsole : MonoBehaviour
 	void OnDestroy()
 	{
         m_scrollBar.onValueChanged.RemoveListener(OnScrollChange);
+        Application.logMessageReceived -= OnDebugLog;
     }
 
 	// Use this for initialization
