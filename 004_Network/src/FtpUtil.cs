@@ -22,9 +22,10 @@ public class FtpUtil
         int buffLength = 2048;
         byte[] buff = new byte[buffLength];
         int contentLen = 0;
+        Stream strm = null;
         try
         {
-            Stream strm = reqFTP.GetRequestStream();
+            strm = reqFTP.GetRequestStream();
             contentLen = contentStream.Read(buff, 0, buffLength);
             while (contentLen != 0)
             {
@@ -38,6 +39,11 @@ public class FtpUtil
         catch (Exception ex)
         {
             Debug.LogError("Error uploading file: " + ex.Message);
+            if (strm != null)
+            {
+                strm.Close();
+            }
+            contentStream.Close();
             throw ex;
         }
     }
