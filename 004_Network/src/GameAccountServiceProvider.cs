@@ -542,14 +542,15 @@ public class GameAccountServiceProvider : OAccount.ServiceProvider
     } // void OnBindingTimeOut()
 
     /// <summary>
-    /// Runs on every exit from BindingAccount, including reentries; the callback receives true only
-    /// when the exit trigger is BindAccountSuccess.
+    /// Runs on every exit from BindingAccount, including reentries; the callback runs once, when the
+    /// machine leaves the state, and receives true only when the exit trigger is BindAccountSuccess.
     /// </summary>
     void OnExitBindingAccount(Stateless.StateMachine<State, Trigger>.Transition transition)
     {
-        if (m_bindAccountCallback != null)
+        if (transition.Destination != State.BindingAccount && m_bindAccountCallback != null)
         {
             m_bindAccountCallback(transition.Trigger == Trigger.BindAccountSuccess);
+            m_bindAccountCallback = null;
         }
 
         // Cancelling here stops a timer left from an earlier entry from ending the next bind.
