@@ -27,7 +27,7 @@ public class GameConfigData
         if (string.IsNullOrEmpty(s)) return defaultVal;
 
         float f = 0f;
-        return float.TryParse(s, out f) ? f : defaultVal;
+        return float.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out f) ? f : defaultVal;
     }
 
     public static bool GetBool(string key, bool defaultVal = false)
