@@ -39,11 +39,13 @@ public class GameDialogConsole : MonoBehaviour
         if (btnClose != null)
         {
             EventUtil.AddTrigger(btnClose.gameObject, EventTriggerType.Submit, HandleBtnCloseClick);
+            EventUtil.AddTrigger(btnClose.gameObject, EventTriggerType.PointerClick, HandleBtnCloseClick);
         }
 
         if (btnEnter != null)
         {
             EventUtil.AddTrigger(btnEnter.gameObject, EventTriggerType.Submit, HandleBtnEnterClick);
+            EventUtil.AddTrigger(btnEnter.gameObject, EventTriggerType.PointerClick, HandleBtnEnterClick);
         }
 
         if (scrollBar != null)
