@@ -383,12 +383,12 @@ public class GameDialogSearchMatch : GameDialogBase
                 labelScore.SetPlayInfo(0, cInfo.entryCoinCost * 2, CoinNumberAnimationTime);
         }
 
-        if (labelCoinOwn != null)
+        if (labelCoinOwn != null && cInfo != null)
         {
             labelCoinOwn.SetPlayInfo(cInfo.entryCoinCost, 0, CoinNumberAnimationTime);
         }
 
-        if (labelCoinMatched != null)
+        if (labelCoinMatched != null && cInfo != null)
         {
             labelCoinMatched.SetPlayInfo(cInfo.entryCoinCost, 0, CoinNumberAnimationTime);
         }
