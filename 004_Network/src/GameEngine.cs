@@ -182,7 +182,7 @@ public class GameEngine : MonoBehaviour
         else
         {
             NotificationMgr.CancelNotifications();
-            var pausedTimeMs = (int)(DateTime.Now - m_pauseTime).TotalMilliseconds;
+            var pausedTimeMs = m_pauseTime == DateTime.MinValue ? 0 : (int)(DateTime.Now - m_pauseTime).TotalMilliseconds;
             
             if (m_onApplicationResume != null)
                 m_onApplicationResume(pausedTimeMs);
