@@ -297,8 +297,8 @@ public class GameEngineStateMachine : ILoadingScreen
 		// dialog and returns without scheduling a retry, so the machine stays in this state. Any
 		// other error defaults to 5 seconds and 1 try. With Network defaults, failures one and two
 		// raise the count to 1 and 2 and retry after 1 second. Failure three reaches 3, resets the
-		// count to 1, waits LoginRetryInterval and shows the failure dialog, so later dialogs come
-		// every second failure.
+		// count to 0, waits LoginRetryInterval and shows the failure dialog, so later dialogs come
+		// every third failure.
 		float retryInvterval = 0;
 		int retryMax = 0;
 
@@ -320,12 +320,11 @@ public class GameEngineStateMachine : ILoadingScreen
 				break;
 		}
 
-		// m_loginRetryCount is shared by all error kinds and is only ever reset to 1 here, never
-		// to 0.
+		// m_loginRetryCount is shared by all error kinds and is only ever reset to 0 here.
 		m_loginRetryCount++;
 		if (m_loginRetryCount >= retryMax)
 		{
-			m_loginRetryCount = 1;
+			m_loginRetryCount = 0;
 			retryInvterval = GameConfigData.GetFloat("LoginRetryInterval", 5f);
 			MainUI.MessageBoxFrontLoading.AddText(string.Format(UIUtility.GetLocal("LOGIN/LOGIN_FAILED_DLG_MESSAGE"), m_loginErrorMsg),
 										UIUtility.GetLocal("LOGIN/RETRY"));
@@ -376,7 +375,7 @@ public class GameEngineStateMachine : ILoadingScreen
 		bool isReady = true;
 		// Progress grows by 0.01 each frame while waiting; starting from 0.2, it reaches 0.5 after
 		// 30 frames.
-		m_loadingProgress += 0.01f;
+		m_loadingProgress = Mathf.Min(m_loadingProgress + 0.01f, 1f);
 
 		// All three conditions must hold in the same frame. HUD scene readiness does not depend on
 		// either server request.
