@@ -256,6 +256,7 @@ public class GameScreenBetting : GameScreenBase
   }
   void SetPercent(int count) {
     int localBetCount = GameEngine.PlayerMgr.LocalPlayer.Currency.BetCoin;
+    float[] bounds = { 0f, 0.3f, 0.5f, 0.8f, 1f };
     if (count == 0) {
       for (int i = 0; i < betValueList.Length; ++i) {
         betValueList[i].isOn = false;
@@ -266,8 +267,8 @@ public class GameScreenBetting : GameScreenBase
     if (betValueList != null) {
       for (int i = 0; i < betValueList.Length; ++i) {
         if (betValueList[i] != null) {
-          int min = (localBetCount * i) / 10;
-          int max = (localBetCount * (i + 1)) / 10;
+          int min = i < bounds.Length ? (int)(localBetCount * bounds[i]) : int.MaxValue;
+          int max = i + 1 < bounds.Length ? (int)(localBetCount * bounds[i + 1]) : int.MaxValue;
           bool flag = count >= min && count < max;
           if (flag) {
             m_curOnToggle = betValueList[i];
