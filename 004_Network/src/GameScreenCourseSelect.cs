@@ -429,6 +429,11 @@ public class GameScreenCourseSelect : GameScreenBase
         }
         m_courseList = courseList;
 
+        if (m_curIndex >= m_courseList.Count)
+        {
+            m_curIndex = Mathf.Max(0, m_courseList.Count - 1);
+        }
+
         for (int i = 0; i < m_courseList.Count; ++i)
         {
             if (m_courseList[i].courseId == currentCourseId)
