@@ -251,6 +251,7 @@ public class GameScreenMain : GameScreenBase
         if (this.viewList == null || this.m_viewIndex + arg >= this.viewList.Length || this.m_viewIndex + arg < 0)
         {
             this.FocusView();
+            this.playView.SetButtonClickable(true);
         }
         else
         {
