@@ -300,6 +300,7 @@ public class GameScreenReport : GameScreenBase
             opponent.coinFlyObj.SetActive(true);
         }
 
+        coinPotControl.enabled = true;
         coinPotControl.SetTrigger("pot");
 
         if (labelCoin.lastValue == 0)
