@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 public class GameUserDefineDebugElement
 {
@@ -77,7 +78,8 @@ public class GameUserDefineDebugElement
                         }
                         if (GameEngine.PlayerMgr.LocalPlayer != null)
                         {
-                            gmParam = gmParam.ToLower().Replace("{playerid}", GameEngine.PlayerMgr.LocalPlayer.UserId);
+                            string userId = GameEngine.PlayerMgr.LocalPlayer.UserId;
+                            gmParam = Regex.Replace(gmParam, "\\{playerid\\}", m => userId, RegexOptions.IgnoreCase);
                         }
                         console.ExecuteGMCommand(gmCmd, gmParam, m_reqPdata);
                     }
