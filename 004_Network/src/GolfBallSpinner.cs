@@ -22,8 +22,8 @@ public class GolfBallSpinner : MonoBehaviour
  
     void Start()
     {
-        k_spinnnerSpeedMin = GameConfigData.GetFloat("SpinnerSpeedMin", k_spinnnerSpeedMin)*360;
-        k_spinnnerSpeedMax = GameConfigData.GetFloat("SpinnerSpeedMax", k_spinnnerSpeedMax)*360;
+        k_spinnnerSpeedMin = GameConfigData.GetFloat("SpinnerSpeedMin", k_spinnnerSpeedMin / 360.0f)*360;
+        k_spinnnerSpeedMax = GameConfigData.GetFloat("SpinnerSpeedMax", k_spinnnerSpeedMax / 360.0f)*360;
 
         k_spinnerDecayFactor = GameConfigData.GetFloat("SpinnerDecayFactor", k_spinnerDecayFactor);
         k_spinnerDecayTime = GameConfigData.GetFloat("SpinnerDecayTime", k_spinnerDecayTime);
