@@ -27,6 +27,8 @@ public class GolfSim {
     private PathMerger          m_pathMerger;
 
     private Shared.Golf.ObstacleData   m_currentObstacleData = null;
+    private string                     m_currentObstacleId = null;
+    private string                     m_currentObstacleName = null;
 
     // ---------------------------------------------------------------------
     // State machine 
@@ -97,7 +99,8 @@ public class GolfSim {
     private void ProcessCollisionFXs(NetPacketBallFlight.BallInfo info) {
 
         // same obstacle?
-        if (m_currentObstacleData != null && info.ObstacleType == m_currentObstacleData.ObstacleType) {
+        if (m_currentObstacleData != null && info.ObstacleType == m_currentObstacleData.ObstacleType
+            && info.ObstacleId == m_currentObstacleId && info.ObstacleName == m_currentObstacleName) {
             return;
         }
 
@@ -109,6 +112,8 @@ public class GolfSim {
         bool damperContact = (info.ObstacleType == ObstacleType.Fairway || info.ObstacleType == ObstacleType.PowerSurface);
 
         m_currentObstacleData = null;
+        m_currentObstacleId = info.ObstacleId;
+        m_currentObstacleName = info.ObstacleName;
 
         if (!string.IsNullOrEmpty(info.ObstacleId)) {
             m_currentObstacleData = GameEngine.ObstacleMgr.GetObstacleDataFromId(info.ObstacleId);
@@ -354,7 +359,9 @@ public class GolfSim {
     }
 
     private void OnEntryUserPutt(string previousState) {
-        m_sm.Transition(k_followPath);
+        if (!m_simTime.IsPaused && m_swingTime <= m_simTime.GetCurrentTimeS()) {
+            m_sm.Transition(k_followPath);
+        }
     }
 
     private void OnUpdateUserPutt() {
