@@ -88,7 +88,7 @@ public class Golfer : IBoostSelect, ISpellSelect {
 		UpdateHUD();
 
 		m_shotTimerSoundThreshold = GameConfigData.GetFloat("Shot Time Sound Threshold", 0);
-		m_shotTimerExpireSound    = GameConfigData.GetString("Shot Timer Expire", string.Empty);
+		m_shotTimerExpireSound    = GameEngine.SoundMgr.SoundRes.GetGameSoundName( "Shot Timer Expire" );
 	}
 
 	public string PlayerId { get; private set; }
