@@ -35,6 +35,7 @@ public class GolferModel : MonoBehaviour
     private Vector3 m_golferScale;
     private ClubFxPak m_clubFxPak;
     private ClubFxPak m_boostClubFxPak;
+    private GameObject m_clubObj;
     private bool m_putting;
     /// <summary>
     /// Z coordinate kept across SetPosition, which only supplies x and y.
@@ -122,6 +123,17 @@ public class GolferModel : MonoBehaviour
         // Cleared first, so a null club leaves no club sound. That also stops OnDownSwing from
         // playing any trail.
         m_clubSound = null;
+        if (m_clubFxPak != null)
+        {
+            m_clubFxPak.UnloadClubTrails();
+            GameObject.Destroy(m_clubFxPak.gameObject);
+            m_clubFxPak = null;
+        }
+        if (m_clubObj != null)
+        {
+            GameObject.Destroy(m_clubObj);
+            m_clubObj = null;
+        }
         if (club != null)
         {
             m_clubSound = GameEngine.ClubMgr.GetClubSound(club.ClubId);
@@ -148,6 +160,7 @@ public class GolferModel : MonoBehaviour
                     var clubObj = m_clubFxPak.GetClub();
                     if (clubObj != null)
                     {
+                        m_clubObj = clubObj;
                         AttachClub(clubObj);
                     }
                     else
@@ -179,6 +192,7 @@ public class GolferModel : MonoBehaviour
                 obj.transform.localPosition = Vector3.zero;
                 obj.transform.localScale = Vector3.one;
                 obj.transform.eulerAngles = Vector3.zero;
+                UIUtility.SetLayer(obj, gameObject.layer);
 
                 m_boostClubFxPak = obj.GetComponent<ClubFxPak>();
                 if (m_boostClubFxPak != null)
