@@ -186,6 +186,9 @@ public class GolferSingleModelStage : MonoBehaviour {
 	}
 
 	public void LoadModel(string model) {
+		if (m_model != null) {
+			Destroy (m_model.gameObject);
+		}
 		m_model = ResourceUtil.LoadResource<GolferModel> (model);
 		if (m_model != null) {
 			m_model.Show (false);
