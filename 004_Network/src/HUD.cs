@@ -75,7 +75,7 @@ public class HUD : GameScreenBase
     // Update is called once per frame
     void Update()
     {
-        if (m_fpsUpdate != null)
+        if (m_fpsUpdate != null && fpsText != null)
         {
             m_fpsUpdate.Update(Time.deltaTime, Time.timeScale);
             fpsText.text = "FPS: " + m_fpsUpdate.FPS.ToString("f2");
