@@ -183,6 +183,8 @@ public class HoleMgr : IManager, ILoadingScreen
         if (sceneData == null)
         {
             Debug.LogError("Scene Data is not valid: " + SceneName);
+            this.m_sm.Transition(k_stateIdle);
+            return;
         }
 
         if (sceneData.IsEmpty)
@@ -408,7 +410,7 @@ public class HoleMgr : IManager, ILoadingScreen
 
     private void OnUpdatePopups()
     {
-        if (!GameEngine.GolfPopupMgr.HasPopups && CameraControl.Instance.CameraModuleComplete)
+        if (!GameEngine.GolfPopupMgr.HasPopups && (CameraControl.Instance == null || CameraControl.Instance.CameraModuleComplete))
         {
             if (GameEngine.GolferMgr.IsSpectatorMode)
             {
@@ -435,7 +437,10 @@ public class HoleMgr : IManager, ILoadingScreen
 
         // Finally, setup the Golfer camera
         this.GolferCamera = new CameraModuleGolfer();
-        CameraControl.Instance.SetCameraModule(this.GolferCamera);
+        if (CameraControl.Instance != null)
+        {
+            CameraControl.Instance.SetCameraModule(this.GolferCamera);
+        }
     }
 
     private void OnEntryPlaying(string previousState)
