@@ -83,6 +83,7 @@ public class LoadingScreen : MonoBehaviour
                     canvasGroup.alpha = 0f;
                     canvasGroup.DOFade(1f, DO_ANIMATION_DURATION);                    
                 }
+                CancelInvoke("OnLoadingCompelete");
                 myScreen.SetActive(true);
 
                 m_isShown = true;
