@@ -35,7 +35,7 @@ public class LocalBallSim : MonoBehaviour
                 // keep sim'ing as long as it returns false for isSimStopped
                 m_active = !m_ballSim.RunSim(k_simDuration, simEndTime) && !m_ballSim.MyBall.IsSimStopped();
 
-                if (!m_active)
+                if (!m_active && m_ballSim.BallPath.Count > 0)
                 {
                     Debug.LogWarning("Local Sim --- stopped at Y: " + m_ballSim.BallPath[m_ballSim.BallPath.Count - 1].Position.Y);
                 }
