@@ -49,8 +49,10 @@ public class MainScrollHelper : ScrollRect
         Vector3 viewPortvec = GetWorldPointInWidget(GetComponent<RectTransform>(), GetWidgetWorldPoint(viewport));
         Vector3 pivotOffset = viewPortvec - childViewRelativeVecFromContent;
         pivotOffset.z = 0;
-        Vector2 normalizedOffset = new Vector2(pivotOffset.x / (content.rect.width - viewport.rect.width),
-            pivotOffset.y / (content.rect.height - viewport.rect.height));
+        float scrollWidth = content.rect.width - viewport.rect.width;
+        float scrollHeight = content.rect.height - viewport.rect.height;
+        Vector2 normalizedOffset = new Vector2(scrollWidth != 0f ? pivotOffset.x / scrollWidth : 0f,
+            scrollHeight != 0f ? pivotOffset.y / scrollHeight : 0f);
         normalizedOffset = this.normalizedPosition - normalizedOffset;
         normalizedOffset.x = Mathf.Clamp01(normalizedOffset.x);
         normalizedOffset.y = Mathf.Clamp01(normalizedOffset.y);
