@@ -691,6 +691,11 @@ public class MainUI : MonoBehaviour
 
     public static void CheckOverlays()
     {
+        if (s_UIObjects == null)
+        {
+            return;
+        }
+
         CheckResourceTitle();
         CheckChatPanel();
         CheckMultyTouch();
