@@ -102,7 +102,7 @@ static public class OCompress
         }
         catch (Exception e)
         {
-            Debug.LogErrorFormat("Exception during decompressing string, type={0} size={1} originalSize={2}: {3}", type, inBuffer.Length, originallen, e.Message);
+            Debug.LogErrorFormat("Exception during decompressing string, type={0} size={1} originalSize={2}: {3}", type, inBuffer == null ? 0 : inBuffer.Length, originallen, e.Message);
             return null;
         }
     }
