@@ -197,13 +197,13 @@ public class OHttpNetworkClient : IManager {
 		string url = string.Format(
 			"{0}?username={1}&key={2}&version={3}&build={4}&platform={5}&asset={6}&service={7}",
 			urlBase,
-			id,
-			key,
+			Uri.EscapeDataString(id ?? string.Empty),
+			Uri.EscapeDataString(key ?? string.Empty),
 			"null",
 			GameConfigData.GetString("BuildName", string.Empty),
 			"null",
 			assetVersion,
-			service
+			Uri.EscapeDataString(service ?? string.Empty)
 		);
 		if (!string.IsNullOrEmpty(authProvider) && !string.IsNullOrEmpty(authData))
 		{
@@ -360,6 +360,7 @@ public class OHttpNetworkClient : IManager {
 		}
 
 		END: ;
+		SafeDisposeWWW(ref www);
 		if (onLogin != null)
 		{
 			onLogin(errorCode, errorMsg, extraData);
@@ -396,6 +397,7 @@ public class OHttpNetworkClient : IManager {
 			m_gmResult = www.text;
 			Debug.Log("Execute gm command and get result:" + www.text);
 		}
+		SafeDisposeWWW(ref www);
 	}
 
 	void StopAllRequest(bool stop) {
@@ -611,6 +613,7 @@ public class OHttpNetworkClient : IManager {
 
 			isTimeout = false;
 			beginTime = DebugUtility.Now;
+			SafeDisposeWWW(ref www);
 			www = new WWW(
 				m_serverAddr,
 				message,
@@ -749,6 +752,7 @@ public class OHttpNetworkClient : IManager {
 					else if (responseMessageIndex == -2) {
 						DisplaySessionExpire();
 						StopAllRequest(true);
+						SafeDisposeWWW(ref www);
 						if (m_monitor != null) {
 							m_monitor.EndRequest(reqId);
 						}
@@ -992,6 +996,8 @@ public class OHttpNetworkClient : IManager {
 		s_maxRetryTimeout = 20f;
 		s_minRetryWindow = 3f;
 		s_retryWindowWait = 2f;
+		s_errorRetryPrompt = false;
+		s_invalidIndexRetryMax = 5;
 		s_networkRequestInterval = 0.1f;
 		s_compression = true;
 		s_decompression = true;
