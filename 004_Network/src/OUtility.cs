@@ -90,7 +90,7 @@ public static class OUtility
     // and update the cached value every frame by method UpdateTime()
     private static DateTime m_now = DateTime.Now;
 
-    private static long m_nowTimestamp = ToTimestamp(DateTime.Now);
+    private static long m_nowTimestamp = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
 
     private static DateTime m_serverLocalTime = DateTime.UtcNow;
     private static TimeSpan m_csTimeDiff = TimeSpan.Zero;
@@ -328,6 +328,7 @@ public static class OUtility
     private const float TERRAIN_SAMPLE_HEIGHT_DISTANCE = 100f;
     private const float TERRAIN_HEIGHT_INVALID = -100f;
     private static int TERRAIN_LAYER = -1;
+    private static bool s_terrainLayerUseGrid = true;
     private static float s_cachedTerrainHeight = TERRAIN_HEIGHT_INVALID;
 
     public static float SampleTerrainHeight(Vector3 position, bool useCache = true, bool useGrid = true)
@@ -338,8 +339,9 @@ public static class OUtility
             return s_cachedTerrainHeight;
         }
 
-        if (TERRAIN_LAYER == -1)
+        if (TERRAIN_LAYER == -1 || s_terrainLayerUseGrid != useGrid)
         {
+            s_terrainLayerUseGrid = useGrid;
             if (useGrid)
             {
                 TERRAIN_LAYER = 1 << LayerMask.NameToLayer("Path Grid");
@@ -404,7 +406,7 @@ public static class OUtility
         // The DotProduct of two almost perpendicular vectors 
         //  can be positive or negative depending on the floating-point 
         // errors, so I'm clamping the _nearest to [0.0, 1.0] to be safe.
-        float dotProduct = Vector2.Dot(startToPoint, startToEnd);
+        float dotProduct = Vector3.Dot(startToPoint, startToEnd);
 
         float nearest = dotProduct / (startToEndSqrMagnitude);
         if (nearest < 0)
