@@ -124,6 +124,8 @@ public class PathMerger {
             return false;
         }
 
+        m_waitingPath = false;
+
         // this is currently a debug check since this may be a valid path anyway
         if (startSimTime < SimStartTime && (SimStartTime - startSimTime) > 0.001f) {
             Debug.Log("Server path time was less than current path, discarding");
@@ -142,6 +144,11 @@ public class PathMerger {
         if (startIndex == -1) {
             // start at the current time (which should be less the start time)
             startIndex = 0;
+        }
+
+        if (m_path == null) {
+            m_path = new List<NetPacketBallFlight.BallInfo>();
+            SimStartTime = startSimTime;
         }
 
         // remove values after before adding the current list (if any)
