@@ -196,7 +196,13 @@ public class PlayerMgr : IManager
         else
         {
             bool isLocalPlayer2 = player.IsLocalPlayer;
+            int existingIndex = Players.IndexOf(player);
             player = new Player(this, loadMsg, isLocalPlayer2);
+            Players[existingIndex] = player;
+            if (isLocalPlayer2)
+            {
+                LocalPlayer = player;
+            }
         }
     }
 
