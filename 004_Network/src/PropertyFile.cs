@@ -38,7 +38,7 @@ public class PropertyFile
                 continue;
             }
 
-            dict.Add(line.Substring(0, n), line.Substring(n + 1));
+            dict[line.Substring(0, n)] = line.Substring(n + 1);
         }
 
         return dict;
