@@ -35,7 +35,7 @@ public class ProtoGameThingInfo {
         if (buffer.countSpecified) {
             Count = buffer.count;
         }
-        if (buffer.thingSpecified) {
+        if (buffer.keySpecified) {
             Key = buffer.key;
         }
     }
