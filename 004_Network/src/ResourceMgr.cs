@@ -1097,6 +1097,10 @@ public class ResourceMgr : MonoBehaviour, ITask
             yield break;
         }
 
+        if (!m_checkExistingWWW)
+        {
+            OHttpNetworkClient.SafeDisposeWWW(ref www);
+        }
         m_loadedAssetBundles.Add(bundle, new LoadedAssetBundleEntry(assetBundle));
         AppendLoadLog(true, bundle, reason, "success");
     }
@@ -1415,10 +1419,12 @@ public class ResourceMgr : MonoBehaviour, ITask
             if (!string.IsNullOrEmpty(buildinManifestCRCWWW.error))
             {
                 SetAndLogError(string.Format("Buildin asset manifest CRC open error: \"{0}\" URL[ {1} ]", buildinManifestCRCWWW.error, buildinManifestCRCWWW.url));
+                OHttpNetworkClient.SafeDisposeWWW(ref buildinManifestCRCWWW);
                 FireError();
                 yield break;
             }
             m_mainContext.buildinManifestCRC = buildinManifestCRCWWW.text;
+            OHttpNetworkClient.SafeDisposeWWW(ref buildinManifestCRCWWW);
         }
         {
             WWW buildinAddManifestCRCWWW = new WWW(GetFullLocalPath("add_manifest_crc.txt"));
@@ -1428,6 +1434,7 @@ public class ResourceMgr : MonoBehaviour, ITask
                 Debug.LogError(string.Format("Buildin add asset manifest CRC open error: \"{0}\" URL[ {1} ]", buildinAddManifestCRCWWW.error, buildinAddManifestCRCWWW.url));
             }
             m_addContext.buildinManifestCRC = buildinAddManifestCRCWWW.text;
+            OHttpNetworkClient.SafeDisposeWWW(ref buildinAddManifestCRCWWW);
         }
 
         m_sm.Fire(Trigger.Started);
@@ -1474,6 +1481,7 @@ public class ResourceMgr : MonoBehaviour, ITask
         if (manifestTextAsset == null)
         {
             Debug.LogError("Asset manifest can not be found in AssetBundle.");
+            ab.Unload(false);
             return null;
         }
         manifestContent = manifestTextAsset.text;
@@ -1481,6 +1489,7 @@ public class ResourceMgr : MonoBehaviour, ITask
         if (entries == null)
         {
             Debug.LogError("Asset manifest has invalid format: " + manifestContent);
+            ab.Unload(false);
             return null;
         }
 
@@ -1775,6 +1784,7 @@ public class ResourceMgr : MonoBehaviour, ITask
     private const int PROBE_URL_INDEX_INVALID = -1;
     private int m_probeUrlIndex = PROBE_URL_INDEX_INVALID;
     private string m_probeUrlContent;
+    private int m_probePendingCount = 0;
 
     private float m_probeLastTime = 0f;
 
@@ -1801,6 +1811,7 @@ public class ResourceMgr : MonoBehaviour, ITask
                 m_probeUrlIndex = PROBE_URL_INDEX_INVALID;
 		        m_downloadError = null;
                 float beginTime = OUtility.realtimeSinceStartup;
+                m_probePendingCount = 0;
                 for (int index = 0; index < urls.Length; ++index)
                 {
                     if (skip && index != currentIndex)
@@ -1809,11 +1820,18 @@ public class ResourceMgr : MonoBehaviour, ITask
                     }
                     string url = urls[index];
                     // Start a download of the given URL
+                    ++m_probePendingCount;
                     StartCoroutine(ProbeThread(url, timeout, index));
                 }
 		        while (m_probeUrlIndex == PROBE_URL_INDEX_INVALID)
 		        {
 		            yield return null;
+		            if (timeout <= 0 && m_probeUrlIndex == PROBE_URL_INDEX_INVALID && m_probePendingCount <= 0)
+		            {
+		                Debug.LogWarningFormat("ProbeNetwork(skip={0}) all probes failed, Try[{1}/{2}].", skip, i + 1, tryCount);
+		                yield return new WaitForSeconds(DOWNLOAD_RETRY_INTERVAL);
+		                break;
+		            }
     		        if (timeout > 0 && (OUtility.realtimeSinceStartup - beginTime) >= timeout)
     		        {
     		            Debug.LogWarningFormat("ProbeNetwork(skip={0}) timeout({1}), Try[{2}/{3}].", skip, timeout, i + 1, tryCount);
@@ -1879,6 +1897,7 @@ public class ResourceMgr : MonoBehaviour, ITask
         {
             Debug.LogWarningFormat("ProbeThread_{0} ({1}) error: {2}.", index, url, www.error);
             m_downloadError = www.error;
+            --m_probePendingCount;
             OHttpNetworkClient.SafeDisposeWWW(ref www);
             yield break;
         }
@@ -1936,7 +1955,7 @@ public class ResourceMgr : MonoBehaviour, ITask
         bool deleteUpdates = false;
         bool updateSuccess = false;
         string hotUpdatesStr = PlayerPrefs.GetString(HOT_UPDATES_KEY, string.Empty);
-        if (!string.IsNullOrEmpty(hotUpdatesStr))
+        if (!string.IsNullOrEmpty(hotUpdatesStr) && _assetBaseUrl != null)
         {
             AssetManifestEntry[] updateEntries = AssetManifestEntry.LoadString(hotUpdatesStr);
             if (updateEntries == null || updateEntries.Length == 0)
