@@ -83,7 +83,7 @@ public class SessionConnector : IManager
         {
             m_onErrorCallback = null;
 
-            if (m_state == ConnectionState.Connected)
+            if (m_state == ConnectionState.Connected || m_state == ConnectionState.RequestingConnection)
             {
                 m_state = ConnectionState.None;
                 RestartNetwork();
