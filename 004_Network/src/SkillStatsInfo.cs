@@ -291,11 +291,11 @@ public class SkillTreeMgr : IManager
 				MasteryInfo masteryInfo = player.GetMastery(resInfo.RequireCourseMasteryID);
 				if (masteryInfo != null) 
 				{
-						if (masteryInfo.Level <= resInfo.RequireCourseMasteryLevel)
+						if (masteryInfo.Level >= resInfo.RequireCourseMasteryLevel)
 						return true;
 				}
 
-				return true;
+				return false;
 		}
 
 		public bool CheckMetaScore (ResSkillTreeInfo resInfo, Player player)
