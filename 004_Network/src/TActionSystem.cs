@@ -100,7 +100,9 @@ public class TActionSystem : TutorialAction
 					Button tutorialBtn = item.transform.GetComponent<Button>();
 					if(tutorialBtn != null)
 					{
-                        tutorialBtn.onClick.AddListener(() => { ActionComplete(); });
+                        UnityEngine.Events.UnityAction onClick = null;
+                        onClick = () => { tutorialBtn.onClick.RemoveListener(onClick); ActionComplete(); };
+                        tutorialBtn.onClick.AddListener(onClick);
 					}
 				}
 
@@ -235,7 +237,7 @@ public class TActionSystem : TutorialAction
             {
                 string playerId = GameEngine.PlayerMgr.LocalPlayer.UserId;
                 Golfer golfer = GameEngine.GolferMgr.GetGolfer(playerId);
-                if (golfer.GolfSim != null)
+                if (golfer != null && golfer.GolfSim != null)
                 {
                     if (m_param1.ToUpper() == "TRUE")
                     {
