@@ -338,7 +338,7 @@ public class TutorialMgr : IManager
 			var lessons = m_lessonDict[trigger];
 			foreach(var lesson in lessons)
 			{
-				if(lesson.IsComplete())
+				if(lesson.IsComplete() || m_runningLesson.Contains(lesson))
 					continue;
 				if (!IsMatchCondition(lesson.EventCondition))
 					continue;
