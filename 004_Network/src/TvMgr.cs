@@ -419,6 +419,11 @@ public class TvMgr : IManager
 
     void OnEntryError(string previousState)
     {
+        if (!string.IsNullOrEmpty(m_errorMsg))
+        {
+            m_useErrorDialog = true;
+        }
+
         if (m_useErrorDialog)
         {
             MainUI.MessageBox.AddText(m_errorMsg, "ok", true, OnErrorOk, string.Empty);
