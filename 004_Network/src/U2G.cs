@@ -831,7 +831,7 @@ class U2G
                 int costGem = GetCostGemByTime(remainTime, resInfo.GetCostTime(), resInfo.GetCostGem());
                 if (costGem > 0)
                 {
-                    if (useGem && player.Currency.Cash > costGem)
+                    if (useGem && player.Currency.Cash >= costGem)
                     {
                         GameEngine.ChestMgr.SendChestOption(chestInfo.Slot, ChestOptionType.COT_Open, true);
                     }
