@@ -15,6 +15,7 @@ public class UIBettingRoleInfo : MonoBehaviour
     public string roleId;
     public Button btn_role;
     public Button btn_follow;
+    private bool triggersAdded;
 
     public void SetContent(UIRoleInfo roleInfo)
     {
@@ -83,15 +84,16 @@ public class UIBettingRoleInfo : MonoBehaviour
             }
         }
 
-        if (btn_role != null)
+        if (btn_role != null && !triggersAdded)
         {
             EventUtil.AddTrigger(btn_role.gameObject, EventTriggerType.PointerClick, HandleBtnProfile);
         }
 
-        if (btn_follow != null) 
+        if (btn_follow != null && !triggersAdded) 
         {
             EventUtil.AddTrigger(btn_follow.gameObject, EventTriggerType.PointerClick, HandleBtnFollow);
         }
+        triggersAdded = true;
 
         UpdateBtnFollow();
     }
