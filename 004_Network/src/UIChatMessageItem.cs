@@ -57,6 +57,10 @@ public class UIChatMessageItem : MonoBehaviour
 
     public void OnFadeCompelete()
     {
+        if (fadeTweener != null)
+        {
+            fadeTweener.Kill();
+        }
         fadeTweener = null;
         m_displayTime = 0f;
         gameObject.SetActive(false);
@@ -88,6 +92,11 @@ public class UIChatMessageItem : MonoBehaviour
             return false;
         }
 
+        if (fadeTweener != null)
+        {
+            fadeTweener.Kill();
+            fadeTweener = null;
+        }
         canvasGroup.alpha = 1f;
         m_displayTime = DISPLAY_TIME;
 
@@ -99,7 +108,8 @@ public class UIChatMessageItem : MonoBehaviour
         int placeholderWidth = GetStringLength(labelPlayerName.text, labelPlayerName.font, labelPlayerName.fontSize,
             labelPlayerName.fontStyle);
 
-        int spaceCount = Mathf.CeilToInt(placeholderWidth / GetStringLength(" ", content.font, content.fontSize, content.fontStyle))
+        int spaceWidth = GetStringLength(" ", content.font, content.fontSize, content.fontStyle);
+        int spaceCount = (spaceWidth > 0 ? Mathf.CeilToInt((float)placeholderWidth / spaceWidth) : 0)
             + spaceAndPad;
         string temp = string.Empty;
         for (int i = 0; i < spaceCount; ++i)

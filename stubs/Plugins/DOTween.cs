@@ -76,6 +76,13 @@ namespace DG.Tweening
                 onComplete();
             }
         }
+
+        /// <summary>Stops the tween where it is, without calling onComplete.</summary>
+        public void Kill()
+        {
+            finished = true;
+            DOTween.Remove(this);
+        }
     }
 
     public abstract class Tweener : Tween
