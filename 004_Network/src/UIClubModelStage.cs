@@ -6,6 +6,7 @@ public class UIClubModelStage : UI3DObjStageBase {
 	protected Quaternion m_originalRotation;
 
 	private bool m_autoRotation;
+	private bool m_hasOriginalRotation;
 	public float autoRotationSpeed = 30f;
 
     public void SetClub(string clubId)
@@ -67,12 +68,16 @@ public class UIClubModelStage : UI3DObjStageBase {
 
 	public void Rotate(float angle) {
 		if (root != null) {
+			if (!m_hasOriginalRotation) {
+				m_originalRotation = root.localRotation;
+				m_hasOriginalRotation = true;
+			}
 			root.Rotate (0, angle, 0);
 		}
 	}
 
 	public void ResetRotation() {
-		if (root != null) {
+		if (root != null && m_hasOriginalRotation) {
 			root.localRotation = m_originalRotation;
 		}
 	}
