@@ -7,6 +7,8 @@ public class UIGameInputField : InputField
 {
     public Action<string> onSubmitEndEdit = (a) => { };
 
+    private bool m_WasFocused;
+
     private void Update()
     {
         if (m_Keyboard != null && 
@@ -17,7 +19,10 @@ public class UIGameInputField : InputField
             onSubmitEndEdit(text);
         }
 
-        if (Input.GetKeyDown(KeyCode.KeypadEnter) || Input.GetKeyDown(KeyCode.Return))
+        bool wasFocused = m_WasFocused || isFocused;
+        m_WasFocused = isFocused;
+
+        if (wasFocused && (Input.GetKeyDown(KeyCode.KeypadEnter) || Input.GetKeyDown(KeyCode.Return)))
         {
             Debug.Log("Input Filed button OnSubmit!");
             onSubmitEndEdit(text);

@@ -128,6 +128,9 @@ namespace UnityEngine.UI
         // No on-screen keyboard is ever opened.
         protected TouchScreenKeyboard m_Keyboard;
 
+        // Nor does a field take keyboard focus.
+        public bool isFocused { get { return false; } }
+
         string m_Text = string.Empty;
 
         public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
