@@ -86,6 +86,9 @@ public class UIGolferModelIcon : MonoBehaviour {
 	}
 
 	void OnDisable() {
+		if (m_stage != null) {
+			m_showStage = true;
+		}
 		ReleaseStage ();
 	}
 
