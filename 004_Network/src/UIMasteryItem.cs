@@ -19,6 +19,9 @@ public class UIMasteryItem : UIMasteryBaseItem {
 		
 		// base
 		SetBaseInfo(res.level, "MASTERY/UNLOCK");
+		if (res.rewards.Count == 0) {
+			return;
+		}
 		if (res.rewards.Count > 1) {	// item list
 			if (itemList != null) {
 				itemList.SetInfo(res);
