@@ -27,7 +27,10 @@ public class UIPrivateChat : MonoBehaviour
             EventUtil.AddTrigger(inputField.gameObject, EventTriggerType.Submit, OnSubmit);
             inputField.onEndEdit.AddListener((string val) =>
             {
-                NotifySendChatMessage(inputField.text);
+                if (Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown(KeyCode.KeypadEnter))
+                {
+                    NotifySendChatMessage(inputField.text);
+                }
             });
         }
     }
@@ -132,7 +135,8 @@ public class UIPrivateChat : MonoBehaviour
 
         if (friendList != null && friendList.Count > 0 && this.friendList != null)
         {
-            this.friendList.gameObject.SetActive(false);
+            this.friendList.gameObject.SetActive(true);
+            this.friendList.ChildCount = friendList.Count;
         }
     }
 
@@ -170,6 +174,7 @@ public class UIPrivateChat : MonoBehaviour
             GameEngine.ChatMgr.GetPrivateChatSession(friendId);
             m_currentFriendId = friendId;
             Refresh();
+            RefreshChat();
         }
     }
 
