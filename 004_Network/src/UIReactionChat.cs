@@ -89,6 +89,8 @@ public class UIReactionChat : MonoBehaviour
 			return;
 		}
 		
+		originPosition = root.transform.localPosition;
+		
 		if (GameEngine.PlayerMgr.LocalPlayer == null)
 		{
 			return;
