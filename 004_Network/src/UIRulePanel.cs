@@ -84,7 +84,7 @@ public class UIRulePanel : MonoBehaviour
         if (index >= 0 && m_ruleList.Count > index)
         {
             UIRuleInfo info = m_ruleList[index];
-            for (int i = 0; i < m_ruleList.Count; i++)
+            for (int i = 0; i < ruleImage.Length; i++)
             {
                 ruleImage[i].SetActive(i == index);
             }
