@@ -214,7 +214,7 @@ public class UIScrollViewContent : MonoBehaviour
             return;
         }
 
-        bool bMove = false;//显示的item是否已到达数据末尾
+        bool bMove = m_listItem.Count == 0;//显示的item是否已到达数据末尾
         //如果没有拉到最下面；可以不刷新
         for (int i = m_listItem.Count - 1; i >= 0; i--)
         {
@@ -349,16 +349,16 @@ public class UIScrollViewContent : MonoBehaviour
         {
             case Arrangement.Horizontal:
                 float horizontal = vector2.x;//是0和1之间的数值
-                // A normalized position at or beyond 0 or 1 marks an end of the range, where the
-                // shown window is not recomputed.
-                if (horizontal <= 0 || horizontal >= 1)//UI滚动到头了，不用继续刷新
+                // A normalized position beyond 0 or 1 marks overscroll past an end of the range,
+                // where the shown window is not recomputed.
+                if (horizontal < 0 || horizontal > 1)//UI滚动到头了，不用继续刷新
                 {
                     return;
                 }
                 break;
             case Arrangement.Vertical:
                 float vertical = vector2.y;
-                if (vertical >= 1 || vertical <= 0)
+                if (vertical > 1 || vertical < 0)
                 {
                     return;
                 }
