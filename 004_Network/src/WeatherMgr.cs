@@ -49,6 +49,9 @@ public class WeatherMgr : IManager {
         // Registrations are dropped by replacing the list, and the wind is switched off.
         m_weatherObjects = new List<WeatherObject>();
         WindEnabled = false;
+        if (m_windFx != null) {
+            FxUtil.DestroyFx(m_windFx);
+        }
         m_windFx = null;
     }
 
