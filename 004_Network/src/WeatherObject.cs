@@ -39,6 +39,6 @@ public class WeatherObject : MonoBehaviour {
         // Only the sign of x is used, and zero counts as right. For example, a direction of (-0.3,
         // 0.9) sets the x scale to minus the original x scale.
         float x = direction.x >= 0 ? 1f : -1f;
-        gameObject.transform.localScale = new Vector3(myScale.x * x, myScale.y, myScale.z);
+        myObj.transform.localScale = new Vector3(myScale.x * x, myScale.y, myScale.z);
     }
 }
