@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
+using System.Globalization;
 
 
 /// <Summary>
@@ -86,7 +87,7 @@ public class TActionSystem : TutorialAction
 				float angle = 0.0f; 
 				try
 				{
-					angle = float.Parse(m_param3);
+					angle = float.Parse(m_param3, CultureInfo.InvariantCulture);
 				}
 				catch (Exception)
 				{
@@ -127,7 +128,7 @@ public class TActionSystem : TutorialAction
                     if (m_param1.ToUpper() == "TRUE")
                     {
                         float launchAngle = 0.0f;
-                        float.TryParse(m_param2, out launchAngle);
+                        float.TryParse(m_param2, NumberStyles.Float, CultureInfo.InvariantCulture, out launchAngle);
                         golfer.SwingCtrl.SetAngleForTutorial(launchAngle);
                     }
                     else if (m_param1.ToUpper() == "FALSE")
@@ -159,7 +160,7 @@ public class TActionSystem : TutorialAction
                 if (golfer != null && golfer.SwingCtrl != null)
                 {
                     float swingDelay = 0.0f; 
-                    float.TryParse(m_param2, out swingDelay);
+                    float.TryParse(m_param2, NumberStyles.Float, CultureInfo.InvariantCulture, out swingDelay);
                     golfer.SwingCtrl.ToggleTutorialIndicator(m_param1.ToUpper() == "TRUE", swingDelay, () => { ActionComplete(); });
                     complete = false; 
                 }
@@ -194,9 +195,9 @@ public class TActionSystem : TutorialAction
 				float hitTarget = 0.0f;
 
 				GameEngine.TutorialMgr.HitTutorialActive = (m_param1.ToUpper() == "TRUE");
-				if(float.TryParse(m_param2, out hitMin) && 
-					float.TryParse(m_param3, out hitMax) && 
-					float.TryParse(m_param4, out hitTarget))
+				if(float.TryParse(m_param2, NumberStyles.Float, CultureInfo.InvariantCulture, out hitMin) && 
+					float.TryParse(m_param3, NumberStyles.Float, CultureInfo.InvariantCulture, out hitMax) && 
+					float.TryParse(m_param4, NumberStyles.Float, CultureInfo.InvariantCulture, out hitTarget))
 				{
 					GameEngine.TutorialMgr.hitMeterMin = hitMin;
 					GameEngine.TutorialMgr.hitMeterMax = hitMax;
@@ -242,7 +243,7 @@ public class TActionSystem : TutorialAction
                     if (m_param1.ToUpper() == "TRUE")
                     {
                         float pauseTime = 0.0f;
-                        if (float.TryParse(m_param2, out pauseTime))
+                        if (float.TryParse(m_param2, NumberStyles.Float, CultureInfo.InvariantCulture, out pauseTime))
                         {
                             golfer.PauseBallFlight(pauseTime, ActionComplete);
                            
@@ -262,7 +263,7 @@ public class TActionSystem : TutorialAction
                 float min = 0.0f;
                 float max = 0.0f;
                 float target = 0.0f;
-                if (float.TryParse(m_param1, out min) && float.TryParse(m_param2, out max) && float.TryParse(m_param3, out target))
+                if (float.TryParse(m_param1, NumberStyles.Float, CultureInfo.InvariantCulture, out min) && float.TryParse(m_param2, NumberStyles.Float, CultureInfo.InvariantCulture, out max) && float.TryParse(m_param3, NumberStyles.Float, CultureInfo.InvariantCulture, out target))
                 {
                     GameEngine.TutorialMgr.ForceSpin = true;
                     GameEngine.TutorialMgr.forceSpinMin = min;
