@@ -79,6 +79,11 @@ public class SocialJobsTests
             UIFriendsListItem friend = Row<UIFriendsListItem>(SubView<UIFriendSubFriendList>().scrollViewContent, 0);
             Assert.Equal(WorldOf(game).Bot.Name, friend.lblName.text);
 
+            // Talk opens the private chat, whose list shows the friend.
+            friend.btnTalk.onClick.Invoke();
+            Assert.True(MainUI.GameMain.privateChat.friendList.gameObject.activeSelf);
+            Assert.Equal(1, MainUI.GameMain.privateChat.friendList.ChildCount);
+
             friend.btn_remove.onClick.Invoke();
             MainUI.MessageBoxYesNo.btnYes.onClick.Invoke();
             Assert.False(GameEngine.FriendMgr.HasFriend(bot));
