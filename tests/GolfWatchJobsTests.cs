@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Jobs of issue 15 beside a played match: the dev start, watching a live match, the tutorial course, the party cup.
+// Jobs beside a played match: the dev start, watching a live match, the tutorial course, the party cup.
 public class GolfWatchJobsTests
 {
     // --dev: GameStartupDev in a hole's scene connects straight to the session server at SessionServer:SessionPort as

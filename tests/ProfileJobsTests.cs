@@ -5,7 +5,7 @@ using net.velmevel.proto;
 using UnityEngine;
 using Xunit;
 
-// Issue 11: the player's own profile, settings and the game's services, each from the start (TestGame) through the
+// The player's own profile, settings and the game's services, each from the start (TestGame) through the
 // project's own U2G, managers, dialogs and network code to the servers' stand-in and back.
 public class ProfileJobsTests
 {

@@ -7,7 +7,7 @@ using net.velmevel.proto;
 using UnityEngine;
 using Xunit;
 
-// Skill tree and mastery (issue 14): from GameRunning through U2G, SkillTreeMgr, PreCalcClient and the golf-rewards
+// Skill tree and mastery: from GameRunning through U2G, SkillTreeMgr, PreCalcClient and the golf-rewards
 // reply to the servers' stand-in and back.
 public class SkillJobsTests
 {

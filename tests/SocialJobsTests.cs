@@ -5,7 +5,7 @@ using net.velmevel.proto;
 using UnityEngine;
 using Xunit;
 
-// Social jobs (issue 13): friends, follows, leaderboard, mini-games, on-call, TV channel and its chat, betting, cheers,
+// Social jobs: friends, follows, leaderboard, mini-games, on-call, TV channel and its chat, betting, cheers,
 // each from the main screen through the project's managers and network code to the servers' stand-in and back.
 public class SocialJobsTests
 {

@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-// Issue 12: store, premium shop and chests, each from the program's start through U2G, the managers and the network
+// Store, premium shop and chests, each from the program's start through U2G, the managers and the network
 // code to the servers' stand-in and back. The stand-in's new player has 1000 coins, 50 gems, club_1, char_1, and the
 // tutorial chest (slot 0) and a wooden chest (slot 1).
 public class StoreJobsTests
