@@ -74,8 +74,8 @@ public class SoundInfo
         {
             for (int i = 0; i < m_pitchVariation; ++i)
             {
-                float lerpMety = m_pitchVariation > 1 ? Mathf.Clamp01(i / (m_pitchVariation - 1)) : 0.0f;
-                float pitch = Mathf.Lerp(m_pitchMin, m_pitchMax, lerpMety);
+                float lerpFactor = m_pitchVariation > 1 ? Mathf.Clamp01(i / (m_pitchVariation - 1)) : 0.0f;
+                float pitch = Mathf.Lerp(m_pitchMin, m_pitchMax, lerpFactor);
                 m_pitchList.Add(pitch);
             }
 
