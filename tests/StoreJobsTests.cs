@@ -221,6 +221,9 @@ public class StoreJobsTests
             UIChestItemInfo wood = U2G.GetChestList().Single(c => c.slot == 1);
             int cost = U2G.GetCostGemByTime(wood.time, wood.fullTime, wood.fullCost);
             Assert.True(cost > 0);
+            // Exactly the price in gems is enough.
+            ProfileJobsTests.ConsoleEnter("addgem -" + (Me.Currency.Cash - cost));
+            Assert.True(TestGame.RunUntil(() => Me.Currency.Cash == cost));
             int gems = Me.Currency.Cash, coins = Me.Currency.BetCoin;
             int loot = ItemCount("boost_power") + ItemCount("boost_sticky") + ItemCount("spell_wind") + ItemCount("spell_rewind");
             Assert.True(U2G.OnUIChestOption(1, ChestOptionType.ChestOptionType_Open, true));
