@@ -90,7 +90,10 @@ public static class OUtility
     // and update the cached value every frame by method UpdateTime()
     private static DateTime m_now = DateTime.Now;
 
-    private static long m_nowTimestamp = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+    // Declared before m_nowTimestamp, whose initializer reads it through ToTimestamp.
+    private static DateTime ORIGIN_TIME = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+    private static long m_nowTimestamp = ToTimestamp(DateTime.Now);
 
     private static DateTime m_serverLocalTime = DateTime.UtcNow;
     private static TimeSpan m_csTimeDiff = TimeSpan.Zero;
@@ -127,8 +130,6 @@ public static class OUtility
             return (int)(s_gmPassTime + (m_now.ToUniversalTime() - ORIGIN_TIME).TotalSeconds + 0.9);
         }
     }
-
-    private static DateTime ORIGIN_TIME = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
     public static int s_userTimeZoneOffset = 0;
 
