@@ -6,7 +6,6 @@ public class UIClubModelStage : UI3DObjStageBase {
 	protected Quaternion m_originalRotation;
 
 	private bool m_autoRotation;
-	private bool m_hasOriginalRotation;
 	public float autoRotationSpeed = 30f;
 
     public void SetClub(string clubId)
@@ -66,18 +65,20 @@ public class UIClubModelStage : UI3DObjStageBase {
 		Rotate (Time.deltaTime * autoRotationSpeed);
 	}
 
+	void Awake() {
+		if (root != null) {
+			m_originalRotation = root.localRotation;
+		}
+	}
+
 	public void Rotate(float angle) {
 		if (root != null) {
-			if (!m_hasOriginalRotation) {
-				m_originalRotation = root.localRotation;
-				m_hasOriginalRotation = true;
-			}
 			root.Rotate (0, angle, 0);
 		}
 	}
 
 	public void ResetRotation() {
-		if (root != null && m_hasOriginalRotation) {
+		if (root != null) {
 			root.localRotation = m_originalRotation;
 		}
 	}
