@@ -336,7 +336,7 @@ internal class G2U
 		localPlayer.AddExp(rewardRsp.PlayerXp);
 		reportInfo.owner.NewXpProgress = localPlayer.Info.XpProgress;
 		reportInfo.owner.NewLevel = localPlayer.Info.Level;
-		reportInfo.owner.NewRank = localPlayer.Info.Rank;
+		reportInfo.owner.NewRank = rewardRsp.Rank;
 		localPlayer.Info.Rank = rewardRsp.Rank;
 		reportInfo.owner.SocialLevel = localPlayer.Info.SocialLevel;
 		reportInfo.owner.AddSocialPoint = rewardRsp.SocialPoint;
