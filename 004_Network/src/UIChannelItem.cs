@@ -121,6 +121,7 @@ public class UIChannelItem : MonoBehaviour
     public void UpdateChannel()
     {
         UIChannelItemInfo itemInfo = new UIChannelItemInfo();
+        itemInfo.channelId = m_channelId;
         SetContent(itemInfo);
     }
 
